@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Aldalix.FiniteStateMachine;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Player
+{
+    /// <summary>
+    /// The Unity player's part: loads a scene, runs frames on the real clock and takes commands on standard
+    /// input, printing after each what changed on screen.
+    /// </summary>
+    public static class Program
+    {
+        private const string Usage = "usage: Player mobile|desktop [--data DIR]";
+        private static StateMachine _sm;
+        private static Dictionary<string, string> _shown = new Dictionary<string, string>();
+
+        public static int Main(string[] args)
+        {
+            if (args.Length == 0 || args[0] != "mobile")
+            {
+                Console.Error.WriteLine(Usage);
+                return 2;
+            }
+            int dataIndex = Array.IndexOf(args, "--data");
+            string data = dataIndex >= 0 && dataIndex + 1 < args.Length ? args[dataIndex + 1] : Path.Combine(Environment.CurrentDirectory, "data");
+            _sm = SceneSetup.Mobile(data);
+            Console.WriteLine($"scene {args[0]}, data in {Application.persistentDataPath}");
+            Settle(0.2);
+            Report(true);
+
+            var lines = new BlockingCollection<string>();
+            new Thread(() =>
+            {
+                string line;
+                while ((line = Console.ReadLine()) != null) lines.Add(line);
+                lines.CompleteAdding();
+            }) { IsBackground = true }.Start();
+
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            while (!lines.IsCompleted)
+            {
+                if (lines.TryTake(out var line, 16))
+                {
+                    Console.WriteLine("> " + line);
+                    if (!Execute(line.Trim())) break;
+                    Settle(0.2);
+                    clock.Restart();
+                    if (!Report(false)) Console.WriteLine("(no change)");
+                    continue;
+                }
+                else
+                {
+                    Engine.Frame((float)clock.Elapsed.TotalSeconds);
+                    clock.Restart();
+                }
+                Report(false);
+            }
+            Application.Quit();
+            return 0;
+        }
+
+        /// <summary>Lets frames run on the real clock for the given time.</summary>
+        private static void Settle(double seconds)
+        {
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            var frame = System.Diagnostics.Stopwatch.StartNew();
+            while (clock.Elapsed.TotalSeconds < seconds)
+            {
+                Thread.Sleep(10);
+                Engine.Frame((float)frame.Elapsed.TotalSeconds);
+                frame.Restart();
+            }
+        }
+
+        private static bool Execute(string line)
+        {
+            var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0) return true;
+            string rest(int from) => string.Join(" ", words.Skip(from));
+            switch (words[0])
+            {
+                case "quit": return false;
+                case "state": PrintState(); break;
+                case "wait": Settle(double.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture)); break;
+                case "focus": Engine.SendToAll("OnApplicationFocus", words[1] == "on"); break;
+                case "pause": Engine.SendToAll("OnApplicationPause", words[1] == "on"); break;
+                case "click": With<Button>(words[1], b => b.onClick.Invoke()); break;
+                case "type": With<TMP_InputField>(words[1], f => { f.text = rest(2); f.onEndEdit.Invoke(f.text); }); break;
+                case "toggle": With<Toggle>(words[1], t => t.isOn = words[2] == "on"); break;
+                case "show": Show(words[1]); break;
+                case "enter": Enter(words[1], words.Skip(2).ToArray()); break;
+                default: Console.WriteLine("unknown command: " + words[0]); break;
+            }
+            return true;
+        }
+
+        #region Commands
+        private static void With<T>(string name, Action<T> action) where T : Component
+        {
+            var found = Find(name);
+            if (found == null) return;
+            var component = found.GetComponent<T>();
+            if (component == null)
+                Console.WriteLine($"{name} has no {typeof(T).Name}");
+            else if (!found.activeInHierarchy)
+                Console.WriteLine($"{name} is not shown");
+            else if (component is Selectable s && !s.interactable)
+                Console.WriteLine($"{name} is not interactable");
+            else
+                action(component);
+        }
+
+        private static GameObject Find(string name)
+        {
+            var matches = Engine.AllObjects.Where(o => o.name == name || PathOf(o).EndsWith("/" + name)).ToList();
+            if (matches.Count == 1) return matches[0];
+            Console.WriteLine(matches.Count == 0 ? $"no object named {name}" : $"{name} is not unique: " + string.Join(", ", matches.Select(PathOf)));
+            return null;
+        }
+
+        private static void Enter(string field, string[] args)
+        {
+            var state = _sm.GetType().GetField(field)?.GetValue(_sm) as State;
+            if (state == null)
+            {
+                Console.WriteLine($"no state field {field}");
+                return;
+            }
+            object[] parameters = args.Select(a => int.TryParse(a, out var i) ? i : bool.TryParse(a, out var b) ? b : (object)a).ToArray();
+            _sm.ChangeState(state, parameters);
+        }
+
+        private static void PrintState()
+        {
+            var history = (Stack<State>)typeof(StateMachine).GetMethod("GetHistory", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(_sm, null);
+            Console.WriteLine("state: " + _sm.GetCurrentState()?.name);
+            Console.WriteLine("history: " + (history.Count == 0 ? "(empty)" : string.Join(" < ", history.Select(s => s.name))));
+        }
+
+        private static void Show(string name)
+        {
+            var o = Find(name);
+            if (o == null) return;
+            Console.WriteLine($"{PathOf(o)}: {(o.activeInHierarchy ? "shown" : "hidden")}");
+            foreach (var c in o.GetComponents<Component>().Skip(1))
+                Console.WriteLine($"  {c.GetType().Name}" + (Describe(c) is string d ? ": " + d : ""));
+        }
+        #endregion
+
+        #region What is shown
+        private static string Describe(Component c) => c switch
+        {
+            Canvas canvas => canvas.enabled ? "on" : "off",
+            TMP_Text text => "\"" + text.text + "\"",
+            TMP_InputField field => "\"" + field.text + "\"",
+            Toggle toggle => toggle.isOn ? "on" : "off",
+            Button button => button.interactable ? null : "not interactable",
+            _ => null
+        };
+
+        private static string PathOf(GameObject o)
+        {
+            var names = new List<string>();
+            for (var t = o.transform; t != null; t = t.parent) names.Insert(0, t.name);
+            return string.Join("/", names);
+        }
+
+        /// <summary>Prints the state and every object, canvas, text and control whose look changed since the last report.</summary>
+        private static bool Report(bool initial)
+        {
+            bool changed = false;
+            var now = new Dictionary<string, string> { ["state"] = _sm.GetCurrentState()?.name };
+            var objects = Engine.AllObjects.ToList();
+            var counts = objects.GroupBy(o => o.name).ToDictionary(g => g.Key, g => g.Count());
+            foreach (var o in objects)
+            {
+                string name = counts[o.name] > 1 && o.transform.parent != null ? o.transform.parent.name + "/" + o.name : o.name;
+                now["object " + name] = o.activeSelf ? "on" : "off";
+                foreach (var c in o.GetComponents<Component>())
+                    if (!(c is Button) && Describe(c) is string d) now[c.GetType().Name.ToLowerInvariant() + " " + name] = d;
+            }
+            foreach (var pair in now)
+            {
+                if (_shown.TryGetValue(pair.Key, out var old) ? old == pair.Value : initial && !Interesting(pair.Key, pair.Value)) continue;
+                Console.WriteLine($"{pair.Key}: {pair.Value}");
+                changed = true;
+            }
+            _shown = now;
+            return changed;
+        }
+
+        private static bool Interesting(string key, string value) => key == "state" || (key.StartsWith("canvas ") && value == "on") || (!key.StartsWith("object ") && value != "off" && value != "\"\"");
+        #endregion
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using App;
+using UnityEngine;
+
+namespace Player
+{
+    /// <summary>
+    /// Loads a scene the way the Unity player would: sets the data folder, makes the root objects that the
+    /// code expects to exist and sets what a saved scene holds that the field types cannot tell.
+    /// The Player and the tests both start the app through it.
+    /// </summary>
+    public static class SceneSetup
+    {
+        public static AppStateMachine Mobile(string dataDirectory)
+        {
+            Start(dataDirectory);
+            var roots = Engine.LoadScene(typeof(AppStateMachine));
+            HideCanvases();
+            return (AppStateMachine)roots[0];
+        }
+
+        private static void Start(string dataDirectory)
+        {
+            Engine.Reset();
+            Application.persistentDataPath = dataDirectory;
+        }
+
+        /// <summary>Every screen's canvas starts off: the state machine turns on the current one.</summary>
+        private static void HideCanvases()
+        {
+            foreach (var o in Engine.AllObjects)
+                if (o.GetComponent<Canvas>() is Canvas canvas) canvas.enabled = false;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+// Stand-in for the Unity engine (UnityEngine): textures and sprites (art is a blank placeholder).
+using System;
+
+namespace UnityEngine
+{
+    public enum TextureFormat { RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
+    public enum FilterMode { Point, Bilinear, Trilinear }
+
+    public class Texture : Object
+    {
+        public int width { get; protected set; }
+        public int height { get; protected set; }
+        public FilterMode filterMode;
+    }
+
+    public class Texture2D : Texture
+    {
+        /// <summary>The encoded image the texture was loaded from, or what it encodes to.</summary>
+        internal byte[] data = Array.Empty<byte>();
+        private Color[] _pixels;
+
+        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+        public Texture2D(int width, int height, TextureFormat format, bool mipChain) : this(width, height) { }
+
+        public bool LoadImage(byte[] bytes) => LoadImage(bytes, false);
+
+        /// <summary>Keeps the bytes; reads the size of a PNG, and any non-empty data loads.</summary>
+        public bool LoadImage(byte[] bytes, bool markNonReadable)
+        {
+            if (bytes == null || bytes.Length == 0) return false;
+            data = bytes;
+            if (bytes.Length >= 24 && bytes[1] == 'P' && bytes[2] == 'N' && bytes[3] == 'G')
+            {
+                width = (bytes[16] << 24) | (bytes[17] << 16) | (bytes[18] << 8) | bytes[19];
+                height = (bytes[20] << 24) | (bytes[21] << 16) | (bytes[22] << 8) | bytes[23];
+            }
+            return true;
+        }
+
+        public byte[] EncodeToPNG() => data.Length > 0 ? data : new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10 };
+        public byte[] EncodeToJPG(int quality = 75) => EncodeToPNG();
+        public void ReadPixels(Rect source, int destX, int destY) { }
+        public void Apply() { }
+        public void SetPixels(Color[] colors) => _pixels = colors;
+        public Color[] GetPixels() => _pixels ?? new Color[width * height];
+        public Color GetPixel(int x, int y) => _pixels?[y * width + x] ?? Color.clear;
+        public void SetPixel(int x, int y, Color c) { (_pixels ??= new Color[width * height])[y * width + x] = c; }
+        public bool Reinitialize(int w, int h) { width = w; height = h; return true; }
+    }
+
+    public class Sprite : Object
+    {
+        public Texture2D texture { get; private set; }
+        public Rect rect { get; private set; }
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, rect = rect, name = texture?.name };
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) => Create(texture, rect, pivot);
+    }
+
+    public class Material : Object
+    {
+        public Color color = Color.white;
+        public Texture mainTexture;
+        public Material(Material source) { if (source != null) (color, mainTexture) = (source.color, source.mainTexture); }
+    }
+}
