@@ -293,15 +293,14 @@ namespace UnityEngine
             if (typeof(Texture).IsAssignableFrom(type)) return new Texture2D(1, 1) { name = field.Name };
             if (type == typeof(Sprite)) return Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero);
             if (type.IsAbstract || !typeof(Component).IsAssignableFrom(type)) return null;
-            // A reference to an object of the owner's chain, or from deeper in the scene to one made already, is that object.
+            // A reference to an object of the owner's own chain (the state machine it belongs to) is that object.
             if (typeof(MonoBehaviour).IsAssignableFrom(type))
-            {
                 for (var t = owner.transform; t != null; t = t.parent)
                     if (t.gameObject.GetComponent(type) is Component up) return up;
-                if (owner.transform.parent != null && made.FirstOrDefault(c => c.GetType() == type) is Component shared) return shared;
-            }
             var go = new GameObject(field.Name);
-            go.transform.SetParent(owner.transform, false);
+            // A prefab is an asset, not a scene object: it stays inactive and is only cloned.
+            if (field.Name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0) go.SetActive(false);
+            else go.transform.SetParent(owner.transform, false);
             if (typeof(Transform).IsAssignableFrom(type)) return go.transform;
             var component = go.AddComponent(type);
             made.Add(component);
