@@ -20,6 +20,12 @@ namespace Player
         private const string Usage = "usage: Player mobile|desktop [--data DIR]";
         private static StateMachine _sm;
         private static Dictionary<string, string> _shown = new Dictionary<string, string>();
+        private static readonly Dictionary<string, string> Permissions = new Dictionary<string, string>
+        {
+            ["camera"] = UnityEngine.Android.Permission.Camera,
+            ["microphone"] = UnityEngine.Android.Permission.Microphone,
+            ["notifications"] = "android.permission.POST_NOTIFICATIONS"
+        };
 
         public static int Main(string[] args)
         {
@@ -96,6 +102,7 @@ namespace Player
                 case "toggle": With<Toggle>(words[1], t => t.isOn = words[2] == "on"); break;
                 case "show": Show(words[1]); break;
                 case "enter": Enter(words[1], words.Skip(2).ToArray()); break;
+                case "permission": UnityEngine.Android.Permission.SetDeviceAnswer(Permissions[words[1]], words[2] == "granted"); break;
                 default: Console.WriteLine("unknown command: " + words[0]); break;
             }
             return true;
@@ -182,7 +189,7 @@ namespace Player
             foreach (var o in objects)
             {
                 string name = counts[o.name] > 1 && o.transform.parent != null ? o.transform.parent.name + "/" + o.name : o.name;
-                now["object " + name] = o.activeSelf ? "on" : "off";
+                now[(o.GetComponent<App.Popup>() != null ? "popup " : "object ") + name] = o.activeSelf ? "on" : "off";
                 foreach (var c in o.GetComponents<Component>())
                     if (!(c is Button) && Describe(c) is string d) now[c.GetType().Name.ToLowerInvariant() + " " + name] = d;
             }

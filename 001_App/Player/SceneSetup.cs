@@ -16,6 +16,7 @@ namespace Player
             Start(dataDirectory);
             var roots = Engine.LoadScene(typeof(AppStateMachine));
             HideCanvases();
+            SetPopups((AppStateMachine)roots[0]);
             return (AppStateMachine)roots[0];
         }
 
@@ -30,6 +31,13 @@ namespace Player
         {
             foreach (var o in Engine.AllObjects)
                 if (o.GetComponent<Canvas>() is Canvas canvas) canvas.enabled = false;
+        }
+
+        /// <summary>Popups are saved hidden, and the app manager's error popup is the scene's.</summary>
+        private static void SetPopups(AppStateMachine sm)
+        {
+            foreach (var popup in sm.GetComponentsInChildren<Popup>()) popup.gameObject.SetActive(false);
+            sm.AppManager.ErrorMessagePopup = sm.Popup_ErrorMessagePopup;
         }
     }
 }

@@ -34,6 +34,7 @@ namespace UnityEngine
             Coroutines.Clear();
             while (MainThread.TryDequeue(out _)) { }
             Timers.Clear();
+            Android.Permission.Reset();
             Errors.Clear();
             Time.Reset();
         }
@@ -293,8 +294,9 @@ namespace UnityEngine
             if (typeof(Texture).IsAssignableFrom(type)) return new Texture2D(1, 1) { name = field.Name };
             if (type == typeof(Sprite)) return Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero);
             if (type.IsAbstract || !typeof(Component).IsAssignableFrom(type)) return null;
-            // A reference to an object of the owner's chain, or from deeper in the scene to one made already, is that object.
-            if (typeof(MonoBehaviour).IsAssignableFrom(type))
+            // A reference to an object of the owner's chain, or from deeper in the scene to one made already, is that object;
+            // a UI element (text, button, field) is always the owner's own.
+            if (typeof(MonoBehaviour).IsAssignableFrom(type) && !typeof(EventSystems.UIBehaviour).IsAssignableFrom(type))
             {
                 for (var t = owner.transform; t != null; t = t.parent)
                     if (t.gameObject.GetComponent(type) is Component up) return up;

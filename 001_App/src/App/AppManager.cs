@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 namespace App
@@ -11,6 +12,7 @@ namespace App
 
         public bool isDesktop;
         public GameObject LoadingScreen;
+        public MessagePopup ErrorMessagePopup;
 
         private void Awake()
         {
@@ -24,6 +26,19 @@ namespace App
         public static void SetLoadingScreen(bool show)
         {
             instance.LoadingScreen.SetActive(show);
+        }
+
+        /// <summary>
+        /// Runs the action when the device is online; otherwise tells the user there is no connection.
+        /// </summary>
+        public void ExecuteIfOnline(Action action)
+        {
+            if (Application.internetReachability == NetworkReachability.NotReachable)
+            {
+                ErrorMessagePopup.Display("No internet connection");
+                return;
+            }
+            action();
         }
     }
 }

@@ -16,6 +16,20 @@ namespace App
         public AppManager AppManager;
         #endregion
 
+        #region Popups, permissions and calls
+        public PermissionManager PermissionManager;
+        public AgoraManager AgoraManager;
+        public MessagePopup Popup_ErrorMessagePopup;
+        public MessagePopup Popup_SuccessMessagePopup;
+        public ConfirmationPopup_Title Popup_ConfirmationPopup_Title;
+        public ConfirmationPopup_Title Popup_ConfirmationPopup_TitleCall;
+        public ConfirmationPopup_Title Popup_ConfirmationPopup_PermissionRequirement;
+        public ConfirmationPopup_TitleSubtitle Popup_ConfirmationPopup_TitleSubtitle;
+        public ConfirmationPopup_TitleInput Popup_ConfirmationPopup_TitleInput;
+        public GotItPopup GotIt_Popup;
+        public NotificationPopup NotificationPopup;
+        #endregion
+
         #region HomeState
         public Canvas homeState_Canvas;
         public Button homeState_Button_Register;
