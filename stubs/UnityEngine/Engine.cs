@@ -34,6 +34,7 @@ namespace UnityEngine
             Coroutines.Clear();
             while (MainThread.TryDequeue(out _)) { }
             Timers.Clear();
+            Android.Permission.Reset();
             Errors.Clear();
             Time.Reset();
         }
