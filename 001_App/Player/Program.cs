@@ -100,6 +100,8 @@ namespace Player
                 case "click": With<Button>(words[1], b => b.onClick.Invoke()); break;
                 case "type": With<TMP_InputField>(words[1], f => { f.text = rest(2); f.onEndEdit.Invoke(f.text); }); break;
                 case "toggle": With<Toggle>(words[1], t => t.isOn = words[2] == "on"); break;
+                case "select": With<TMP_Dropdown>(words[1], d => d.value = int.Parse(words[2])); break;
+                case "tap": var at = new Vector2(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(words[2], System.Globalization.CultureInfo.InvariantCulture)); Input.Feed(at, at); break;
                 case "show": Show(words[1]); break;
                 case "enter": Enter(words[1], words.Skip(2).ToArray()); break;
                 case "permission": UnityEngine.Android.Permission.SetDeviceAnswer(Permissions[words[1]], words[2] == "granted"); break;
@@ -167,6 +169,7 @@ namespace Player
             Canvas canvas => canvas.enabled ? "on" : "off",
             TMP_Text text => "\"" + text.text + "\"",
             TMP_InputField field => "\"" + field.text + "\"",
+            TMP_Dropdown dropdown => dropdown.options.Count > 0 ? dropdown.options[dropdown.value].text : "(no options)",
             Toggle toggle => toggle.isOn ? "on" : "off",
             Button button => button.interactable ? null : "not interactable",
             _ => null

@@ -21,6 +21,7 @@ namespace UnityEngine
 
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public Texture2D(int width, int height, TextureFormat format, bool mipChain) : this(width, height) { }
+        public static Texture2D whiteTexture { get; } = new Texture2D(4, 4) { name = "white" };
 
         public bool LoadImage(byte[] bytes) => LoadImage(bytes, false);
 
@@ -39,8 +40,9 @@ namespace UnityEngine
 
         public byte[] EncodeToPNG() => data.Length > 0 ? data : new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10 };
         public byte[] EncodeToJPG(int quality = 75) => EncodeToPNG();
-        public void ReadPixels(Rect source, int destX, int destY) { }
-        public void Apply() { }
+        /// <summary>Reads the active render texture's picture (the screen draws nothing).</summary>
+        public void ReadPixels(Rect source, int destX, int destY) { if (RenderTexture.active && RenderTexture.active.content is Texture2D t) data = t.data; }
+        public void Apply(bool updateMipmaps = true, bool makeNoLongerReadable = false) { }
         public void SetPixels(Color[] colors) => _pixels = colors;
         public Color[] GetPixels() => _pixels ?? new Color[width * height];
         public Color GetPixel(int x, int y) => _pixels?[y * width + x] ?? Color.clear;

@@ -36,6 +36,7 @@ namespace UnityEngine
             Timers.Clear();
             Android.Permission.Reset();
             Errors.Clear();
+            Input.Reset();
             Time.Reset();
         }
 
