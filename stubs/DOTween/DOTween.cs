@@ -16,7 +16,7 @@ namespace DG.Tweening
         internal float duration, elapsed;
         internal Ease ease = Ease.OutQuad;
         internal TweenCallback onComplete;
-        public bool active { get; internal set; } = true;
+        internal bool active = true;
 
         internal void Step(float dt)
         {

@@ -9,9 +9,7 @@ namespace Lean.Touch
 {
     public class LeanFinger
     {
-        public int Index;
-        public Vector2 StartScreenPosition, LastScreenPosition, ScreenPosition;
-        public bool Down, Up;
+        public Vector2 LastScreenPosition, ScreenPosition;
         public Vector2 ScreenDelta => ScreenPosition - LastScreenPosition;
     }
 
@@ -31,9 +29,8 @@ namespace Lean.Touch
                 foreach (var id in Known.Keys.Where(id => touches.All(t => t.fingerId != id)).ToList()) Known.Remove(id);
                 foreach (var t in touches)
                 {
-                    if (!Known.TryGetValue(t.fingerId, out var f)) Known[t.fingerId] = f = new LeanFinger { Index = t.fingerId, StartScreenPosition = t.position, ScreenPosition = t.position };
+                    if (!Known.TryGetValue(t.fingerId, out var f)) Known[t.fingerId] = f = new LeanFinger { ScreenPosition = t.position };
                     (f.LastScreenPosition, f.ScreenPosition) = (f.ScreenPosition, t.position);
-                    (f.Down, f.Up) = (t.phase == TouchPhase.Began, t.phase == TouchPhase.Ended);
                 }
                 return Known.Values.ToList();
             }

@@ -39,7 +39,7 @@ namespace UnityEngine
 
     public struct RaycastHit
     {
-        public Vector3 point, normal;
+        public Vector3 point;
         public float distance;
         public Collider collider;
         public Transform transform => collider ? collider.transform : null;
@@ -70,7 +70,7 @@ namespace UnityEngine
                 Vector3 s = ray.origin - a, q = Vector3.Cross(s, e1);
                 float u = Vector3.Dot(s, p) / det, w = Vector3.Dot(ray.direction, q) / det, d = Vector3.Dot(e2, q) / det;
                 if (u < 0 || w < 0 || u + w > 1 || d < 0 || d > maxDistance || (hitInfo.collider && d >= hitInfo.distance)) continue;
-                hitInfo = new RaycastHit { point = ray.GetPoint(d), normal = Vector3.Cross(e1, e2).normalized, distance = d, collider = this };
+                hitInfo = new RaycastHit { point = ray.GetPoint(d), distance = d, collider = this };
             }
             return hitInfo.collider;
         }

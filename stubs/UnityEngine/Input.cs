@@ -51,9 +51,6 @@ namespace UnityEngine
         public static Touch GetTouch(int index) => touches[index];
 
         /// <summary>Touches are also the mouse, as Unity simulates it: button 0 is down from Began until Ended.</summary>
-        public static Vector3 mousePosition => Fingers.Count == 0 ? Vector3.zero : (Vector3)Fingers.Last().path[Mathf.Clamp(Time.frameCount - Fingers.Last().frame, 0, Fingers.Last().path.Length - 1)];
         public static bool GetMouseButton(int button) => button == 0 && touches.Any(t => t.phase != TouchPhase.Ended);
-        public static bool GetMouseButtonDown(int button) => button == 0 && touches.Any(t => t.phase == TouchPhase.Began);
-        public static bool GetMouseButtonUp(int button) => button == 0 && touches.Any(t => t.phase == TouchPhase.Ended);
     }
 }

@@ -13,7 +13,6 @@ namespace UnityEngine
     public class MeshFilter : Component
     {
         public Mesh sharedMesh;
-        public Mesh mesh { get => sharedMesh; set => sharedMesh = value; }
     }
 
     public class Renderer : Component
@@ -21,23 +20,18 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public Material[] materials { get; set; } = Array.Empty<Material>();
         public Material material { get => materials.Length > 0 ? materials[0] : null; set => materials = new[] { value }; }
-        public Material sharedMaterial { get => material; set => material = value; }
     }
 
     public class MeshRenderer : Renderer { }
 
     public class LineRenderer : Renderer
     {
-        private Vector3[] _positions = new Vector3[2];
-        public int positionCount { get => _positions.Length; set => Array.Resize(ref _positions, value); }
+        private readonly Vector3[] _positions = new Vector3[2];
         public void SetPosition(int index, Vector3 position) => _positions[index] = position;
-        public Vector3 GetPosition(int index) => _positions[index];
     }
 
     public class SpriteRenderer : Renderer
     {
-        public Sprite sprite;
-        public Color color = Color.white;
         public Vector2 size = Vector2.one;
     }
 
