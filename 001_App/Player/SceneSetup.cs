@@ -14,7 +14,7 @@ namespace Player
         public static AppStateMachine Mobile(string dataDirectory)
         {
             Start(dataDirectory);
-            var roots = Engine.LoadScene(typeof(AppStateMachine));
+            var roots = Engine.LoadScene(typeof(AppStateMachine), typeof(CacheManager));
             HideCanvases();
             return (AppStateMachine)roots[0];
         }

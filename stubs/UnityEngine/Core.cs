@@ -81,6 +81,12 @@ namespace UnityEngine
         public static void Quit() => Engine.SendToAll("OnApplicationQuit");
     }
 
+    public static class SystemInfo
+    {
+        public static string deviceModel => Environment.MachineName;
+        public static string operatingSystem => System.Runtime.InteropServices.RuntimeInformation.OSDescription;
+    }
+
     /// <summary>Kept in persistentDataPath/playerprefs.json.</summary>
     public static class PlayerPrefs
     {

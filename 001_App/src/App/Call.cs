@@ -78,9 +78,9 @@ namespace App
 			// This is now minus the scheduled time, so a call still in the future gives a negative
 			// value.
 			double daysUntilScheduled = (DateTimeUtility.ToUniversalTime(DateTime.Now, user) - DateTimeUtility.ToUniversalTime(ScheduledDateTime, user)).TotalDays;
-			// Shows "Today" with the time only when the value is at most one day and the local
-			// day-of-month matches today. Otherwise it shows the long date without a year.
-			if (daysUntilScheduled <= 1 && DateTime.Now.Day == DateTimeUtility.ToLocalTime(ScheduledDateTime, user).Day)
+			// Shows "Today" with the time only when the value is at most one day and the date in
+			// the user's time zone is today. Otherwise it shows the long date without a year.
+			if (daysUntilScheduled <= 1 && DateTimeUtility.ToLocalTime(DateTime.Now, user).Date == DateTimeUtility.ToLocalTime(ScheduledDateTime, user).Date)
 				val = "Today " + DateTimeUtility.GetFormattedTime_UTCtoLocalTime(ScheduledDateTime, user);
 			else
 				val = DateTimeUtility.GetFormattedDateTime_UTCtoLocalTime_LongNoYear(ScheduledDateTime, user);

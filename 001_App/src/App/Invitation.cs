@@ -57,10 +57,10 @@ namespace App
         public bool UseJWT { get; set; } = true;
 
         [FirestoreProperty]
-        public DateTime AcceptedAt { get; set; }
+        public DateTime AcceptedAt { get; set; } = DateTime.UnixEpoch;
 
         [FirestoreProperty]
-        public DateTime LastRedeemedAt { get; set; }
+        public DateTime LastRedeemedAt { get; set; } = DateTime.UnixEpoch;
 
         /// <summary>
         /// Parameterless constructor lets Firestore build the object when it reads a document.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Firebase.Firestore;
 using UnityEngine;
 using Aldalix;
+using Cysharp.Threading.Tasks;
 
 namespace App
 {
