@@ -14,6 +14,7 @@ namespace App
 
         #region Managers
         public AppManager AppManager;
+        public StorageManager StorageManager;
         #endregion
 
         #region Popups, permissions and calls
@@ -25,6 +26,7 @@ namespace App
         public ConfirmationPopup_Title Popup_ConfirmationPopup_TitleCall;
         public ConfirmationPopup_Title Popup_ConfirmationPopup_PermissionRequirement;
         public ConfirmationPopup_TitleSubtitle Popup_ConfirmationPopup_TitleSubtitle;
+        public ConfirmationPopup_TitleSubtitleDatetime Popup_ConfirmationPopup_TitleSubtitleDatetime;
         public ConfirmationPopup_TitleInput Popup_ConfirmationPopup_TitleInput;
         public GotItPopup GotIt_Popup;
         public NotificationPopup NotificationPopup;
