@@ -14,6 +14,7 @@ namespace App
 
         #region Managers
         public AppManager AppManager;
+        public AuthManager AuthManager;
         public StorageManager StorageManager;
         #endregion
 
