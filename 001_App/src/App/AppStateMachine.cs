@@ -1,4 +1,5 @@
 using Aldalix.FiniteStateMachine;
+using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -39,6 +40,55 @@ namespace App
         public Button homeState_Button_Login;
         #endregion
 
+        #region Accounts
+        public Canvas bothUserViewsEmailVerification_Canvas;
+        public Button bothUserViewsEmailVerification_Button_Back;
+        public Button bothUserViewsEmailVerification_Button_Resend;
+        public Button bothUserViewsEmailVerification_Button_Proceed;
+        public Canvas forgotPassword_Canvas;
+        public TMP_InputField forgotPassword_InputField_Email;
+        public Button forgotPassword_Button_ResetPassword;
+        public Button forgotPassword_Button_Back;
+        public Scrollbar forgotPassword_Scrollbar;
+        public Canvas customerArchivedNotification_Canvas;
+        public Button customerArchivedNotification_Button_Back;
+        public TMP_Text customerArchivedNotification_Email_Text;
+
+        [HideInInspector] public LoadingState loadingState;
+        [HideInInspector] public EmailVerificationState emailVerificationState;
+        [HideInInspector] public ForgotPasswordState forgotPasswordState;
+        [HideInInspector] public CustomerArchivedNotificationState customerArchivedNotificationState;
+        [HideInInspector] public State customerHomeState;
+        [HideInInspector] public State salespersonHomeState;
+        [HideInInspector] public CustomerSettingsState customerSettingsState;
+        [HideInInspector] public CustomerSettingsState salespersonAdminSettingsState;
+        [HideInInspector] public CustomerSettingsState salespersonUserSettingsState;
+
+        /// <summary>
+        /// Sends the signed-in user to their home: an archived user to the archived notice, an unverified
+        /// email to the verification first unless skipEmailVerification. existingProfile (an invitation
+        /// accepted again) changes nothing here.
+        /// </summary>
+        public void GoToHomeState(bool skipEmailVerification = false, bool existingProfile = false)
+        {
+            if (AuthManager.User.IsArchived)
+                ChangeState(customerArchivedNotificationState);
+            else if (!skipEmailVerification && !AuthManager.FirebaseUser.IsEmailVerified)
+                ChangeState(emailVerificationState);
+            else
+                ChangeState(AuthManager.User.UserType == User.UserTypes.Salesperson ? salespersonHomeState : customerHomeState);
+        }
+
+        /// <summary>
+        /// Drops what the home states hold of the previous user.
+        /// </summary>
+        public void ResetHomeStates()
+        {
+            customerHomeState.Clear();
+            salespersonHomeState.Clear();
+        }
+        #endregion
+
         #region States
         [HideInInspector] public HomeState homeState;
         [HideInInspector] public State salespersonAdminRegisterState;
@@ -52,11 +102,21 @@ namespace App
             homeState = new HomeState(this);
             salespersonAdminRegisterState = new State(nameof(salespersonAdminRegisterState), this);
             loginStep2State = new State(nameof(loginStep2State), this);
+
+            loadingState = new LoadingState(this);
+            emailVerificationState = new EmailVerificationState(this);
+            forgotPasswordState = new ForgotPasswordState(this);
+            customerArchivedNotificationState = new CustomerArchivedNotificationState(this);
+            customerHomeState = new State(nameof(customerHomeState), this);
+            salespersonHomeState = new State(nameof(salespersonHomeState), this);
+            customerSettingsState = new CustomerSettingsState(nameof(customerSettingsState), this);
+            salespersonAdminSettingsState = new CustomerSettingsState(nameof(salespersonAdminSettingsState), this);
+            salespersonUserSettingsState = new CustomerSettingsState(nameof(salespersonUserSettingsState), this);
         }
 
         protected override State GetInitialState()
         {
-            return homeState;
+            return loadingState;
         }
     }
 }
