@@ -40,5 +40,16 @@ namespace App
             }
             action();
         }
+
+        /// <summary>
+        /// Shows the error and saves it, with the user, the state and the device, as an ErrorLog.
+        /// </summary>
+        public void LogErrorPopup(string error)
+        {
+            Debug.LogError(error);
+            AppStateMachine sm = AppStateMachine.Instance;
+            ErrorLog.CreateFromContext(error, sm.AuthManager.User?.Id, isDesktop, sm.GetCurrentState()?.name).AddOrUpdateDb(showLoadingScreen: false);
+            ErrorMessagePopup.Display(error);
+        }
     }
 }

@@ -33,6 +33,13 @@ namespace App
         public NotificationPopup NotificationPopup;
         #endregion
 
+        #region Session, messages and cloud managers
+        public AutoLogoutManager AutoLogoutManager;
+        public MessageListener MessageListener;
+        public FirebaseCloudMessagingManager FirebaseCloudMessagingManager;
+        public FirebaseFunctionsManager FirebaseFunctionsManager;
+        #endregion
+
         #region HomeState
         public Canvas homeState_Canvas;
         public Button homeState_Button_Register;

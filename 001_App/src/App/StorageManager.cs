@@ -58,9 +58,12 @@ namespace App
             if (texture != DefaultIcon) Destroy(texture);
         }
 
-        private static void Report(string error, bool asError)
+        /// <summary>
+        /// A file that must load, or whose failure the caller wants shown, ends in the error popup.
+        /// </summary>
+        private static void Report(string error, bool showPopup)
         {
-            if (asError) Debug.LogError(error);
+            if (showPopup) AppManager.instance.LogErrorPopup(error);
             else Debug.LogWarning(error);
         }
     }

@@ -123,10 +123,11 @@ namespace Firebase.Firestore
 
         public Task<QuerySnapshot> GetSnapshotAsync() => Task.FromResult(new QuerySnapshot(Run(Firestore.Load()), new List<DocumentChange>()));
 
-        /// <summary>Told at once of the documents that match, then of each change: added, modified or removed.</summary>
+        /// <summary>Told at once of the documents that match (none too), then of each change: added, modified or removed.</summary>
         public ListenerRegistration Listen(Action<QuerySnapshot> callback)
         {
             var last = new Dictionary<string, DocumentSnapshot>();
+            bool first = true;
             return new ListenerRegistration(Firestore, root =>
             {
                 var documents = Run(root);
@@ -136,7 +137,9 @@ namespace Firebase.Firestore
                     .Concat(last.Values.Where(d => !now.ContainsKey(d.Id)).Select(d => new DocumentChange(DocumentChange.Type.Removed, d)))
                     .ToList();
                 last = now;
-                return changes.Count == 0 ? null : () => callback(new QuerySnapshot(documents, changes));
+                if (changes.Count == 0 && !first) return null;
+                first = false;
+                return () => callback(new QuerySnapshot(documents, changes));
             });
         }
     }
