@@ -104,6 +104,7 @@ namespace Player
                 case "tap": var at = new Vector2(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(words[2], System.Globalization.CultureInfo.InvariantCulture)); Input.Feed(at, at); break;
                 case "show": Show(words[1]); break;
                 case "enter": Enter(words[1], words.Skip(2).ToArray()); break;
+                case "page": ((Vuplex.WebView.MockWebView)Engine.AllObjects.Select(o => o.GetComponent<Vuplex.WebView.CanvasWebViewPrefab>()).First(w => w != null).WebView).PostMessage(rest(1)); break;
                 case "permission": UnityEngine.Android.Permission.SetDeviceAnswer(Permissions[words[1]], words[2] == "granted"); break;
                 default: Console.WriteLine("unknown command: " + words[0]); break;
             }
@@ -172,6 +173,7 @@ namespace Player
             TMP_Dropdown dropdown => dropdown.options.Count > 0 ? dropdown.options[dropdown.value].text : "(no options)",
             Toggle toggle => toggle.isOn ? "on" : "off",
             Button button => button.interactable ? null : "not interactable",
+            Vuplex.WebView.CanvasWebViewPrefab web => (web.WebView as Vuplex.WebView.MockWebView)?.Url,
             _ => null
         };
 

@@ -50,6 +50,11 @@ namespace UnityEngine
         public bool Reinitialize(int w, int h) { width = w; height = h; return true; }
     }
 
+    public static class ImageConversion
+    {
+        public static byte[] EncodeToPNG(this Texture2D texture) => texture.EncodeToPNG();
+    }
+
     public class Sprite : Object
     {
         public Texture2D texture { get; private set; }

@@ -89,6 +89,34 @@ namespace App
         }
         #endregion
 
+        #region Projects and quotes
+        public BoldSignManager BoldSignManager;
+        public WebViewManager WebViewManager;
+        public PdfViewerPopup Popup_ViewerPdf;
+
+        [HideInInspector] public State customerProjectsState;
+        [HideInInspector] public State ARMeasurementState;
+        [HideInInspector] public State aRProjectVisualizationState;
+
+        private Canvas[] _canvasesHiddenForBrowser = new Canvas[0];
+
+        /// <summary>
+        /// Hides the screens' canvases while the in-app browser is shown, and shows them again.
+        /// </summary>
+        public void ShowUI(bool show)
+        {
+            if (!show)
+            {
+                _canvasesHiddenForBrowser = System.Array.FindAll(GetComponentsInChildren<Canvas>(), canvas => canvas.enabled);
+            }
+
+            foreach (Canvas canvas in _canvasesHiddenForBrowser)
+            {
+                canvas.enabled = show;
+            }
+        }
+        #endregion
+
         #region States
         [HideInInspector] public HomeState homeState;
         [HideInInspector] public State salespersonAdminRegisterState;
@@ -112,6 +140,10 @@ namespace App
             customerSettingsState = new CustomerSettingsState(nameof(customerSettingsState), this);
             salespersonAdminSettingsState = new CustomerSettingsState(nameof(salespersonAdminSettingsState), this);
             salespersonUserSettingsState = new CustomerSettingsState(nameof(salespersonUserSettingsState), this);
+
+            customerProjectsState = new State(nameof(customerProjectsState), this);
+            ARMeasurementState = new State(nameof(ARMeasurementState), this);
+            aRProjectVisualizationState = new State(nameof(aRProjectVisualizationState), this);
         }
 
         protected override State GetInitialState()

@@ -329,7 +329,7 @@ namespace App
                                 user.Id,
                                 user.AssociatedUserId,
                                 Id,
-                                createdOnDateTime: dateTimeNowUTC);
+                                null, dateTimeNowUTC);
 
                             _sm.StartCoroutine(activity.AddOrUpdateDbWithTask(() =>
                             {
@@ -406,7 +406,7 @@ namespace App
                     customer.Id,
                     customer.AssociatedUserId,
                     Id,
-                    createdOnDateTime: dateTimeNowUTC);
+                    null, dateTimeNowUTC);
 
                 _sm.StartCoroutine(activity.AddOrUpdateDbWithTask(() =>
                 {

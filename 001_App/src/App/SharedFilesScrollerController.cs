@@ -7,7 +7,7 @@ namespace App
 {
     /// <summary>
     /// Feeds an EnhancedScroller with one row per shared file, sizing each row by whether the file
-    /// carries a status other than OPEN.
+    /// carries a status other than None.
     /// </summary>
     public class SharedFilesScrollerController : MonoBehaviour, IEnhancedScrollerDelegate
     {
@@ -44,12 +44,12 @@ namespace App
         }
 
         /// <summary>
-        /// Non-OPEN files get the taller row (285 by default) so the status block fits; OPEN files
+        /// Non-None files get the taller row (285 by default) so the status block fits; None files
         /// use 180.
         /// </summary>
         public float GetCellViewSize(EnhancedScroller scroller, int dataIndex)
         {
-            if (_data[dataIndex].SharedFile.Status != ProductPresentationFileStatus.OPEN)
+            if (_data[dataIndex].SharedFile.Status != SharedFile.BoldSignStatus.None)
             {
                 return cellStatusHeight;
             }

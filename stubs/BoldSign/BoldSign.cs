@@ -1,0 +1,90 @@
+// Stand-in for the BoldSign e-signature SDK (BoldSign.Api, BoldSign.Model): the account's documents kept in
+// persistentDataPath/boldsign.json (status and signers by document id, read on each call), each document's
+// file at persistentDataPath/boldsign/<id>.pdf. Signing links point at this machine. Tasks complete at once.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using BoldSign.Model;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using UnityEngine;
+
+namespace BoldSign.Model
+{
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum DocumentStatus { InProgress, Completed, Declined, Expired, Revoked, Draft, Scheduled }
+
+    public class DocumentProperties
+    {
+        public DocumentStatus Status { get; set; }
+    }
+
+    public class EmbeddedSigningLink
+    {
+        public string SignLink { get; set; }
+    }
+
+    /// <summary>A message that the embedded signing page posts to the app: {"action": "onDocumentSigned"}.</summary>
+    [Serializable]
+    public class WebActionMessage
+    {
+        public string action;
+    }
+}
+
+namespace BoldSign.Api
+{
+    public class ApiException : Exception
+    {
+        public ApiException(string message) : base(message) { }
+    }
+
+    public class DocumentClient
+    {
+        public static string SignBaseUrl = "http://127.0.0.1/boldsign/document/sign";
+
+        private class Document
+        {
+            public DocumentStatus Status;
+            /// <summary>Signer email to Pending, Completed or Declined.</summary>
+            public Dictionary<string, string> Signers = new Dictionary<string, string>();
+        }
+
+        public Task<DocumentProperties> GetPropertiesAsync(string documentId) => Run(() => new DocumentProperties { Status = Find(documentId).Status });
+
+        /// <summary>A link for the first signer still pending.</summary>
+        public Task<EmbeddedSigningLink> GetEmbeddedSignLinkAsync(string documentId) => Run(() =>
+        {
+            string signer = Find(documentId).Signers.FirstOrDefault(s => s.Value == "Pending").Key ?? throw new ApiException($"Document {documentId} has no pending signer");
+            return new EmbeddedSigningLink { SignLink = $"{SignBaseUrl}?documentId={Uri.EscapeDataString(documentId)}&signerEmail={Uri.EscapeDataString(signer)}" };
+        });
+
+        public Task<byte[]> DownloadDocumentAsync(string documentId, string onBehalfOf = null) => Run(() =>
+        {
+            Find(documentId);
+            string file = Path.Combine(Application.persistentDataPath, "boldsign", documentId + ".pdf");
+            return File.Exists(file) ? File.ReadAllBytes(file) : throw new ApiException($"Document {documentId} has no file");
+        });
+
+        private static Document Find(string documentId)
+        {
+            string file = Path.Combine(Application.persistentDataPath, "boldsign.json");
+            var documents = File.Exists(file) ? JsonConvert.DeserializeObject<Dictionary<string, Document>>(File.ReadAllText(file)) : new Dictionary<string, Document>();
+            return documents.TryGetValue(documentId ?? "", out var document) ? document : throw new ApiException($"Document {documentId} not found");
+        }
+
+        private static Task<T> Run<T>(Func<T> request)
+        {
+            try
+            {
+                return Task.FromResult(request());
+            }
+            catch (Exception e)
+            {
+                return Task.FromException<T>(e);
+            }
+        }
+    }
+}
