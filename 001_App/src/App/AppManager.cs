@@ -29,15 +29,6 @@ namespace App
         }
 
         /// <summary>
-        /// Logs the error and shows it to the user.
-        /// </summary>
-        public void LogErrorPopup(string message)
-        {
-            Debug.LogError(message);
-            ErrorMessagePopup.Display(message);
-        }
-
-        /// <summary>
         /// Runs the action when the device is online; otherwise tells the user there is no connection.
         /// </summary>
         public void ExecuteIfOnline(Action action)
