@@ -37,6 +37,7 @@ namespace Player
             int dataIndex = Array.IndexOf(args, "--data");
             string data = dataIndex >= 0 && dataIndex + 1 < args.Length ? args[dataIndex + 1] : Path.Combine(Environment.CurrentDirectory, "data");
             _sm = SceneSetup.Mobile(data);
+            ((App.AppStateMachine)_sm).BranchManager.redeemUrl = RedeemServer.Start();
             Console.WriteLine($"scene {args[0]}, data in {Application.persistentDataPath}");
             Settle(0.2);
             Report(true);
@@ -104,6 +105,7 @@ namespace Player
                 case "tap": var at = new Vector2(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(words[2], System.Globalization.CultureInfo.InvariantCulture)); Input.Feed(at, at); break;
                 case "show": Show(words[1]); break;
                 case "enter": Enter(words[1], words.Skip(2).ToArray()); break;
+                case "link": Branch.DeliverLink(words.Skip(1).Select(w => w.Split('=', 2)).ToDictionary(p => p[0], p => p[1])); break;
                 case "permission": UnityEngine.Android.Permission.SetDeviceAnswer(Permissions[words[1]], words[2] == "granted"); break;
                 default: Console.WriteLine("unknown command: " + words[0]); break;
             }

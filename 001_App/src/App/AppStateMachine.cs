@@ -19,6 +19,10 @@ namespace App
         public StorageManager StorageManager;
         #endregion
 
+        #region Invitations
+        public BranchManager BranchManager;
+        #endregion
+
         #region Popups, permissions and calls
         public PermissionManager PermissionManager;
         public AgoraManager AgoraManager;

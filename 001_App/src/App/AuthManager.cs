@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Firebase.Auth;
 using UnityEngine;
@@ -39,6 +41,46 @@ namespace App
         public void SetUser(User user)
         {
             User = user;
+        }
+
+        /// <summary>
+        /// Signs in with a custom token; the account's profile is read when fetchUserData, and made (not yet
+        /// stored) when it has none.
+        /// </summary>
+        public IEnumerator LoginAndRegisterWithToken(string token, Action<User> OnWelcome, Action<string> OnFailure = null, bool fetchUserData = true, bool sendWelcomeInvitation = false)
+        {
+            bool signedIn = false;
+            yield return Run(() => FirebaseAuth.DefaultInstance.SignInWithCustomTokenAsync(token), () => signedIn = true, OnFailure);
+            if (!signedIn)
+            {
+                yield break;
+            }
+            User user = null;
+            if (fetchUserData)
+            {
+                yield return new User(FirebaseUser.UserId).GetWithTask<User>(u => user = u);
+            }
+            User = user ?? new User(FirebaseUser.UserId);
+            OnWelcome?.Invoke(User);
+        }
+
+        /// <summary>
+        /// The signed-in account's profile for the invitation, which becomes the current one: the current profile
+        /// when it has no company or the invitation's, else the account's profile of that company, else a new one.
+        /// </summary>
+        public void CreateUserWithInvitation(Invitation invitation, Action<User> OnUserUpdate, Action<string> OnFailure = null)
+        {
+            if (string.IsNullOrEmpty(User.CompanyId) || User.CompanyId == invitation.InviterCompanyId)
+            {
+                OnUserUpdate(User);
+                return;
+            }
+            var filters = new Dictionary<string, string> { { "FirebaseUserId", FirebaseUser.UserId }, { "CompanyId", invitation.InviterCompanyId } };
+            StartCoroutine(User.GetAllWithTask<User>(profiles =>
+            {
+                User = profiles.FirstOrDefault() ?? new User { FirebaseUserId = FirebaseUser.UserId, Email = User.Email };
+                OnUserUpdate(User);
+            }, OnFailure, filters));
         }
 
         public IEnumerator SendVerificationEmail(Action onSuccess, Action<string> onFailure = null)

@@ -16,6 +16,7 @@ namespace App
 
         [SerializeField] private bool showDebugs = false;
         [SerializeField] private string tokenTest;
+        public string redeemUrl = "https://redeem-invitation.example";
 
         private long _lastClickTimestamp = -1;
 
@@ -27,6 +28,7 @@ namespace App
         {
             base.Start();
             _sm = AppStateMachine.Instance;
+            Branch.initSession(OnDeepLinkReceived);
         }
 
         private void OnDeepLinkReceived(BranchUniversalObject buo, BranchLinkProperties linkProps, string error)
@@ -186,9 +188,6 @@ namespace App
                 Debug.Log("[BRANCH] Start redeeming");
             }
             
-            const string redeemUrl =
-                "https://redeem-invitation.example";
-
             var req = new UnityWebRequest(redeemUrl, "POST");
             var json = JsonUtility.ToJson(new RedeemRequest { token = inviteJwt });
             var bodyRaw = Encoding.UTF8.GetBytes(json);
@@ -522,6 +521,7 @@ namespace App
                             },
                             logForThis: true);
                         }
+                        else OnUserUpdate(logOut);
                     }));
                     return;
                 }

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Firebase.Firestore;
 
 namespace App
@@ -44,6 +46,22 @@ namespace App
         [FirestoreProperty]
         public Schedule ActiveSchedule { get; set; }
 
+        [FirestoreProperty]
+        public List<Schedule> AvailableSchedules { get; set; } = new List<Schedule>();
+
+        /// <summary>
+        /// The account that owns this profile; a main profile's id is its account's.
+        /// </summary>
+        [FirestoreProperty]
+        public string FirebaseUserId { get => _firebaseUserId ?? Id; set => _firebaseUserId = value; }
+        private string _firebaseUserId;
+
+        /// <summary>
+        /// On a main profile: the account's other profiles, by id.
+        /// </summary>
+        [FirestoreProperty]
+        public Dictionary<string, UserProfile> UserProfiles { get; set; } = new Dictionary<string, UserProfile>();
+
         /// <summary>
         /// The user's time zone (a system time zone id); empty means the device's.
         /// </summary>
@@ -60,6 +78,24 @@ namespace App
         public User() { }
 
         public User(string id) : base(id) { }
+
+        public void AddNewProfile(string profileId, string companyId, string associatedUserId, UserTypes userType, UserRoles userRole)
+        {
+            UserProfiles[profileId] = new UserProfile { ProfileId = profileId, CompanyId = companyId, AssociatedUserId = associatedUserId, UserType = userType, UserRole = userRole };
+        }
+
+        /// <summary>
+        /// When user is a salesperson, gives this profile a default schedule, which becomes the active one.
+        /// </summary>
+        public void SetDefaultScheduleIfSalesperson(User user)
+        {
+            if (user.UserType != UserTypes.Salesperson)
+            {
+                return;
+            }
+            ActiveSchedule = new Schedule { Id = Guid.NewGuid().ToString("N"), Description = "Default" };
+            AvailableSchedules.Add(ActiveSchedule);
+        }
 
         /// <summary>
         /// Stored by name, so member names must stay stable.
@@ -88,6 +124,25 @@ namespace App
 
         [FirestoreProperty]
         public string Description { get; set; }
+    }
+
+    [FirestoreData]
+    public class UserProfile
+    {
+        [FirestoreProperty]
+        public string ProfileId { get; set; }
+
+        [FirestoreProperty]
+        public string CompanyId { get; set; }
+
+        [FirestoreProperty]
+        public string AssociatedUserId { get; set; }
+
+        [FirestoreProperty(ConverterType = typeof(FirestoreEnumNameConverter<User.UserTypes>))]
+        public User.UserTypes UserType { get; set; }
+
+        [FirestoreProperty(ConverterType = typeof(FirestoreEnumNameConverter<User.UserRoles>))]
+        public User.UserRoles UserRole { get; set; }
     }
 
     [FirestoreData]
