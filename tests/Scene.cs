@@ -27,6 +27,7 @@ namespace Tests
         public void Dispose()
         {
             Engine.Reset();
+            Debug.Output = Console.Error;
             if (Directory.Exists(DataDirectory)) Directory.Delete(DataDirectory, true);
         }
     }
