@@ -33,7 +33,7 @@ namespace Tests
 
         [Theory]
         [InlineData("Customer", true, "customerHomeState")]
-        [InlineData("Salesperson", true, "salespersonHomeState")]
+        [InlineData("Salesperson", true, "SalespersonHomeState")]
         [InlineData("Customer", false, "HomeState")]
         public void RememberedAccountStartsInTheHomeOfItsType(string type, bool remembered, string state)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using App;
 using UnityEngine;
 
@@ -14,9 +15,10 @@ namespace Player
         public static AppStateMachine Mobile(string dataDirectory)
         {
             Start(dataDirectory);
-            var roots = Engine.LoadScene(typeof(AppStateMachine), typeof(CacheManager));
+            var roots = Engine.LoadScene(typeof(AppStateMachine), typeof(CacheManager), typeof(FilterActivitiesStateMachine), typeof(SelectDateStateMachine));
             HideCanvases();
             SetPopups((AppStateMachine)roots[0]);
+            SetSalesperson((AppStateMachine)roots[0]);
             return (AppStateMachine)roots[0];
         }
 
@@ -38,6 +40,29 @@ namespace Player
         {
             foreach (var popup in sm.GetComponentsInChildren<Popup>()) popup.gameObject.SetActive(false);
             sm.AppManager.ErrorMessagePopup = sm.Popup_ErrorMessagePopup;
+        }
+
+        /// <summary>The activity list's cell prefabs in their order (task, scheduled call, quote request), and the
+        /// messages counter on its badge.</summary>
+        private static void SetSalesperson(AppStateMachine sm)
+        {
+            sm.SalespersonActivityListScroller_Scroller_Controller.CellViewPrefabs = new List<SalespersonActivityListScroller.CellViewActivity>
+            {
+                Prefab<SalespersonActivityListScroller.CellViewActivityTask>(),
+                Prefab<SalespersonActivityListScroller.CellViewActivityScheduledCall>(),
+                Prefab<SalespersonActivityListScroller.CellViewActivityAction>()
+            };
+            var badge = new GameObject("SalespersonViewsMain_Badge_MessagesCounter");
+            badge.transform.SetParent(sm.transform, false);
+            sm.SalespersonViewsMain_Label_MessagesCounter.transform.SetParent(badge.transform, false);
+        }
+
+        /// <summary>A prefab asset: an inactive object whose fields are filled as a scene's are.</summary>
+        private static T Prefab<T>() where T : Component
+        {
+            var prefab = (T)Engine.LoadScene(typeof(T))[0];
+            prefab.gameObject.SetActive(false);
+            return prefab;
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for EnhancedScroller (EnhancedUI.EnhancedScroller): a list that asks its delegate for a cell view per row,
 // makes each from its prefab (recycling the ones it has), and tells the delegates when cells show and are recycled.
-// Every row counts as visible.
+// Every row counts as visible; a row's cell is named Cell<row>, a recycled one after its prefab.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -65,6 +65,7 @@ namespace EnhancedUI.EnhancedScroller
                 cellViewWillRecycle?.Invoke(cell);
                 cell.active = false;
                 cell.gameObject.SetActive(false);
+                cell.gameObject.name = cell.transform.name = cell.prefab.gameObject.name;
                 cellViewVisibilityChanged?.Invoke(cell);
                 _recycled.Add(cell);
             }
@@ -75,6 +76,7 @@ namespace EnhancedUI.EnhancedScroller
                 var cell = Delegate.GetCellView(this, i, i);
                 cell.dataIndex = i;
                 cell.cellIndex = i;
+                cell.gameObject.name = cell.transform.name = "Cell" + i;
                 cell.active = true;
                 cell.gameObject.SetActive(true);
                 ((RectTransform)cell.transform).sizeDelta = new Vector2(((RectTransform)cell.transform).sizeDelta.x, Delegate.GetCellViewSize(this, i));

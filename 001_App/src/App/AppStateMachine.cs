@@ -66,7 +66,7 @@ namespace App
         [HideInInspector] public ForgotPasswordState forgotPasswordState;
         [HideInInspector] public CustomerArchivedNotificationState customerArchivedNotificationState;
         [HideInInspector] public State customerHomeState;
-        [HideInInspector] public State salespersonHomeState;
+        [HideInInspector] public SalespersonHomeState salespersonHomeState;
         [HideInInspector] public CustomerSettingsState customerSettingsState;
         [HideInInspector] public CustomerSettingsState salespersonAdminSettingsState;
         [HideInInspector] public CustomerSettingsState salespersonUserSettingsState;
@@ -124,6 +124,51 @@ namespace App
         }
         #endregion
 
+        #region Salesperson
+        public Canvas SalespersonViewsMain_Canvas;
+        public Button SalespersonViewsMain_Button_Home;
+        public Button SalespersonViewsMain_Button_Projects;
+        public Button SalespersonViewsMain_Button_Clients;
+        public Button SalespersonViewsMain_Button_Chat;
+        public Button SalespersonViewsMain_Button_Team;
+        public TMP_Text SalespersonViewsMain_Label_MessagesCounter;
+        public Canvas SalespersonViewsMain_Canvas_HomeSelected;
+        public Canvas SalespersonViewsMain_Canvas_TeamSelected;
+        public Canvas SalespersonViewsHome_Canvas;
+        public SalespersonActivityListScroller.ScrollerController SalespersonActivityListScroller_Scroller_Controller;
+        public TMP_Text SalespersonViewsHome_Text_ActivityCount;
+        public GameObject SalespersonViewsHome_GameObject_NoActivities;
+        public Button SalespersonViewsHome_Button_CreateNewActivity;
+        public Button SalespersonViewsHome_Button_FilterActivities;
+        public Button SalespersonViewsHome_Button_Measure;
+        public Button SalespersonViewsHome_Button_Settings;
+        public Canvas SalespersonViewsTeamList_Canvas;
+        public Button SalespersonViewsTeamList_Button_Back;
+        public Button SalespersonViewsTeamList_Button_AddTeamMember;
+        public Button SalespersonViewsTeamList_Button_Invitations;
+        public TeamListScroller.ScrollerController TeamListScroller_Scroller_Controller;
+        public GameObject SalespersonViewsTeamList_GameObject_NoMembersLabel;
+        public Canvas SalespersonViewsTeam_Canvas;
+        public TMP_Text SalespersonViewsTeam_TeamCounter;
+        public TMP_Text SalespersonViewsTeam_ProjectCounter;
+        public Button SalespersonViewsTeam_ProjectButton;
+        public Button SalespersonViewsTeam_TeamListButton;
+
+        [HideInInspector] public SalespersonTeamListState salespersonTeamListState;
+        [HideInInspector] public SalespersonTeamState salespersonTeamState;
+        [HideInInspector] public State salespersonProjectsState;
+        [HideInInspector] public State salespersonChatListState;
+        [HideInInspector] public State salespersonClientsState;
+        [HideInInspector] public State salespersonCreateActivityState;
+        [HideInInspector] public State ARInstantMeasurementState;
+        [HideInInspector] public CallState salespersonCallState;
+        [HideInInspector] public State sendInvitesEmailListState;
+        [HideInInspector] public State salespersonInvitationsState;
+        [HideInInspector] public State salespersonProjectOverviewNewState;
+        [HideInInspector] public State salespersonScheduleState;
+        [HideInInspector] public State salespersonEditAvailabilityScheduleState;
+        #endregion
+
         #region States
         [HideInInspector] public HomeState homeState;
         [HideInInspector] public State salespersonAdminRegisterState;
@@ -143,7 +188,7 @@ namespace App
             forgotPasswordState = new ForgotPasswordState(this);
             customerArchivedNotificationState = new CustomerArchivedNotificationState(this);
             customerHomeState = new State(nameof(customerHomeState), this);
-            salespersonHomeState = new State(nameof(salespersonHomeState), this);
+            salespersonHomeState = new SalespersonHomeState(this);
             customerSettingsState = new CustomerSettingsState(nameof(customerSettingsState), this);
             salespersonAdminSettingsState = new CustomerSettingsState(nameof(salespersonAdminSettingsState), this);
             salespersonUserSettingsState = new CustomerSettingsState(nameof(salespersonUserSettingsState), this);
@@ -151,6 +196,20 @@ namespace App
             customerProjectsState = new State(nameof(customerProjectsState), this);
             ARMeasurementState = new State(nameof(ARMeasurementState), this);
             aRProjectVisualizationState = new State(nameof(aRProjectVisualizationState), this);
+
+            salespersonTeamListState = new SalespersonTeamListState(this);
+            salespersonTeamState = new SalespersonTeamState(this);
+            salespersonProjectsState = new State(nameof(salespersonProjectsState), this);
+            salespersonChatListState = new State(nameof(salespersonChatListState), this);
+            salespersonClientsState = new State(nameof(salespersonClientsState), this);
+            salespersonCreateActivityState = new State(nameof(salespersonCreateActivityState), this);
+            ARInstantMeasurementState = new State(nameof(ARInstantMeasurementState), this);
+            salespersonCallState = new CallState(nameof(salespersonCallState), this);
+            sendInvitesEmailListState = new State(nameof(sendInvitesEmailListState), this);
+            salespersonInvitationsState = new State(nameof(salespersonInvitationsState), this);
+            salespersonProjectOverviewNewState = new State(nameof(salespersonProjectOverviewNewState), this);
+            salespersonScheduleState = new State(nameof(salespersonScheduleState), this);
+            salespersonEditAvailabilityScheduleState = new State(nameof(salespersonEditAvailabilityScheduleState), this);
         }
 
         protected override State GetInitialState()

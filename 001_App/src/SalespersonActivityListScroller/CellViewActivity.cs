@@ -72,7 +72,7 @@ namespace SalespersonActivityListScroller
         /// Stops a pending fetch so a disabled or recycled cell is not filled by a result for an
         /// earlier activity.
         /// </summary>
-        private void OnDisable()
+        protected virtual void OnDisable()
         {
             if (GetCustomerCoroutine != null)
             {

@@ -23,8 +23,9 @@ namespace SalespersonActivityListScroller
             ActionButton.onClick.AddListener(OnMainButtonClick);
         }
         
-        private void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             ActionButton.onClick.RemoveListener(OnMainButtonClick);
         }
 

@@ -8,7 +8,7 @@ namespace SalespersonActivityListScroller
 {
     /// <summary>
     /// Scheduled-call row with two panels. "Coming up" has a countdown plus cancel and reschedule;
-    /// "ready to join" is used once call.CanJoin is true for the current user.
+    /// "ready to join" is used once call.CanBegin is true for the current user.
     /// </summary>
     public class CellViewActivityScheduledCall : CellViewActivity
     {
@@ -41,8 +41,9 @@ namespace SalespersonActivityListScroller
             Countdown.ReachedTargetDateTime.AddListener(CountdownReachedTargetDateTime);
         }
 
-        private void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             CancelCallButton.onClick.RemoveListener(OnCancelCallButtonClick);
             RescheduleCallButton.onClick.RemoveListener(OnReScheduleCallButtonClick);
             JoinCallButton.onClick.RemoveListener(OnJoinCallButtonClick);
@@ -91,7 +92,7 @@ namespace SalespersonActivityListScroller
         }
 
         /// <summary>
-        /// The panel is chosen from CanJoin at the time of this call. The countdown's target event
+        /// The panel is chosen from CanBegin at the time of this call. The countdown's target event
         /// calls Display again, which switches to ready-to-join.
         /// </summary>
         void Display()
@@ -101,7 +102,7 @@ namespace SalespersonActivityListScroller
                 return;
             }
 
-            if (call.CanJoin(_sm.AuthManager.User))
+            if (call.CanBegin(_sm.AuthManager.User))
             {
                 PanelComingUp.SetActive(false);
                 PanelReadyToJoin.SetActive(true);

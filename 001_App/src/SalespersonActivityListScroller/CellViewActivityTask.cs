@@ -24,8 +24,9 @@ namespace SalespersonActivityListScroller
             Checkmark.onValueChanged.AddListener(OnTaskToggleChanged);
         }
 
-        private void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             Checkmark.onValueChanged.RemoveListener(OnTaskToggleChanged);
         }
 
