@@ -32,7 +32,7 @@ namespace Tests
         private string[] Mails() => File.ReadAllLines(Path.Combine(DataDirectory, "firebase", "mail.txt"));
 
         [Theory]
-        [InlineData("Customer", true, "customerHomeState")]
+        [InlineData("Customer", true, "CustomerHomeState")]
         [InlineData("Salesperson", true, "salespersonHomeState")]
         [InlineData("Customer", false, "HomeState")]
         public void RememberedAccountStartsInTheHomeOfItsType(string type, bool remembered, string state)

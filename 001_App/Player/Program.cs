@@ -151,6 +151,7 @@ namespace Player
         {
             var history = (Stack<State>)typeof(StateMachine).GetMethod("GetHistory", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(_sm, null);
             Console.WriteLine("state: " + _sm.GetCurrentState()?.name);
+            if (_sm.GetCurrentState()?.parameters.Length > 0) Console.WriteLine("parameters: " + string.Join(", ", _sm.GetCurrentState().parameters.Select(p => p is App.FirestoreCollection d ? $"{d.GetType().Name} {d.Id}" : p)));
             Console.WriteLine("history: " + (history.Count == 0 ? "(empty)" : string.Join(" < ", history.Select(s => s.name))));
         }
 

@@ -17,6 +17,7 @@ namespace Player
             var roots = Engine.LoadScene(typeof(AppStateMachine), typeof(CacheManager));
             HideCanvases();
             SetPopups((AppStateMachine)roots[0]);
+            SetCustomerMenu((AppStateMachine)roots[0]);
             return (AppStateMachine)roots[0];
         }
 
@@ -38,6 +39,14 @@ namespace Player
         {
             foreach (var popup in sm.GetComponentsInChildren<Popup>()) popup.gameObject.SetActive(false);
             sm.AppManager.ErrorMessagePopup = sm.Popup_ErrorMessagePopup;
+        }
+
+        /// <summary>The unread-messages counter sits on its badge, which the menu hides.</summary>
+        private static void SetCustomerMenu(AppStateMachine sm)
+        {
+            var badge = new GameObject("CustomerViewsMain_MessagesBadge");
+            badge.transform.SetParent(sm.transform);
+            sm.CustomerViewsMain_Label_MessagesCounter.transform.SetParent(badge.transform);
         }
     }
 }

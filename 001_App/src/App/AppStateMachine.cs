@@ -65,7 +65,7 @@ namespace App
         [HideInInspector] public EmailVerificationState emailVerificationState;
         [HideInInspector] public ForgotPasswordState forgotPasswordState;
         [HideInInspector] public CustomerArchivedNotificationState customerArchivedNotificationState;
-        [HideInInspector] public State customerHomeState;
+        [HideInInspector] public CustomerHomeState customerHomeState;
         [HideInInspector] public State salespersonHomeState;
         [HideInInspector] public CustomerSettingsState customerSettingsState;
         [HideInInspector] public CustomerSettingsState salespersonAdminSettingsState;
@@ -93,6 +93,9 @@ namespace App
         {
             customerHomeState.Clear();
             salespersonHomeState.Clear();
+            CustomerHomeState.callRequestListener.StopListening();
+            CustomerHomeState.HasRegisteredForCallRequest = false;
+            CustomerHomeState.IconsSet = false;
         }
         #endregion
 
@@ -124,6 +127,57 @@ namespace App
         }
         #endregion
 
+        #region Customer home
+        public Canvas CustomerViewsMain_Canvas;
+        public Button CustomerViewsMain_Button_Home;
+        public Button CustomerViewsMain_Button_Projects;
+        public Button CustomerViewsMain_Button_Chat;
+        public Button CustomerViewsMain_Button_Files;
+        public TMP_Text CustomerViewsMain_Label_MessagesCounter;
+        public Image CustomerViewsMain_Image_HomeUnselected;
+        public Canvas CustomerViewsMain_Canvas_HomeSelected;
+        public Canvas CustomerViewsHome_Canvas;
+        public Scrollbar CustomerViewsHome_Scrollbar;
+        public GameObject CustomerViewsHome_Canvas_Calls_Panel;
+        public GameObject CustomerViewsHome_Canvas_Projects_Panel;
+        public Button CustomerViewsHome_Button_Settings;
+        public Button CustomerViewsHome_Button_CreateFirstProject;
+        public Button CustomerViewsHome_Button_Project;
+        public Button CustomerViewsHome_Button_AllProjects;
+        public Button CustomerViewsHome_Button_ScheduleCall;
+        public Button CustomerViewsHome_Canvas_Button_CallExists_CancelCall;
+        public Button CustomerViewsHome_Canvas_Button_CallExists_Reschedule;
+        public Button CustomerViewsHome_Canvas_Panel_CallExists_JoinNowButton;
+        public Button CustomerViewsHome_Canvas_Button_Measure;
+        public Countdown CustomerViewsHome_Countdown;
+        public TMP_Text CustomerViewsHome_Text_Date;
+        public TMP_Text CustomerViewsHome_Text_LastEditedProject;
+        public TMP_Text CustomerViewsHome_Text_CustomerName;
+        public TMP_Text CustomerViewsHome_Text_SalespersonName;
+        public TMP_Text CustomerViewsHome_SalesName;
+        public TMP_Text CustomerViewsHome_SalesNameJoin;
+        public TMP_Text CustomerViewsHome_SalesNameProject;
+        public GameObject CustomerViewsHome_Canvas_CreateFirstProject;
+        public GameObject CustomerViewsHome_Canvas_ShowLastEditedProject;
+        public GameObject CustomerViewsHome_Canvas_Panel_CallExists;
+        public GameObject CustomerViewsHome_Canvas_Panel_ScheduleCall;
+        public GameObject CustomerViewsHome_Canvas_Panel_CallExists_Countdown;
+        public GameObject CustomerViewsHome_Canvas_Panel_SalesPerson_Small;
+        public IconImage CustomerViewsHome_SalesPersonAvatar;
+        public IconImage CustomerViewsHome_SalesPersonCallAvatar;
+        public IconImage CustomerViewsHome_SalesPersonCallAvatarJoin;
+        public IconImage CustomerViewsHome_SalesPersonProjectAvatar;
+        public IconImage CustomerViewsHome_CompanyLogo;
+
+        [HideInInspector] public State customerChatListState;
+        [HideInInspector] public State customerFilesState;
+        [HideInInspector] public State customerProductsListState;
+        [HideInInspector] public State customerProjectInfo;
+        [HideInInspector] public State customerScheduleState;
+        [HideInInspector] public CallState customerCallState;
+        [HideInInspector] public State ARInstantMeasurementState;
+        #endregion
+
         #region States
         [HideInInspector] public HomeState homeState;
         [HideInInspector] public State salespersonAdminRegisterState;
@@ -142,7 +196,7 @@ namespace App
             emailVerificationState = new EmailVerificationState(this);
             forgotPasswordState = new ForgotPasswordState(this);
             customerArchivedNotificationState = new CustomerArchivedNotificationState(this);
-            customerHomeState = new State(nameof(customerHomeState), this);
+            customerHomeState = new CustomerHomeState(this);
             salespersonHomeState = new State(nameof(salespersonHomeState), this);
             customerSettingsState = new CustomerSettingsState(nameof(customerSettingsState), this);
             salespersonAdminSettingsState = new CustomerSettingsState(nameof(salespersonAdminSettingsState), this);
@@ -151,6 +205,14 @@ namespace App
             customerProjectsState = new State(nameof(customerProjectsState), this);
             ARMeasurementState = new State(nameof(ARMeasurementState), this);
             aRProjectVisualizationState = new State(nameof(aRProjectVisualizationState), this);
+
+            customerChatListState = new State(nameof(customerChatListState), this);
+            customerFilesState = new State(nameof(customerFilesState), this);
+            customerProductsListState = new State(nameof(customerProductsListState), this);
+            customerProjectInfo = new State(nameof(customerProjectInfo), this);
+            customerScheduleState = new State(nameof(customerScheduleState), this);
+            customerCallState = new CallState(nameof(customerCallState), this);
+            ARInstantMeasurementState = new State(nameof(ARInstantMeasurementState), this);
         }
 
         protected override State GetInitialState()

@@ -404,7 +404,7 @@ namespace App
                     return;
                 }
                 act.DeleteFromDb(null, null, false);
-            }, null, new Dictionary<string, string>() { { "SalespersonId", _sm.AuthManager.User.AssociatedUserId }, { "CallId", currCall.Id } }));
+            }, null, new Dictionary<string, string>() { { "SalespersonId", _sm.AuthManager.User.AssociatedUserId }, { "CallId", currCall.Id } }, null, false));
 
             currCall = null;
 
