@@ -32,7 +32,7 @@ namespace Tests
             write("playerprefs.json", new { RememberUserCredentials = 1 });
             write("firebase/firestore.json", new
             {
-                User = new { s1 = new { Email = "sam@example.com", UserType = "Salesperson", UserRole = "Admin", CompanyId = "c1" }, u1 = new { Email = "ivy@example.com", FirstName = "Ivy" } },
+                User = new { s1 = new { Email = "sam@example.com", UserType = "Salesperson", UserRole = "Admin", CompanyId = "c1" }, u1 = new { Email = "ivy@example.com", FirstName = "Ivy", UserType = "Salesperson" } },
                 Invitation = new { i1 = new { Token = token, InviterId = "x1", InviterCompanyId = inviterCompany, InviteeEmail = inviteeEmail, InviteeFirstName = "Ivy", InviteeLastName = "Lane", TemporaryPassword = "Tmp12345", InviteeUserType = "Salesperson", InviteeUserRole = "Regular" } }
             });
             LoadMobile();

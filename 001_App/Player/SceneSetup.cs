@@ -18,8 +18,11 @@ namespace Player
             var roots = Engine.LoadScene(typeof(AppStateMachine), typeof(CacheManager), typeof(FilterActivitiesStateMachine), typeof(SelectDateStateMachine));
             HideCanvases();
             SetPopups((AppStateMachine)roots[0]);
-            SetSalesperson((AppStateMachine)roots[0]);
-            return (AppStateMachine)roots[0];
+            var sm = (AppStateMachine)roots[0];
+            SetSalesperson(sm);
+            PutOnBadge(sm.CustomerViewsMain_Label_MessagesCounter, "CustomerViewsMain_MessagesBadge");
+            PutOnBadge(sm.SalespersonViewsMain_Label_MessagesCounter, "SalespersonViewsMain_Badge_MessagesCounter");
+            return sm;
         }
 
         private static void Start(string dataDirectory)
@@ -42,8 +45,7 @@ namespace Player
             sm.AppManager.ErrorMessagePopup = sm.Popup_ErrorMessagePopup;
         }
 
-        /// <summary>The activity list's cell prefabs in their order (task, scheduled call, quote request), and the
-        /// messages counter on its badge.</summary>
+        /// <summary>The activity list's cell prefabs in their order (task, scheduled call, quote request).</summary>
         private static void SetSalesperson(AppStateMachine sm)
         {
             sm.SalespersonActivityListScroller_Scroller_Controller.CellViewPrefabs = new List<SalespersonActivityListScroller.CellViewActivity>
@@ -52,9 +54,6 @@ namespace Player
                 Prefab<SalespersonActivityListScroller.CellViewActivityScheduledCall>(),
                 Prefab<SalespersonActivityListScroller.CellViewActivityAction>()
             };
-            var badge = new GameObject("SalespersonViewsMain_Badge_MessagesCounter");
-            badge.transform.SetParent(sm.transform, false);
-            sm.SalespersonViewsMain_Label_MessagesCounter.transform.SetParent(badge.transform, false);
         }
 
         /// <summary>A prefab asset: an inactive object whose fields are filled as a scene's are.</summary>
@@ -63,6 +62,14 @@ namespace Player
             var prefab = (T)Engine.LoadScene(typeof(T))[0];
             prefab.gameObject.SetActive(false);
             return prefab;
+        }
+
+        /// <summary>An unread-messages counter sits on its badge, which the menu hides.</summary>
+        private static void PutOnBadge(Component counter, string badgeName)
+        {
+            var badge = new GameObject(badgeName);
+            badge.transform.SetParent(counter.transform.parent, false);
+            counter.transform.SetParent(badge.transform, false);
         }
     }
 }
