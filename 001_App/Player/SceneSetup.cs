@@ -1,6 +1,7 @@
 using System;
 using App;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Player
 {
@@ -17,6 +18,7 @@ namespace Player
             var roots = Engine.LoadScene(typeof(AppStateMachine), typeof(CacheManager));
             HideCanvases();
             SetPopups((AppStateMachine)roots[0]);
+            SetAR((AppStateMachine)roots[0]);
             return (AppStateMachine)roots[0];
         }
 
@@ -38,6 +40,13 @@ namespace Player
         {
             foreach (var popup in sm.GetComponentsInChildren<Popup>()) popup.gameObject.SetActive(false);
             sm.AppManager.ErrorMessagePopup = sm.Popup_ErrorMessagePopup;
+        }
+
+        /// <summary>The AR camera is the main camera; the photo preview panel holds the picture.</summary>
+        private static void SetAR(AppStateMachine sm)
+        {
+            sm.ARManager.Camera.gameObject.tag = "MainCamera";
+            new GameObject("RawImage_Photo", typeof(RawImage), typeof(AspectRatioFitter)).transform.SetParent(sm.CustomerViewsMeasurementAR_Canvas_Panel_ScreenshotPreview.transform);
         }
     }
 }

@@ -4,13 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using TMPro;
-using UI;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using Aldalix;
 using Aldalix.FiniteStateMachine;
-using Utils;
 
 namespace App
 {
@@ -88,7 +86,7 @@ namespace App
             extraMeasuringNow = false;
             requiredMeasurementAreDone = false;
 
-            _sm.StartCoroutine(project.GetWithTask(OnGetProjectSuccess, OnGetProjectFailure));
+            _sm.StartCoroutine(project.GetWithTask<Project>(OnGetProjectSuccess, OnGetProjectFailure));
         }
 
         protected override void OnPermissionFailed()
@@ -208,10 +206,14 @@ namespace App
             }
             else
             {
-                // Every required measurement already has an entry, so the flow restarts at index
-                // 0. EvaluateNextAction then skips forward over entries that are already
-                // confirmed.
-                currentMeasurementIdx = 0;
+                // Every required measurement already has an entry, so the flow resumes at the
+                // first entry that is not confirmed, or at a new extra placeholder after them.
+                currentMeasurementIdx = project.Measurements.FindIndex(m => !m.IsMeasurementConfirmed);
+                if (currentMeasurementIdx < 0)
+                {
+                    currentMeasurementIdx = project.Measurements.Count;
+                    project.Measurements.Add(new ProjectMeasurement(null, 0, false));
+                }
             }
 
             measuringStep = 0;
@@ -299,21 +301,21 @@ namespace App
         {
             project.Status = ProjectStatus.Complete;
 
-            project.AddOrUpdateDb(onAddedSuccess: () =>
+            project.AddOrUpdateDb(OnSuccess: () =>
             {
                 AppManager.SetLoadingScreen(false);
                 if (_sm.AuthManager.User.UserType == User.UserTypes.Customer)
                 {
-                    _sm.ChangeState(_sm.customerProjectOverviewNewState, true, new object[] { project.Id });
+                    _sm.ChangeState(_sm.customerProjectOverviewNewState, new object[] { project.Id });
                 }
                 else
                 {
-                    _sm.ChangeState(_sm.salespersonProjectOverviewNewState, true, new object[] { project.Id });
+                    _sm.ChangeState(_sm.salespersonProjectOverviewNewState, new object[] { project.Id });
                 }
-            }, onAddedFailure: (string error) =>
+            }, OnFailure: (string error) =>
             {
                 _sm.Back();
-            }, collectionName: null, shouldFireEvents: true, addRef: false);
+            }, customDocumentName: null, logForThis: true, addingNewDocument: false);
         }
 
         private void UpdateUI()
@@ -671,7 +673,7 @@ namespace App
         private void ShowLastMeasurementConfirmationPanel()
         {
             hasPopupVisible = true;
-            _sm.CustomerViewsMeasurementAR_Popup_Measurement.Display(buttonAnimation: false, popupAnimation: false, cancelText: "Retry", confirmText: "Confirm",
+            _sm.CustomerViewsMeasurementAR_Popup_Measurement.Display(false, false, "Retry", "Confirm",
                 project.Measurements[currentMeasurementIdx].Name,
                 project.Measurements[currentMeasurementIdx].Value.ToString("F2") + " in.",
                 OnShowLastMeasurementConfirmationPanel_Retry, 
@@ -696,9 +698,9 @@ namespace App
             project.Measurements[currentMeasurementIdx].IsMeasurementConfirmed = true;
  
             project.AddOrUpdateDb(
-                onAddedSuccess: OnShowLastMeasurementConfirmationPanel_ProjectUpdateSuccess, 
-                onAddedFailure: OnShowLastMeasurementConfirmationPanel_ProjectUpdateFailure, 
-                collectionName: null, shouldFireEvents: true, addRef: false
+                OnSuccess: OnShowLastMeasurementConfirmationPanel_ProjectUpdateSuccess, 
+                OnFailure: OnShowLastMeasurementConfirmationPanel_ProjectUpdateFailure, 
+                customDocumentName: null, logForThis: true, addingNewDocument: false
             );
             UpdateUI();
         }
@@ -800,7 +802,7 @@ namespace App
 
         private void ProjectPhotoAddedSuccess(ProjectPhoto projectPhoto)
         {
-            project.AddOrUpdateDb(onAddedSuccess: OnProjectUpdatedSuccess, onAddedFailure: OnProjectUpdatedFailure, collectionName: null, shouldFireEvents: true, addRef: false);
+            project.AddOrUpdateDb(OnSuccess: OnProjectUpdatedSuccess, OnFailure: OnProjectUpdatedFailure, customDocumentName: null, logForThis: true, addingNewDocument: false);
         }
 
         private void ProjectPhotoAddedFailure(string error)
@@ -1016,7 +1018,7 @@ namespace App
 
         private void DownloadAllMeasurementIcons()
         {
-            product.DownloadMeasurementIcons(_sm.StorageManager, OnIconsDownloaded, downloadFromStorage: true, firePopupOnStorageError: true);
+            product.DownloadMeasurementIcons(_sm.StorageManager, OnIconsDownloaded, showPopupError: true);
         }
 
         private void OnIconsDownloaded()

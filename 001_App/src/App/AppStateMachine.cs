@@ -102,7 +102,7 @@ namespace App
         public PdfViewerPopup Popup_ViewerPdf;
 
         [HideInInspector] public State customerProjectsState;
-        [HideInInspector] public State ARMeasurementState;
+        [HideInInspector] public ARMeasuringTapeState ARMeasurementState;
         [HideInInspector] public State aRProjectVisualizationState;
 
         private Canvas[] _canvasesHiddenForBrowser = new Canvas[0];
@@ -122,6 +122,40 @@ namespace App
                 canvas.enabled = show;
             }
         }
+        #endregion
+
+        #region AR measuring
+        public ARManager ARManager;
+        public ScreenshotPopup Popup_Screenshot;
+        public ScanRequiredMessagePopup Popup_ScanRequiredMessage;
+        public MeasurementDescriptionPopup AR_Popup_MeasurementDescription;
+        public ConfirmationPopup_TitleSubtitle CustomerViewsMeasurementAR_Popup_Measurement;
+        public ConfirmationPopup_TitleSubtitle CustomerViewsMeasurementAR_Popup_InstantMeasure;
+        public ConfirmationPopup_Buttons CustomerViewsMeasurementAR_Popup_ScreenshotPreview;
+        public Canvas CustomerViewsMeasurementAR_Canvas_MainBackButton;
+        public Canvas CustomerViewsMeasurementAR_Canvas_MainPanel;
+        public Canvas CustomerViewsMeasurementAR_Canvas_MeasuringDropdown;
+        public Canvas CustomerViewsMeasurementAR_Canvas_Panel_PhotoButton;
+        public Canvas CustomerViewsMeasurementAR_Canvas_Panel_ScreenshotPreview;
+        public TMP_Dropdown CustomerViewsMeasurementAR_MeasuringDropdown;
+        public Button CustomerViewsMeasurementAR_Button_Back;
+        public Button CustomerViewsMeasurementAR_Button_TakeScreenshot;
+        public Button CustomerViewsMeasurementAR_Button_PhotoButton;
+        public GameObject CustomerViewsMeasurementAR_GameObject_ARMeasureRoot;
+        public GameObject CustomerViewsMeasurementAR_Prefab_MeasurementPoint_Yellow;
+        public GameObject CustomerViewsMeasurementAR_Prefab_MeasurementPoint_Blue;
+        public LineRenderer CustomerViewsMeasurementAR_LineRenderer_Yellow;
+        public LineRenderer CustomerViewsMeasurementAR_LineRenderer_Blue;
+        public Transform CustomerViewsMeasurementAR_DistanceGrp_Yellow;
+        public Transform CustomerViewsMeasurementAR_DistanceGrp_Blue;
+        public TMP_Text CustomerViewsMeasurementAR_DistanceLabel_Yellow;
+        public TMP_Text CustomerViewsMeasurementAR_DistanceLabel_Blue;
+        public SpriteRenderer CustomerViewsMeasurementAR_SpriteRenderer_DistanceBg_Yellow;
+        public SpriteRenderer CustomerViewsMeasurementAR_SpriteRenderer_DistanceBg_Blue;
+
+        [HideInInspector] public ARInstantMeasurementState ARInstantMeasurementState;
+        [HideInInspector] public State customerProjectOverviewNewState;
+        [HideInInspector] public State salespersonProjectOverviewNewState;
         #endregion
 
         #region States
@@ -149,8 +183,12 @@ namespace App
             salespersonUserSettingsState = new CustomerSettingsState(nameof(salespersonUserSettingsState), this);
 
             customerProjectsState = new State(nameof(customerProjectsState), this);
-            ARMeasurementState = new State(nameof(ARMeasurementState), this);
+            ARMeasurementState = new ARMeasuringTapeState(this);
             aRProjectVisualizationState = new State(nameof(aRProjectVisualizationState), this);
+
+            ARInstantMeasurementState = new ARInstantMeasurementState(this);
+            customerProjectOverviewNewState = new State(nameof(customerProjectOverviewNewState), this);
+            salespersonProjectOverviewNewState = new State(nameof(salespersonProjectOverviewNewState), this);
         }
 
         protected override State GetInitialState()
