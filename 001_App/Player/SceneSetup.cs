@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using App;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Player
 {
@@ -22,6 +23,7 @@ namespace Player
             SetSalesperson(sm);
             PutOnBadge(sm.CustomerViewsMain_Label_MessagesCounter, "CustomerViewsMain_MessagesBadge");
             PutOnBadge(sm.SalespersonViewsMain_Label_MessagesCounter, "SalespersonViewsMain_Badge_MessagesCounter");
+            SetAR(sm);
             return sm;
         }
 
@@ -70,6 +72,13 @@ namespace Player
             var badge = new GameObject(badgeName);
             badge.transform.SetParent(counter.transform.parent, false);
             counter.transform.SetParent(badge.transform, false);
+        }
+
+        /// <summary>The AR camera is the main camera; the photo preview panel holds the picture.</summary>
+        private static void SetAR(AppStateMachine sm)
+        {
+            sm.ARManager.Camera.gameObject.tag = "MainCamera";
+            new GameObject("RawImage_Photo", typeof(RawImage), typeof(AspectRatioFitter)).transform.SetParent(sm.CustomerViewsMeasurementAR_Canvas_Panel_ScreenshotPreview.transform);
         }
     }
 }
