@@ -29,14 +29,14 @@ namespace Player
 
         public static int Main(string[] args)
         {
-            if (args.Length == 0 || args[0] != "mobile")
+            if (args.Length == 0 || args[0] != "mobile" && args[0] != "desktop")
             {
                 Console.Error.WriteLine(Usage);
                 return 2;
             }
             int dataIndex = Array.IndexOf(args, "--data");
             string data = dataIndex >= 0 && dataIndex + 1 < args.Length ? args[dataIndex + 1] : Path.Combine(Environment.CurrentDirectory, "data");
-            _sm = SceneSetup.Mobile(data);
+            _sm = args[0] == "desktop" ? SceneSetup.Desktop(data) : SceneSetup.Mobile(data);
             Console.WriteLine($"scene {args[0]}, data in {Application.persistentDataPath}");
             Settle(0.2);
             Report(true);
@@ -127,9 +127,14 @@ namespace Player
                 action(component);
         }
 
+        /// <summary>NAME#N is the Nth (from 1) shown object of that name, in the hierarchy's order (a list's rows).</summary>
         private static GameObject Find(string name)
         {
-            var matches = Engine.AllObjects.Where(o => o.name == name || PathOf(o).EndsWith("/" + name)).ToList();
+            int n = name.Contains('#') && int.TryParse(name[(name.LastIndexOf('#') + 1)..], out var i) ? i : 0;
+            if (n > 0) name = name[..name.LastIndexOf('#')];
+            var objects = n > 0 ? Engine.AllObjects.Where(o => o.transform.parent == null).SelectMany(o => o.GetComponentsInChildren<Transform>()).Select(t => t.gameObject) : Engine.AllObjects;
+            var matches = objects.Where(o => o.name == name || PathOf(o).EndsWith("/" + name)).ToList();
+            if (n > 0 && n <= matches.Count) return matches[n - 1];
             if (matches.Count == 1) return matches[0];
             Console.WriteLine(matches.Count == 0 ? $"no object named {name}" : $"{name} is not unique: " + string.Join(", ", matches.Select(PathOf)));
             return null;

@@ -1,5 +1,7 @@
 using System;
 using App;
+using Desktop;
+using TMPro;
 using UnityEngine;
 
 namespace Player
@@ -18,6 +20,21 @@ namespace Player
             HideCanvases();
             SetPopups((AppStateMachine)roots[0]);
             return (AppStateMachine)roots[0];
+        }
+
+        /// <summary>The desktop build: the app manager knows it, the main back button is saved hidden and the
+        /// phone's country codes are the dropdown's options.</summary>
+        public static DesktopStateMachine Desktop(string dataDirectory)
+        {
+            Start(dataDirectory);
+            var sm = (DesktopStateMachine)Engine.LoadScene(typeof(DesktopStateMachine), typeof(CacheManager))[0];
+            HideCanvases();
+            foreach (var popup in sm.GetComponentsInChildren<Popup>()) popup.gameObject.SetActive(false);
+            sm.AppManager.ErrorMessagePopup = sm.Popup_ErrorMessagePopup;
+            sm.AppManager.isDesktop = true;
+            sm.MainBackButton.gameObject.SetActive(false);
+            foreach (var code in new[] { "+1", "+44", "+49" }) sm.SalespersonRegisterInformation_Dropdown_CountryCode.options.Add(new TMP_Dropdown.OptionData(code));
+            return sm;
         }
 
         private static void Start(string dataDirectory)

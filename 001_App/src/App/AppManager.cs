@@ -47,8 +47,9 @@ namespace App
         public void LogErrorPopup(string error)
         {
             Debug.LogError(error);
-            AppStateMachine sm = AppStateMachine.Instance;
-            ErrorLog.CreateFromContext(error, sm.AuthManager.User?.Id, isDesktop, sm.GetCurrentState()?.name).AddOrUpdateDb(showLoadingScreen: false);
+            Aldalix.FiniteStateMachine.StateMachine sm = isDesktop ? Desktop.DesktopStateMachine.Instance : AppStateMachine.Instance;
+            AuthManager authManager = isDesktop ? Desktop.DesktopStateMachine.Instance.AuthManager : AppStateMachine.Instance.AuthManager;
+            ErrorLog.CreateFromContext(error, authManager.User?.Id, isDesktop, sm.GetCurrentState()?.name).AddOrUpdateDb(showLoadingScreen: false);
             ErrorMessagePopup.Display(error);
         }
     }

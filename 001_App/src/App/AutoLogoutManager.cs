@@ -28,13 +28,15 @@ namespace App
         private void Update()
         {
             if (Input.touchCount > 0 || Input.GetMouseButton(0)) _lastInputTime = Time.unscaledTime;
-            AppStateMachine sm = AppStateMachine.Instance;
-            if (_timeout == 0 || sm.AuthManager.User == null || Time.unscaledTime - _lastInputTime < _timeout) return;
+            bool isDesktop = AppManager.instance.isDesktop;
+            AuthManager authManager = isDesktop ? Desktop.DesktopStateMachine.Instance.AuthManager : AppStateMachine.Instance.AuthManager;
+            if (_timeout == 0 || authManager.User == null || Time.unscaledTime - _lastInputTime < _timeout) return;
 
             _timeout = 0;
-            sm.AuthManager.RememberUserCredentials = false;
-            sm.AuthManager.SignOut();
-            sm.ChangeState(sm.homeState);
+            authManager.RememberUserCredentials = false;
+            authManager.SignOut();
+            if (isDesktop) Desktop.DesktopStateMachine.Instance.ChangeState(Desktop.DesktopStateMachine.Instance.homeState);
+            else AppStateMachine.Instance.ChangeState(AppStateMachine.Instance.homeState);
         }
     }
 }

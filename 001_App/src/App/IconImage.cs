@@ -17,7 +17,7 @@ namespace App
         /// </summary>
         public void SetIcon(string firebaseStoragePath, string localStoragePath, string fileDisplayName, Action<Texture> onLoaded = null)
         {
-            StorageManager storageManager = AppStateMachine.Instance.StorageManager;
+            StorageManager storageManager = AppManager.instance.isDesktop ? Desktop.DesktopStateMachine.Instance.StorageManager : AppStateMachine.Instance.StorageManager;
             void Show(Texture texture)
             {
                 SetTexture(texture);
@@ -32,7 +32,7 @@ namespace App
         public void SetDefaultIcon()
         {
             StopAllCoroutines();
-            SetTexture(AppStateMachine.Instance.StorageManager.DefaultIcon);
+            SetTexture((AppManager.instance.isDesktop ? Desktop.DesktopStateMachine.Instance.StorageManager : AppStateMachine.Instance.StorageManager).DefaultIcon);
         }
 
         public void SetTexture(Texture texture)

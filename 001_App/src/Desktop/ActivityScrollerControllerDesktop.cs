@@ -3,7 +3,6 @@ using App;
 using EnhancedUI.EnhancedScroller;
 using UnityEngine;
 using UnityEngine.Events;
-using CellView = App.CellView;
 
 namespace Desktop
 {

@@ -101,7 +101,7 @@ namespace Desktop
         {
             base.GoToNextState();
 
-            _sm.ChangeState(_sm.sendInvitesState);
+            _sm.ChangeState(_sm.sendInvitesState, _sm.invitationsSentState);
         } 
     }
 }
