@@ -65,7 +65,7 @@ namespace EnhancedUI.EnhancedScroller
                 cellViewWillRecycle?.Invoke(cell);
                 cell.active = false;
                 cell.gameObject.SetActive(false);
-                cell.gameObject.name = cell.transform.name = cell.prefab.gameObject.name;
+                cell.name = cell.prefab.name;
                 cellViewVisibilityChanged?.Invoke(cell);
                 _recycled.Add(cell);
             }
@@ -76,7 +76,7 @@ namespace EnhancedUI.EnhancedScroller
                 var cell = Delegate.GetCellView(this, i, i);
                 cell.dataIndex = i;
                 cell.cellIndex = i;
-                cell.gameObject.name = cell.transform.name = "Cell" + i;
+                cell.name = "Cell" + i;
                 cell.active = true;
                 cell.gameObject.SetActive(true);
                 ((RectTransform)cell.transform).sizeDelta = new Vector2(((RectTransform)cell.transform).sizeDelta.x, Delegate.GetCellViewSize(this, i));

@@ -8,8 +8,19 @@ namespace UnityEngine
     /// <summary>Base of everything the engine owns; a destroyed object compares equal to null.</summary>
     public class Object
     {
-        public string name;
+        private string _name;
         internal bool destroyed;
+
+        /// <summary>A component's name is its GameObject's.</summary>
+        public string name
+        {
+            get => this is Component c && c.gameObject != null ? c.gameObject.name : _name;
+            set
+            {
+                if (this is Component c && c.gameObject != null) c.gameObject.name = value;
+                else _name = value;
+            }
+        }
 
         internal object MemberwiseCopy() => MemberwiseClone();
 
@@ -69,7 +80,7 @@ namespace UnityEngine
         public GameObject(string name, params Type[] components)
         {
             this.name = name;
-            _components.Add(new RectTransform { gameObject = this, name = name });
+            _components.Add(new RectTransform { gameObject = this });
             Engine.Register(this);
             foreach (var type in components) AddComponent(type);
         }
@@ -94,7 +105,6 @@ namespace UnityEngine
         {
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
-            c.name = name;
             _components.Add(c);
             if (activeInHierarchy && c is MonoBehaviour mb) Engine.Awaken(mb);
             return c;
