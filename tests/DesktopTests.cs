@@ -17,7 +17,7 @@ namespace Tests
     {
         private DesktopStateMachine Dsm;
 
-        /// <summary>The remembered admin a1 of company c1 (salespeople s1, s2; customer cu of s1; two products), in the README's format.</summary>
+        /// <summary>The remembered admin a1 of company c1 (salespeople s1, s2; customer cu of s1; two products; a project), in the README's format.</summary>
         private void Start(bool archived = false)
         {
             void write(string file, object content)
@@ -37,7 +37,8 @@ namespace Tests
                     ["cu"] = new { Email = "carl@home.com", UserType = "Customer", CompanyId = "c1", AssociatedUserId = "s1" }
                 },
                 Company = new { c1 = new { Name = "Acme", ShowCalls = true, AutoLogoutTime = "Minutes30", AllowedProjectOverviewCta = 1 } },
-                Product = new { p1 = new { Name = "Cabinet", CompanyId = "c1" }, p2 = new { Name = "Blind", CompanyId = "c1" }, p3 = new { Name = "Other", CompanyId = "c2" } }
+                Product = new { p1 = new { Name = "Cabinet", CompanyId = "c1" }, p2 = new { Name = "Blind", CompanyId = "c1" }, p3 = new { Name = "Other", CompanyId = "c2" } },
+                Project = new { p1 = new { Name = "Kitchen", CompanyId = "c1" } }
             });
             Dsm = Player.SceneSetup.Desktop(DataDirectory);
             Run();

@@ -107,6 +107,7 @@ namespace Player
                 case "enter": Enter(words[1], words.Skip(2).ToArray()); break;
                 case "page": ((Vuplex.WebView.MockWebView)Engine.AllObjects.Select(o => o.GetComponent<Vuplex.WebView.CanvasWebViewPrefab>()).First(w => w != null).WebView).PostMessage(rest(1)); break;
                 case "link": Branch.DeliverLink(words.Skip(1).Select(w => w.Split('=', 2)).ToDictionary(p => p[0], p => p[1])); break;
+                case "pick": if (File.Exists(rest(2))) With<Desktop.FilePicker>(words[1], p => p.OnFilePicked(rest(2))); else Console.WriteLine("no file " + rest(2)); break;
                 case "permission": UnityEngine.Android.Permission.SetDeviceAnswer(Permissions[words[1]], words[2] == "granted"); break;
                 default: Console.WriteLine("unknown command: " + words[0]); break;
             }
@@ -180,6 +181,7 @@ namespace Player
             TMP_InputField field => "\"" + field.text + "\"",
             TMP_Dropdown dropdown => dropdown.options.Count > 0 ? dropdown.options[dropdown.value].text : "(no options)",
             Toggle toggle => toggle.isOn ? "on" : "off",
+            CanvasGroup group => group.alpha > 0 ? "shown" : "hidden",
             Button button => button.interactable ? null : "not interactable",
             Vuplex.WebView.CanvasWebViewPrefab web => (web.WebView as Vuplex.WebView.MockWebView)?.Url,
             _ => null

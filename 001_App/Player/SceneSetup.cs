@@ -41,7 +41,23 @@ namespace Player
             sm.AppManager.isDesktop = true;
             sm.MainBackButton.gameObject.SetActive(false);
             foreach (var code in new[] { "+1", "+44", "+49" }) sm.SalespersonRegisterInformation_Dropdown_CountryCode.options.Add(new TMP_Dropdown.OptionData(code));
+            SetProjectOverview(sm);
             return sm;
+        }
+
+        /// <summary>The overview's counters sit on their badges, the photo picker on its panel; the dot menu is saved
+        /// closed and the tabs are one toggle group saved on Measurements, the other tabs' content hidden.</summary>
+        private static void SetProjectOverview(DesktopStateMachine sm)
+        {
+            foreach (var counter in new[] { sm.ProjectOverviewMeasurementsCounter, sm.ProjectOverviewContributorsCounter, sm.ProjectOverviewPhotosCounter, sm.ProjectOverviewFilesCounter })
+                PutOnBadge(counter, counter.name + "Badge");
+            PutOnBadge(sm.ProjectPhotos_FilePicker, "ProjectPhotos_AddPhotoPanel");
+            sm.MenuPanel.SetActive(false);
+            var tabs = new GameObject("ProjectOverviewTabs").AddComponent<ToggleGroup>();
+            foreach (var toggle in new[] { sm.ProjectOverviewMeasurementToggle, sm.ProjectOverviewContributorsToggle, sm.ProjectOverviewPhotosToggle, sm.ProjectOverviewFilesSharedToggle }) toggle.group = tabs;
+            sm.ProjectOverviewMeasurementToggle.SetIsOnWithoutNotify(true);
+            foreach (var content in new[] { sm.ProjectOverviewContributorsCanvasGroup, sm.ProjectOverviewPhotosCanvasGroup, sm.ProjectOverviewSharedFilesCanvasGroup })
+                (content.alpha, content.interactable, content.blocksRaycasts) = (0f, false, false);
         }
 
         private static void Start(string dataDirectory)

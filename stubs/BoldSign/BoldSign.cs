@@ -1,6 +1,6 @@
 // Stand-in for the BoldSign e-signature SDK (BoldSign.Api, BoldSign.Model): the account's documents kept in
 // persistentDataPath/boldsign.json (status and signers by document id, read on each call), each document's
-// file at persistentDataPath/boldsign/<id>.pdf. Signing links point at this machine. Tasks complete at once.
+// file at persistentDataPath/boldsign/<id>.pdf. Signing links point at this machine; a revoke is written back. Tasks complete at once.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -50,6 +50,7 @@ namespace BoldSign.Api
             public DocumentStatus Status;
             /// <summary>Signer email to Pending, Completed or Declined.</summary>
             public Dictionary<string, string> Signers = new Dictionary<string, string>();
+            public string RevokeMessage;
         }
 
         public Task<DocumentProperties> GetPropertiesAsync(string documentId) => Run(() => new DocumentProperties { Status = Find(documentId).Status });
@@ -68,11 +69,24 @@ namespace BoldSign.Api
             return File.Exists(file) ? File.ReadAllBytes(file) : throw new ApiException($"Document {documentId} has no file");
         });
 
-        private static Document Find(string documentId)
+        /// <summary>Marks the document Revoked; the message is kept with it.</summary>
+        public Task RevokeDocumentAsync(string documentId, string message, string onBehalfOf = null) => Run(() =>
         {
-            string file = Path.Combine(Application.persistentDataPath, "boldsign.json");
-            var documents = File.Exists(file) ? JsonConvert.DeserializeObject<Dictionary<string, Document>>(File.ReadAllText(file)) : new Dictionary<string, Document>();
-            return documents.TryGetValue(documentId ?? "", out var document) ? document : throw new ApiException($"Document {documentId} not found");
+            var documents = Load();
+            Document document = Find(documentId, documents);
+            document.Status = DocumentStatus.Revoked;
+            document.RevokeMessage = message;
+            File.WriteAllText(DocumentsFile, JsonConvert.SerializeObject(documents));
+            return true;
+        });
+
+        private static string DocumentsFile => Path.Combine(Application.persistentDataPath, "boldsign.json");
+
+        private static Dictionary<string, Document> Load() => File.Exists(DocumentsFile) ? JsonConvert.DeserializeObject<Dictionary<string, Document>>(File.ReadAllText(DocumentsFile)) : new Dictionary<string, Document>();
+
+        private static Document Find(string documentId, Dictionary<string, Document> documents = null)
+        {
+            return (documents ?? Load()).TryGetValue(documentId ?? "", out var document) ? document : throw new ApiException($"Document {documentId} not found");
         }
 
         private static Task<T> Run<T>(Func<T> request)

@@ -71,16 +71,32 @@ namespace UnityEngine.UI
     {
         public class ToggleEvent : UnityEvent<bool> { }
         public ToggleEvent onValueChanged = new ToggleEvent();
-        public ToggleGroup group;
+        private ToggleGroup _group;
         private bool _isOn;
 
+        /// <summary>Setting it registers the toggle with the group.</summary>
+        public ToggleGroup group
+        {
+            get => _group;
+            set
+            {
+                _group?.Toggles.Remove(this);
+                _group = value;
+                _group?.Toggles.Add(this);
+            }
+        }
+
+        /// <summary>Turning on turns the group's others off first; the group's last one on stays on unless it allows switching off.</summary>
         public bool isOn
         {
             get => _isOn;
             set
             {
-                if (_isOn == value) return;
+                if (_isOn == value || !value && _group != null && !_group.allowSwitchOff && !_group.Toggles.Exists(t => t != this && t.isOn)) return;
                 _isOn = value;
+                if (value && _group != null)
+                    foreach (var other in _group.Toggles.ToArray())
+                        if (other != this) other.isOn = false;
                 onValueChanged.Invoke(value);
             }
         }
@@ -91,6 +107,7 @@ namespace UnityEngine.UI
     public class ToggleGroup : EventSystems.UIBehaviour
     {
         public bool allowSwitchOff;
+        internal readonly System.Collections.Generic.List<Toggle> Toggles = new System.Collections.Generic.List<Toggle>();
     }
 
     public class Scrollbar : Selectable

@@ -14,7 +14,14 @@ namespace App
     /// </summary>
     public class BoldSignManager : MonoBehaviour
     {
+        public static BoldSignManager instance;
+
         private readonly DocumentClient _documentClient = new DocumentClient();
+
+        private void Awake()
+        {
+            instance = this;
+        }
 
         public IEnumerator GetDocumentProperties(string documentId, Action<DocumentProperties> onSuccess, bool showLoadingScreen = false)
         {
@@ -32,6 +39,18 @@ namespace App
         public IEnumerator DownloadDocument(string documentId, Action<byte[]> onDownloaded, string onBehalfOf = null, bool showLoadingScreen = false)
         {
             return Run(() => _documentClient.DownloadDocumentAsync(documentId, onBehalfOf), onDownloaded, showLoadingScreen, true);
+        }
+
+        /// <summary>
+        /// Revokes a document under signing, on behalf of its sender.
+        /// </summary>
+        public IEnumerator RevokeDocument(string documentId, string message, string onBehalfOf = null)
+        {
+            return Run(async () =>
+            {
+                await _documentClient.RevokeDocumentAsync(documentId, message, onBehalfOf);
+                return documentId;
+            }, _ => { }, false, false);
         }
 
         /// <summary>

@@ -124,6 +124,7 @@ namespace Desktop
             CloseRelatedPanels();
             _sm.StopAllCoroutines();
             UniTaskUtility.StopRun(_sm);
+            AppManager.SetLoadingScreen(false);
         }
         
         /// <summary>
@@ -790,10 +791,10 @@ namespace Desktop
             var readableTexture = CreateReadableTexture(loadedFileTexture);
             _sm.StorageManager.DestroyTexture(loadedFileTexture);
 
-            _project.AddPhoto(fileName, readableTexture, _sm.StorageManager, projectPhoto =>
+            _project.AddPhoto(System.IO.Path.GetFileNameWithoutExtension(fileName), readableTexture, _sm.StorageManager, projectPhoto =>
             {
                 _project.AddOrUpdateDb(ReloadView);
-            });
+            }, OnGetFailure);
         }
         
         

@@ -111,12 +111,80 @@ namespace Desktop
         public TMP_Text ArchivedNotification_Email_Text;
         #endregion
 
+        #region Project overview
+        public Canvas ProjectOverviewCanvas;
+        public CanvasGroup ProjectOverviewMainCanvasGroup;
+        public CanvasGroup ProjectOverviewMeasurementCanvasGroup;
+        public CanvasGroup ProjectOverviewContributorsCanvasGroup;
+        public CanvasGroup ProjectOverviewPhotosCanvasGroup;
+        public CanvasGroup ProjectOverviewSharedFilesCanvasGroup;
+        public Toggle ProjectOverviewMeasurementToggle;
+        public Toggle ProjectOverviewContributorsToggle;
+        public Toggle ProjectOverviewPhotosToggle;
+        public Toggle ProjectOverviewFilesSharedToggle;
+        public Toggle ProjectOverviewButtonDotMenu;
+        public GameObject MenuPanel;
+        public Button ProjectOverviewButtonBack;
+        public Button ProjectOverviewCallViaAppButton;
+        public Button ProjectOverviewGroupChatButton;
+        public Button ProjectOverviewModelsButton;
+        public Button ProjectViewDocumentButton;
+        public Button ProjectInfoButton;
+        public Button ProjectRenameButton;
+        public Button ProjectArchiveButton;
+        public Button ProjectRestoreButton;
+        public Button ProjectActionButton;
+        public TMP_Text ProjectOverviewActionLabel;
+        public RectTransform ProjectOverviewCallViaAppButtonRect;
+        public RectTransform ProjectOverviewGroupChatButtonRect;
+        public TMP_Text ProjectOverviewProjectNameLabel;
+        public TMP_Text ProjectOverviewProjectProductCategoryNameLabel;
+        public GameObject ProductCategoryPanel;
+        public IconImage ProductCategoryIcon;
+        public IconImage ProductModelIcon;
+        public TMP_Text ProjectOverviewModelName;
+        public TMP_Text ProjectOverviewSelectButtonLabel;
+        public TMP_Text ProjectOverviewMeasurementsCounter;
+        public TMP_Text ProjectOverviewContributorsCounter;
+        public TMP_Text ProjectOverviewPhotosCounter;
+        public TMP_Text ProjectOverviewFilesCounter;
+        public RectTransform YellowInfoPanel;
+        public TMP_Text YellowInfoTitleLabel;
+        public TMP_Text YellowInfoSubTitleLabel;
+        public RectTransform GreenInfoPanel;
+        public RectTransform ScrollPanelRect;
+        public ProjectMeasurementsScrollerController ProjectMeasurements_ScrollerController;
+        public Button ProjectMeasurements_Button_AddMeasurement;
+        public GameObject ProjectMeasurements_GameObject_PreferredModelPanel;
+        public GameObject ProjectMeasurements_GameObject_NoMeasurementsPanel;
+        public ProjectContributorsScrollerController ProjectContributors_ScrollerController;
+        public Button ProjectContributors_Button_AddСontributor;
+        public ProjectPhotosScrollerController ProjectPhotos_ScrollerController;
+        public FilePicker ProjectPhotos_FilePicker;
+        public GameObject ProjectPhotos_NoPhotosPanel;
+        public SharedFilesScrollerController ProjectSharedFiles_ScrollerController;
+        public FilePicker ProjectSharedFiles_FilePicker;
+        public GameObject ProjectSharedFiles_NoFilesPanel;
+        public ProjectPanel SelectPrefferedProjectModelPanel;
+        public ProjectPanel SelectProjectGroupCallParticipantsPanel;
+        public ProjectPanel ProjectInfoPanel;
+        public ProjectPanel ProjectInviteContributorPanel;
+        public ProjectPanel PhotoInfoPanel;
+        public ProjectPanel FileInfoPanel;
+        public ProjectPanel ProjectRequestToSignPanel;
+        public ConfirmationPopup_TitleInput Popup_ConfirmationPopup_TitleInput;
+        public MeasurementDescriptionPopup AR_Popup_MeasurementDescription;
+        public Popup deleteDownloadViewPopup;
+        #endregion
+
         #region States
         [HideInInspector] public State homeState;
         [HideInInspector] public State salespersonHomeState;
         [HideInInspector] public State salespersonChatState;
         [HideInInspector] public DesktopCallState salespersonCallState;
-        [HideInInspector] public State projectOverviewState;
+        [HideInInspector] public DesktopProjectOverviewState projectOverviewState;
+        [HideInInspector] public State salespersonProcessQuotingState;
+        [HideInInspector] public State projectGroupChatState;
         [HideInInspector] public State salespersonAdminAddEditProductsState;
         [HideInInspector] public State adminProjectOverviewCTASettings;
         [HideInInspector] public DesktopCompanySettingsState adminCompanySettingsState;
@@ -139,7 +207,7 @@ namespace Desktop
             salespersonHomeState = new State(nameof(salespersonHomeState), this);
             salespersonChatState = new State(nameof(salespersonChatState), this);
             salespersonCallState = new DesktopCallState(nameof(salespersonCallState), this);
-            projectOverviewState = new State(nameof(projectOverviewState), this);
+            projectOverviewState = new DesktopProjectOverviewState(this);
             salespersonAdminAddEditProductsState = new State(nameof(salespersonAdminAddEditProductsState), this);
             adminProjectOverviewCTASettings = new State(nameof(adminProjectOverviewCTASettings), this);
             adminCompanySettingsState = new DesktopCompanySettingsState(this);
@@ -152,6 +220,8 @@ namespace Desktop
             adminPersonalInformationState = new DesktopAdminPersonalInformationState(this);
             adminProductsState = new DesktopAdminProductsState(this);
             archivedNotificationState = new DesktopArchivedNotificationState(this);
+            salespersonProcessQuotingState = new State(nameof(salespersonProcessQuotingState), this);
+            projectGroupChatState = new State(nameof(projectGroupChatState), this);
         }
 
         /// <summary>
