@@ -103,6 +103,7 @@ namespace Player
                 case "toggle": With<Toggle>(words[1], t => t.isOn = words[2] == "on"); break;
                 case "select": With<TMP_Dropdown>(words[1], d => d.value = int.Parse(words[2])); break;
                 case "tap": var at = new Vector2(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(words[2], System.Globalization.CultureInfo.InvariantCulture)); Input.Feed(at, at); break;
+                case "drag": Drag(words.Skip(1).Select(w => float.Parse(w, System.Globalization.CultureInfo.InvariantCulture)).ToArray()); break;
                 case "show": Show(words[1]); break;
                 case "enter": Enter(words[1], words.Skip(2).ToArray()); break;
                 case "page": ((Vuplex.WebView.MockWebView)Engine.AllObjects.Select(o => o.GetComponent<Vuplex.WebView.CanvasWebViewPrefab>()).First(w => w != null).WebView).PostMessage(rest(1)); break;
@@ -142,6 +143,14 @@ namespace Player
             return null;
         }
 
+        /// <summary>Fingers touching together, each X1 Y1 X2 Y2 moving from the first point to the second: Began, two
+        /// points between, the second point Moved and Ended, a frame each.</summary>
+        private static void Drag(float[] p)
+        {
+            for (int f = 0; f + 3 < p.Length; f += 4)
+                Input.Feed(new[] { 0, 1 / 3f, 2 / 3f, 1, 1 }.Select(t => new Vector2(p[f] + (p[f + 2] - p[f]) * t, p[f + 1] + (p[f + 3] - p[f + 1]) * t)).ToArray());
+        }
+
         private static void Enter(string field, string[] args)
         {
             var state = _sm.GetType().GetField(field)?.GetValue(_sm) as State;
@@ -166,7 +175,7 @@ namespace Player
         {
             var o = Find(name);
             if (o == null) return;
-            Console.WriteLine($"{PathOf(o)}: {(o.activeInHierarchy ? "shown" : "hidden")}");
+            Console.WriteLine($"{PathOf(o)}: {(o.activeInHierarchy ? "shown" : "hidden")} at {o.transform.position}, turned {o.transform.eulerAngles}");
             foreach (var c in o.GetComponents<Component>().Skip(1))
                 Console.WriteLine($"  {c.GetType().Name}" + (Describe(c) is string d ? ": " + d : ""));
         }

@@ -91,11 +91,16 @@ namespace Player
             counter.transform.SetParent(badge.transform, false);
         }
 
-        /// <summary>The AR camera is the main camera; the photo preview panel holds the picture.</summary>
+        /// <summary>The AR camera is the main camera; the photo preview panel holds the picture; the placed models'
+        /// parent sits in a hidden root of its own; the model strip's cell is a prefab.</summary>
         private static void SetAR(AppStateMachine sm)
         {
             sm.ARManager.Camera.gameObject.tag = "MainCamera";
             new GameObject("RawImage_Photo", typeof(RawImage), typeof(AspectRatioFitter)).transform.SetParent(sm.CustomerViewsMeasurementAR_Canvas_Panel_ScreenshotPreview.transform);
+            var models = new GameObject("CustomerViewsARProjectVisualization_GameObject_Models");
+            sm.CustomerViewsARProjectVisualization_GameObject_ProductParent.transform.SetParent(models.transform, false);
+            models.SetActive(false);
+            sm.CustomerViewsARProjectVisualization_ModelScrollController.CellViewPrefab.gameObject.SetActive(false);
         }
     }
 }

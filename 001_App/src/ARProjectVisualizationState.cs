@@ -143,6 +143,7 @@ public class ARProjectVisualizationState : ARState
 		_sm.CustomerViewsARProjectVisualization_Button_Back.onClick.RemoveListener(OnBackButtonClicked);
 		_sm.CustomerViewsARProjectVisualization_Button_Unplace.onClick.RemoveListener(OnUnplaceButtonClicked);
 
+		EnableScroll(true);
 		// Destroy spawned models.
 		foreach (SpawnedModel model in _spawnedModels)
 		{

@@ -81,6 +81,7 @@ namespace UnityEngine.UI
             {
                 if (_isOn == value) return;
                 _isOn = value;
+                if (value && group) foreach (var other in FindObjectsOfType<Toggle>()) if (other != this && other.group == group) other.isOn = false;
                 onValueChanged.Invoke(value);
             }
         }
@@ -88,6 +89,7 @@ namespace UnityEngine.UI
         public void SetIsOnWithoutNotify(bool value) => _isOn = value;
     }
 
+    /// <summary>Of the toggles in a group, one turning on turns the others off.</summary>
     public class ToggleGroup : EventSystems.UIBehaviour
     {
         public bool allowSwitchOff;

@@ -110,7 +110,6 @@ namespace App
 
         [HideInInspector] public State customerProjectsState;
         [HideInInspector] public ARMeasuringTapeState ARMeasurementState;
-        [HideInInspector] public State aRProjectVisualizationState;
 
         private Canvas[] _canvasesHiddenForBrowser = new Canvas[0];
 
@@ -258,6 +257,26 @@ namespace App
         [HideInInspector] public State salespersonProjectOverviewNewState;
         #endregion
 
+        #region AR project visualization
+        public LeanManager LeanManager;
+        public PigletManager PigletManager;
+        public VisualizeModelScrollerController CustomerViewsARProjectVisualization_ModelScrollController;
+        public Canvas CustomerViewsARProjectVisualization_Canvas;
+        public Canvas CustomerViewsARProjectVisualization_Canvas_TapToContinue;
+        public GameObject CustomerViewsARProjectVisualization_GameObject_ProductParent;
+        public GameObject CustomerViewsARProjectVisualization_GameObject_TapToPlace;
+        public GameObject CustomerViewsARProjectVisualization_GameObject_Unlocked;
+        public Button CustomerViewsARProjectVisualization_Button_Back;
+        public Button CustomerViewsARProjectVisualization_Button_Unplace;
+        public TMP_Text CustomerViewsARProjectVisualization_Text_ProjectName;
+        public TMP_Text CustomerViewsARProjectVisualization_Text_ProductName;
+        public Canvas bothUserViewsTakePhoto_Canvas;
+        public Button bothUserViewsTakePhoto_BackButton;
+        public Button bothUserViewsTakePhoto_Button;
+
+        [HideInInspector] public ARProjectVisualizationState aRProjectVisualizationState;
+        #endregion
+
         #region States
         [HideInInspector] public HomeState homeState;
         [HideInInspector] public State salespersonAdminRegisterState;
@@ -284,7 +303,6 @@ namespace App
 
             customerProjectsState = new State(nameof(customerProjectsState), this);
             ARMeasurementState = new ARMeasuringTapeState(this);
-            aRProjectVisualizationState = new State(nameof(aRProjectVisualizationState), this);
 
             salespersonTeamListState = new SalespersonTeamListState(this);
             salespersonTeamState = new SalespersonTeamState(this);
@@ -308,6 +326,8 @@ namespace App
             ARInstantMeasurementState = new ARInstantMeasurementState(this);
             customerProjectOverviewNewState = new State(nameof(customerProjectOverviewNewState), this);
             salespersonProjectOverviewNewState = new State(nameof(salespersonProjectOverviewNewState), this);
+
+            aRProjectVisualizationState = new ARProjectVisualizationState(this);
         }
 
         protected override State GetInitialState()

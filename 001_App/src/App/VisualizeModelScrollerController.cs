@@ -101,7 +101,7 @@ namespace App
         /// Models with a null FileName are skipped, so data indices can differ from indices in the
         /// models list.
         /// </summary>
-        public void SetList(List<ProductModel> models, int? indexToJump = null)
+        public void SetList(List<ProductModel> models = null, int? indexToJump = null)
         {
             ClearList();
             

@@ -178,7 +178,18 @@ namespace Firebase.Firestore
 
         public Task DeleteAsync() => _collection.Firestore.Change(root => FirebaseFirestore.Collection(root, _collection.CollectionName).Remove(Id));
 
-        public Task<DocumentSnapshot> GetSnapshotAsync() => Task.FromResult(new DocumentSnapshot(Id, Find(_collection.Firestore.Load())));
+        /// <summary>A data file that cannot be read fails the read.</summary>
+        public Task<DocumentSnapshot> GetSnapshotAsync()
+        {
+            try
+            {
+                return Task.FromResult(new DocumentSnapshot(Id, Find(_collection.Firestore.Load())));
+            }
+            catch (Exception e)
+            {
+                return Task.FromException<DocumentSnapshot>(e);
+            }
+        }
 
         /// <summary>Told at once of the document, then of each change (a removed document does not exist).</summary>
         public ListenerRegistration Listen(Action<DocumentSnapshot> callback)
