@@ -104,6 +104,7 @@ namespace UnityEngine.UI
         public void SetIsOnWithoutNotify(bool value) => _isOn = value;
     }
 
+    /// <summary>Of the toggles in a group, one turning on turns the others off.</summary>
     public class ToggleGroup : EventSystems.UIBehaviour
     {
         public bool allowSwitchOff;
