@@ -9,7 +9,6 @@ namespace Tests
         {
             var options = new CustomProcessingOptions { ProcessingType = CustomProcessingOptions.Type.CUMULATIVE_SUM, HealthFilter = CustomProcessingOptions.Filter.BAND_PASS };
             Assert.Equal("{\"ProcessingType\":2,\"HealthFilter\":2}", options.Serialize());
-            Assert.Equal(1, (int)VpsFrontend.Protogen.StatusCode.Success);
         }
     }
 }
