@@ -1,50 +1,23 @@
 using System.Collections.Generic;
 using App;
-using EnhancedUI.EnhancedScroller;
-using UnityEngine;
 
 namespace AdminProductListScroller
 {
     /// <summary>
     /// The company's products, one row each.
     /// </summary>
-    public class ScrollerController : MonoBehaviour, IEnhancedScrollerDelegate
+    public class ScrollerController : ListScrollerController<Product, CellView>
     {
-        public EnhancedScroller scroller;
-        public CellView CellViewPrefab;
-        private float cellHeight = 64f;
-        private List<Product> _products = new List<Product>();
+        protected override float CellHeight => 64f;
 
-        private void Start()
+        protected override void SetData(CellView cellView, Product product)
         {
-            scroller.Delegate = this;
-            scroller.ReloadData();
+            cellView.Text_Name.text = product.Name;
         }
 
-        public int GetNumberOfCells(EnhancedScroller scroller)
-        {
-            return _products.Count;
-        }
-
-        public float GetCellViewSize(EnhancedScroller scroller, int dataIndex)
-        {
-            return cellHeight;
-        }
-
-        public EnhancedScrollerCellView GetCellView(EnhancedScroller scroller, int dataIndex, int cellIndex)
-        {
-            CellView cellView = scroller.GetCellView(CellViewPrefab) as CellView;
-            cellView.Text_Name.text = _products[dataIndex].Name;
-            return cellView;
-        }
-
-        /// <summary>
-        /// Null lists nothing.
-        /// </summary>
         public void SetList(List<Product> products)
         {
-            _products = products ?? new List<Product>();
-            scroller.ReloadData();
+            Show(products);
         }
     }
 }

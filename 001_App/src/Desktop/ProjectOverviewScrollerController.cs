@@ -2,48 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using App;
-using EnhancedUI.EnhancedScroller;
 using UnityEngine;
 
 namespace Desktop
 {
     /// <summary>
-    /// A list of the project overview's tabs: a row per item, with a name and a value or a picture. Null lists nothing.
+    /// A list of the project overview's tabs: a row per item, with a name and a value or a picture.
     /// </summary>
-    public abstract class ProjectOverviewScrollerController : MonoBehaviour, IEnhancedScrollerDelegate
+    public abstract class ProjectOverviewScrollerController : ListScrollerController<(string Name, string Value, Texture Picture), ProjectOverviewCellView>
     {
-        public EnhancedScroller scroller;
-        public ProjectOverviewCellView CellViewPrefab;
-        public float cellHeight = 100f;
-        private List<(string Name, string Value, Texture Picture)> _rows = new List<(string, string, Texture)>();
+        protected override float CellHeight => 100f;
 
-        private void Start()
+        protected override void SetData(ProjectOverviewCellView cellView, (string Name, string Value, Texture Picture) row)
         {
-            scroller.Delegate = this;
-            scroller.ReloadData();
-        }
-
-        public int GetNumberOfCells(EnhancedScroller scroller)
-        {
-            return _rows.Count;
-        }
-
-        public float GetCellViewSize(EnhancedScroller scroller, int dataIndex)
-        {
-            return cellHeight;
-        }
-
-        public EnhancedScrollerCellView GetCellView(EnhancedScroller scroller, int dataIndex, int cellIndex)
-        {
-            ProjectOverviewCellView cellView = scroller.GetCellView(CellViewPrefab) as ProjectOverviewCellView;
-            cellView.SetData(_rows[dataIndex].Name, _rows[dataIndex].Value, _rows[dataIndex].Picture);
-            return cellView;
-        }
-
-        protected void Show(IEnumerable<(string, string, Texture)> rows)
-        {
-            _rows = rows?.ToList() ?? new List<(string, string, Texture)>();
-            scroller.ReloadData();
+            cellView.SetData(row.Name, row.Value, row.Picture);
         }
     }
 
@@ -54,7 +26,7 @@ namespace Desktop
     {
         public void SetList(Project project, Action onMenuClose, Action onChanged)
         {
-            Show(project?.Measurements.Select(m => (m.Name, m.Value.ToString("F2") + " in.", (Texture)null)));
+            Show(project?.Measurements.Select(m => (m.Name, m.Value.ToString("F2") + " in.", (Texture)null)).ToList());
         }
     }
 
@@ -65,7 +37,7 @@ namespace Desktop
     {
         public void SetList(List<User> contributors, Project project, Action onChanged)
         {
-            Show(contributors?.Select(u => (u.FullNameOrEmail, u.Email, (Texture)null)));
+            Show(contributors?.Select(u => (u.FullNameOrEmail, u.Email, (Texture)null)).ToList());
         }
     }
 
@@ -76,7 +48,7 @@ namespace Desktop
     {
         public void SetList(Project project, List<Texture2D> photos, Action onChanged)
         {
-            Show(photos?.Select((photo, i) => (project.Photos[i].FileDisplayName, "", (Texture)photo)));
+            Show(photos?.Select((photo, i) => (project.Photos[i].FileDisplayName, "", (Texture)photo)).ToList());
         }
     }
 }

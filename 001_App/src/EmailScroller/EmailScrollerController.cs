@@ -1,43 +1,21 @@
 using System;
 using System.Collections.Generic;
-using EnhancedUI.EnhancedScroller;
-using UnityEngine;
+using App;
 
 namespace EmailScroller
 {
     /// <summary>
     /// Rows of emails to invite: starts with one empty row; rows are added and deleted by the user.
     /// </summary>
-    public class EmailScrollerController : MonoBehaviour, IEnhancedScrollerDelegate
+    public class EmailScrollerController : ListScrollerController<Data, CellView>
     {
-        public EnhancedScroller scroller;
-        public CellView CellViewPrefab;
-        private float cellHeight = 120f;
-        private List<Data> _data = new List<Data>();
         private Action _onRowDelete;
 
-        private void Start()
-        {
-            scroller.Delegate = this;
-            scroller.ReloadData();
-        }
+        protected override float CellHeight => 120f;
 
-        public int GetNumberOfCells(EnhancedScroller scroller)
+        protected override void SetData(CellView cellView, Data data)
         {
-            return _data.Count;
-        }
-
-        public float GetCellViewSize(EnhancedScroller scroller, int dataIndex)
-        {
-            return cellHeight;
-        }
-
-        public EnhancedScrollerCellView GetCellView(EnhancedScroller scroller, int dataIndex, int cellIndex)
-        {
-            CellView cellView = scroller.GetCellView(CellViewPrefab) as CellView;
-            Data data = _data[dataIndex];
             cellView.SetData(data, () => DeleteRow(data));
-            return cellView;
         }
 
         /// <summary>
@@ -45,13 +23,13 @@ namespace EmailScroller
         /// </summary>
         public void Clear()
         {
-            _data.Clear();
+            _items.Clear();
             AddRow();
         }
 
         public void AddRow()
         {
-            _data.Add(new Data());
+            _items.Add(new Data());
             scroller.ReloadData();
         }
 
@@ -60,7 +38,7 @@ namespace EmailScroller
         /// </summary>
         public List<Data> GetData()
         {
-            return _data;
+            return _items;
         }
 
         /// <summary>
@@ -73,7 +51,7 @@ namespace EmailScroller
 
         private void DeleteRow(Data data)
         {
-            _data.Remove(data);
+            _items.Remove(data);
             data.CellView = null;
             scroller.ReloadData();
             _onRowDelete?.Invoke();
