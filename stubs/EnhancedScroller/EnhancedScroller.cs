@@ -20,13 +20,9 @@ namespace EnhancedUI.EnhancedScroller
 
     public class EnhancedScrollerCellView : MonoBehaviour
     {
-        public string cellIdentifier;
-        [HideInInspector] public int cellIndex;
         [HideInInspector] public int dataIndex;
         [HideInInspector] public bool active;
         internal EnhancedScrollerCellView prefab;
-
-        public virtual void RefreshCellView() { }
     }
 
     public class EnhancedScroller : MonoBehaviour
@@ -75,7 +71,6 @@ namespace EnhancedUI.EnhancedScroller
             {
                 var cell = Delegate.GetCellView(this, i, i);
                 cell.dataIndex = i;
-                cell.cellIndex = i;
                 cell.name = "Cell" + i;
                 cell.active = true;
                 cell.gameObject.SetActive(true);
@@ -85,11 +80,6 @@ namespace EnhancedUI.EnhancedScroller
                 cellViewVisibilityChanged?.Invoke(cell);
             }
             NormalizedScrollPosition = scrollPositionFactor;
-        }
-
-        public void RefreshActiveCellViews()
-        {
-            foreach (var cell in _active) cell.RefreshCellView();
         }
 
         public void JumpToDataIndex(int dataIndex)

@@ -1,23 +1,20 @@
-// Stand-in for the Unity engine (UnityEngine): textures and sprites (art is a blank placeholder).
+// Stand-in for the Unity engine (UnityEngine): textures (art is a blank placeholder).
 using System;
 
 namespace UnityEngine
 {
     public enum TextureFormat { RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
-    public enum FilterMode { Point, Bilinear, Trilinear }
 
     public class Texture : Object
     {
         public int width { get; protected set; }
         public int height { get; protected set; }
-        public FilterMode filterMode;
     }
 
     public class Texture2D : Texture
     {
         /// <summary>The encoded image the texture was loaded from, or what it encodes to.</summary>
         internal byte[] data = Array.Empty<byte>();
-        private Color[] _pixels;
 
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public Texture2D(int width, int height, TextureFormat format, bool mipChain) : this(width, height) { }
@@ -43,25 +40,11 @@ namespace UnityEngine
         /// <summary>Reads the active render texture's picture (the screen draws nothing).</summary>
         public void ReadPixels(Rect source, int destX, int destY) { if (RenderTexture.active && RenderTexture.active.content is Texture2D t) data = t.data; }
         public void Apply(bool updateMipmaps = true, bool makeNoLongerReadable = false) { }
-        public void SetPixels(Color[] colors) => _pixels = colors;
-        public Color[] GetPixels() => _pixels ?? new Color[width * height];
-        public Color GetPixel(int x, int y) => _pixels?[y * width + x] ?? Color.clear;
-        public void SetPixel(int x, int y, Color c) { (_pixels ??= new Color[width * height])[y * width + x] = c; }
-        public bool Reinitialize(int w, int h) { width = w; height = h; return true; }
     }
 
     public static class ImageConversion
     {
         public static byte[] EncodeToPNG(this Texture2D texture) => texture.EncodeToPNG();
-    }
-
-    public class Sprite : Object
-    {
-        public Texture2D texture { get; private set; }
-        public Rect rect { get; private set; }
-
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, rect = rect, name = texture?.name };
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) => Create(texture, rect, pivot);
     }
 
     public class Material : Object

@@ -13,9 +13,7 @@ namespace UnityEngine
         private static readonly System.Diagnostics.Stopwatch Clock = System.Diagnostics.Stopwatch.StartNew();
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime => deltaTime;
         public static float unscaledTime => time;
-        public static float timeScale = 1f;
         public static int frameCount { get; private set; }
         public static float realtimeSinceStartup => (float)Clock.Elapsed.TotalSeconds;
 
@@ -41,8 +39,6 @@ namespace UnityEngine
         public static void LogError(object message) => Output.WriteLine("[error] " + message);
         public static void LogError(object message, Object context) => LogError(message);
         public static void LogException(Exception exception) => Output.WriteLine("[exception] " + exception);
-        public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
-        public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
     }
 
     public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, LinuxEditor, WebGLPlayer }
@@ -64,10 +60,7 @@ namespace UnityEngine
         public static string version = "1.0.0";
         public static string identifier = "com.app.mobile";
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
-        public static bool isEditor => false;
-        public static bool isMobilePlatform => platform == RuntimePlatform.IPhonePlayer || platform == RuntimePlatform.Android;
         public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static int targetFrameRate = 60;
 
         /// <summary>URLs the app asked the device to open, newest last.</summary>
         public static readonly List<string> OpenedUrls = new List<string>();
@@ -104,21 +97,10 @@ namespace UnityEngine
 
         private static T Get<T>(string key, T fallback) => Load().TryGetValue(key, out var v) && v != null ? (T)Convert.ChangeType(v, typeof(T)) : fallback;
 
-        public static void SetString(string key, string value) => Set(key, value);
         public static void SetInt(string key, int value) => Set(key, value);
-        public static void SetFloat(string key, float value) => Set(key, value);
         public static string GetString(string key, string defaultValue = "") => Get(key, defaultValue);
         public static int GetInt(string key, int defaultValue = 0) => Get(key, defaultValue);
-        public static float GetFloat(string key, float defaultValue = 0f) => Get(key, defaultValue);
-        public static bool HasKey(string key) => Load().ContainsKey(key);
 
-        public static void DeleteKey(string key)
-        {
-            var all = Load();
-            if (all.Remove(key)) File.WriteAllText(FilePath, JsonConvert.SerializeObject(all));
-        }
-
-        public static void DeleteAll() => File.Delete(FilePath);
         public static void Save() { }
     }
 
@@ -150,6 +132,5 @@ namespace UnityEngine
         public static string ToJson(object obj, bool prettyPrint) => JsonConvert.SerializeObject(obj, prettyPrint ? Formatting.Indented : Formatting.None, Settings);
         public static T FromJson<T>(string json) => JsonConvert.DeserializeObject<T>(json, Settings);
         public static object FromJson(string json, Type type) => JsonConvert.DeserializeObject(json, type, Settings);
-        public static void FromJsonOverwrite(string json, object target) => JsonConvert.PopulateObject(json, target, Settings);
     }
 }

@@ -293,7 +293,6 @@ namespace UnityEngine
             var type = field.FieldType;
             if (type == typeof(GameObject)) return new GameObject(field.Name) { transform = { parent = owner.transform } };
             if (typeof(Texture).IsAssignableFrom(type)) return new Texture2D(1, 1) { name = field.Name };
-            if (type == typeof(Sprite)) return Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero);
             if (type.IsAbstract || !typeof(Component).IsAssignableFrom(type)) return null;
             // A reference to an object of the owner's own chain (the state machine it belongs to) is that object.
             if (typeof(MonoBehaviour).IsAssignableFrom(type))

@@ -19,7 +19,6 @@ namespace UnityEngine.Events
         protected readonly List<TAction> listeners = new List<TAction>();
         public void AddListener(TAction call) => listeners.Add(call);
         public void RemoveListener(TAction call) { int i = listeners.FindIndex(l => l.Equals(call)); if (i >= 0) listeners.RemoveAt(i); }
-        public void RemoveAllListeners() => listeners.Clear();
         public override int GetListenerCount() => listeners.Count;
         protected IEnumerable<TAction> Snapshot => listeners.ToList();
     }

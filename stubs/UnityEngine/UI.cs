@@ -3,13 +3,8 @@ using UnityEngine.Events;
 
 namespace UnityEngine
 {
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
-
     public class Canvas : Behaviour
     {
-        public int sortingOrder;
-        public RenderMode renderMode;
-        public float scaleFactor = 1f;
     }
 
     public class CanvasGroup : Behaviour
@@ -30,9 +25,6 @@ namespace UnityEngine.UI
     public class Graphic : EventSystems.UIBehaviour
     {
         public Color color = Color.white;
-        public bool raycastTarget = true;
-        public RectTransform rectTransform => (RectTransform)transform;
-        public void SetAllDirty() { }
     }
 
     public class MaskableGraphic : Graphic { }
@@ -40,24 +32,18 @@ namespace UnityEngine.UI
     public class Image : MaskableGraphic
     {
         public enum Type { Simple, Sliced, Tiled, Filled }
-        public Sprite sprite;
         public Type type;
         public float fillAmount = 1f;
-        public bool preserveAspect;
-        public void SetNativeSize() { }
     }
 
     public class RawImage : MaskableGraphic
     {
         public Texture texture;
-        public Rect uvRect = new Rect(0, 0, 1, 1);
     }
 
     public class Selectable : EventSystems.UIBehaviour
     {
         public bool interactable = true;
-        public Graphic targetGraphic;
-        public bool IsInteractable() => interactable;
         public virtual void Select() { }
     }
 
@@ -131,36 +117,8 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Slider : Selectable
-    {
-        public class SliderEvent : UnityEvent<float> { }
-        public SliderEvent onValueChanged = new SliderEvent();
-        public float minValue, maxValue = 1f;
-        private float _value;
-        public float value { get => _value; set { if (_value == value) return; _value = value; onValueChanged.Invoke(value); } }
-    }
-
     public class ScrollRect : EventSystems.UIBehaviour
     {
-        public class ScrollRectEvent : UnityEvent<Vector2> { }
-        public ScrollRectEvent onValueChanged = new ScrollRectEvent();
-        public RectTransform content;
-        public RectTransform viewport;
-        public float verticalNormalizedPosition = 1f;
-        public float horizontalNormalizedPosition;
-        public Vector2 normalizedPosition { get => new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition); set => (horizontalNormalizedPosition, verticalNormalizedPosition) = (value.x, value.y); }
-        public bool vertical = true, horizontal;
-    }
-
-    public class LayoutElement : EventSystems.UIBehaviour
-    {
-        public float minHeight, preferredHeight, minWidth, preferredWidth;
-        public bool ignoreLayout;
-    }
-
-    public static class LayoutRebuilder
-    {
-        public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot) { }
-        public static void MarkLayoutForRebuild(RectTransform rect) { }
+        public bool vertical = true;
     }
 }

@@ -125,23 +125,6 @@ namespace Firebase.Auth
             }
         }
 
-        public Task<AuthResult> SignInWithEmailAndPasswordAsync(string email, string password) => Run(store =>
-        {
-            var account = store.Accounts.FirstOrDefault(a => string.Equals(a.Email, email, StringComparison.OrdinalIgnoreCase) && a.Password == password)
-                ?? throw new FirebaseAuthException("The email or the password is wrong.");
-            store.SignedIn = account.Uid;
-            return new AuthResult { User = new FirebaseUser(account) };
-        });
-
-        public Task<AuthResult> CreateUserWithEmailAndPasswordAsync(string email, string password) => Run(store =>
-        {
-            if (store.Accounts.Any(a => a.Email == email)) throw new FirebaseAuthException("The email address is already in use by another account.");
-            var account = new Account { Uid = Guid.NewGuid().ToString("N").Substring(0, 28), Email = email, Password = password };
-            store.Accounts.Add(account);
-            store.SignedIn = account.Uid;
-            return new AuthResult { User = new FirebaseUser(account) };
-        });
-
         /// <summary>Signs in with a token from <see cref="CreateCustomToken"/>; a token's account is made if it has none yet.</summary>
         public Task<AuthResult> SignInWithCustomTokenAsync(string token) => Run(store =>
         {

@@ -14,7 +14,6 @@ namespace UnityEngine.EventSystems
         public bool IsPointerOverGameObject() => pointerOverUI;
         public bool IsPointerOverGameObject(int pointerId) => pointerOverUI;
         public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults) { }
-        public void SetSelectedGameObject(GameObject selected) { }
     }
 
     public class BaseEventData { }
