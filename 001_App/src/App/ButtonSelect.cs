@@ -31,7 +31,7 @@ namespace App
         /// </summary>
         public void Display(string text)
         {
-            Text_Value.text = text ?? "";
+            Text_Value.text = text;
         }
     }
 }

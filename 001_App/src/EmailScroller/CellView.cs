@@ -31,12 +31,11 @@ namespace EmailScroller
 
         public void SetData(Data data, Action onDelete)
         {
-            _data = null;
-            InputField_Email.text = data.Email;
-            Text_Warning.gameObject.SetActive(false);
             _data = data;
             _data.CellView = this;
             _onDelete = onDelete;
+            InputField_Email.text = data.Email;
+            Text_Warning.gameObject.SetActive(false);
         }
 
         public void ShowWarning(string message)
@@ -50,7 +49,6 @@ namespace EmailScroller
         /// </summary>
         private void OnEmailChanged(string email)
         {
-            if (_data == null) return;
             _data.Email = email;
             Text_Warning.gameObject.SetActive(false);
         }
