@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using App;
-using Newtonsoft.Json;
 using UnityEngine;
 using Xunit;
 
@@ -15,16 +14,11 @@ namespace Tests
         /// <summary>Signed-in account u1 with its profile (salesperson s1 associated), in the README's format.</summary>
         private void Start(string type = "Customer", bool verified = true, bool remembered = true, bool archived = false, string role = "Regular", bool profile = true)
         {
-            void write(string file, object content)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(DataDirectory, file)));
-                File.WriteAllText(Path.Combine(DataDirectory, file), JsonConvert.SerializeObject(content));
-            }
-            write("firebase/auth.json", new { Accounts = new[] { new { Uid = "u1", Email = "ann@example.com", Password = "secret", Verified = verified } }, SignedIn = "u1" });
-            write("playerprefs.json", new { RememberUserCredentials = remembered ? 1 : 0 });
+            Write("firebase/auth.json", new { Accounts = new[] { new { Uid = "u1", Email = "ann@example.com", Password = "secret", Verified = verified } }, SignedIn = "u1" });
+            Write("playerprefs.json", new { RememberUserCredentials = remembered ? 1 : 0 });
             var users = new Dictionary<string, object> { ["s1"] = new { Email = "sam@example.com", UserType = "Salesperson" } };
             if (profile) users["u1"] = new { Email = "ann@example.com", UserType = type, UserRole = role, AssociatedUserId = "s1", IsArchived = archived };
-            write("firebase/firestore.json", new { User = users });
+            Write("firebase/firestore.json", new { User = users });
             LoadMobile();
             Run();
         }

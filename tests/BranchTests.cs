@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using App;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
@@ -21,16 +20,11 @@ namespace Tests
         /// </summary>
         private void Start(string signedIn = null, string token = "tok1", string inviterCompany = "c1", string inviteeEmail = "ivy@example.com")
         {
-            void write(string file, object content)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(DataDirectory, file)));
-                File.WriteAllText(Path.Combine(DataDirectory, file), JsonConvert.SerializeObject(content));
-            }
             var accounts = new List<object> { new { Uid = "s1", Email = "sam@example.com", Verified = true }, new { Uid = "h1", CustomTokens = new[] { "tok1" } } };
             if (signedIn == "u1") accounts.Add(new { Uid = "u1", Email = "ivy@example.com", Verified = true });
-            write("firebase/auth.json", new { Accounts = accounts, SignedIn = signedIn });
-            write("playerprefs.json", new { RememberUserCredentials = 1 });
-            write("firebase/firestore.json", new
+            Write("firebase/auth.json", new { Accounts = accounts, SignedIn = signedIn });
+            Write("playerprefs.json", new { RememberUserCredentials = 1 });
+            Write("firebase/firestore.json", new
             {
                 User = new { s1 = new { Email = "sam@example.com", UserType = "Salesperson", UserRole = "Admin", CompanyId = "c1" }, u1 = new { Email = "ivy@example.com", FirstName = "Ivy", UserType = "Salesperson" } },
                 Invitation = new { i1 = new { Token = token, InviterId = "x1", InviterCompanyId = inviterCompany, InviteeEmail = inviteeEmail, InviteeFirstName = "Ivy", InviteeLastName = "Lane", TemporaryPassword = "Tmp12345", InviteeUserType = "Salesperson", InviteeUserRole = "Regular" } }

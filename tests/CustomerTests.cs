@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using Aldalix.FiniteStateMachine;
 using App;
-using Newtonsoft.Json;
 using UnityEngine;
 using UnityEngine.Android;
 using UnityEngine.UI;
@@ -30,14 +28,9 @@ namespace Tests
                 ["Activity"] = new() { ["a1"] = new() { ["Type"] = "CALLSCHEDULED", ["SalespersonId"] = "s1", ["CallId"] = "k1" } }
             };
             edit?.Invoke(firestore);
-            void write(string file, object content)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(DataDirectory, file)));
-                File.WriteAllText(Path.Combine(DataDirectory, file), JsonConvert.SerializeObject(content));
-            }
-            write("firebase/auth.json", new { Accounts = new[] { new { Uid = "u1", Email = "ann@example.com", Password = "secret", Verified = true } }, SignedIn = "u1" });
-            write("playerprefs.json", new { RememberUserCredentials = 1 });
-            write("firebase/firestore.json", firestore);
+            Write("firebase/auth.json", new { Accounts = new[] { new { Uid = "u1", Email = "ann@example.com", Password = "secret", Verified = true } }, SignedIn = "u1" });
+            Write("playerprefs.json", new { RememberUserCredentials = 1 });
+            Write("firebase/firestore.json", firestore);
             LoadMobile();
             Run();
         }
@@ -48,12 +41,6 @@ namespace Tests
             Sm.StartCoroutine(new T { Id = id }.GetWithTask<T>(t => found = t));
             Run();
             return found;
-        }
-
-        private void Click(Button button)
-        {
-            button.onClick.Invoke();
-            Run();
         }
 
         private void AssertState(State state, params object[] parameters)

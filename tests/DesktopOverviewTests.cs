@@ -4,7 +4,6 @@ using System.Linq;
 using App;
 using Desktop;
 using EnhancedUI.EnhancedScroller;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -21,15 +20,10 @@ namespace Tests
         /// p3 of s1 only; p4 of a1, editable.</summary>
         private void Start()
         {
-            void write(string file, object content)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(DataDirectory, file)));
-                File.WriteAllText(Path.Combine(DataDirectory, file), JsonConvert.SerializeObject(content));
-            }
-            write("firebase/auth.json", new { Accounts = new[] { new { Uid = "a1", Email = "ada@acme.com", Password = "secret", Verified = true } }, SignedIn = "a1" });
-            write("playerprefs.json", new { RememberUserCredentials = 1 });
-            write("boldsign.json", new { d1 = new { Status = "InProgress", Signers = new Dictionary<string, string> { ["ada@acme.com"] = "Pending" } } });
-            write("firebase/firestore.json", new
+            Write("firebase/auth.json", new { Accounts = new[] { new { Uid = "a1", Email = "ada@acme.com", Password = "secret", Verified = true } }, SignedIn = "a1" });
+            Write("playerprefs.json", new { RememberUserCredentials = 1 });
+            Write("boldsign.json", new { d1 = new { Status = "InProgress", Signers = new Dictionary<string, string> { ["ada@acme.com"] = "Pending" } } });
+            Write("firebase/firestore.json", new
             {
                 User = new
                 {
@@ -60,17 +54,14 @@ namespace Tests
             Run(0.3f);
         }
 
-        private JToken Firestore => JObject.Parse(File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json")));
-
-        private static void Click(Button button)
+        /// <summary>Clicks and lets the overview's reloads settle.</summary>
+        private static new void Click(Button button)
         {
             button.onClick.Invoke();
             Run(0.3f);
         }
 
         private static IEnumerable<string> Names(EnhancedScroller scroller) => scroller.ActiveCellViews.Select(c => c is SharedFilesCellView f ? f.Text_FileName.text : ((ProjectOverviewCellView)c).Text_Name.text);
-
-        private string Shown(MessagePopup popup) => popup.gameObject.activeSelf ? popup.Text_Title.text : null;
 
         /// <summary>Types into the open input popup and confirms.</summary>
         private void Answer(string text)

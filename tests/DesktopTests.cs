@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using App;
 using Desktop;
 using EnhancedUI.EnhancedScroller;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -20,14 +18,9 @@ namespace Tests
         /// <summary>The remembered admin a1 of company c1 (salespeople s1, s2; customer cu of s1; two products; a project), in the README's format.</summary>
         private void Start(bool archived = false)
         {
-            void write(string file, object content)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(DataDirectory, file)));
-                File.WriteAllText(Path.Combine(DataDirectory, file), JsonConvert.SerializeObject(content));
-            }
-            write("firebase/auth.json", new { Accounts = new[] { new { Uid = "a1", Email = "ada@acme.com", Password = "secret", Verified = true } }, SignedIn = "a1" });
-            write("playerprefs.json", new { RememberUserCredentials = 1 });
-            write("firebase/firestore.json", new
+            Write("firebase/auth.json", new { Accounts = new[] { new { Uid = "a1", Email = "ada@acme.com", Password = "secret", Verified = true } }, SignedIn = "a1" });
+            Write("playerprefs.json", new { RememberUserCredentials = 1 });
+            Write("firebase/firestore.json", new
             {
                 User = new Dictionary<string, object>
                 {
@@ -44,17 +37,7 @@ namespace Tests
             Run();
         }
 
-        private JToken Firestore => JObject.Parse(File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json")));
-
-        private static void Click(Button button)
-        {
-            button.onClick.Invoke();
-            Run();
-        }
-
         private static List<T> Rows<T>(EnhancedScroller scroller) => scroller.ActiveCellViews.Cast<T>().ToList();
-
-        private string Shown(MessagePopup popup) => popup.gameObject.activeSelf ? popup.Text_Title.text : null;
 
         [Fact]
         public void CompanySettingsShowTheCompanyAndItsEditorsSaveTheChoice()

@@ -24,8 +24,6 @@ namespace Tests
 
         private static MockWebView Web => (MockWebView)Engine.AllObjects.Select(o => o.GetComponent<CanvasWebViewPrefab>()).First(w => w != null).WebView;
 
-        private string Shown(MessagePopup popup) => popup.gameObject.activeSelf ? popup.Text_Title.text : null;
-
         /// <summary>The BoldSign document d1, signed by cu@x.y, with its file if given.</summary>
         private void Document(string status, byte[] file = null)
         {

@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using App;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -23,6 +26,23 @@ namespace Tests
 
         /// <summary>Lets frames run on the frame clock.</summary>
         protected static void Run(float seconds = 0.1f) => Engine.Run(seconds);
+
+        /// <summary>Writes a data file as JSON, as a prepared data folder holds it.</summary>
+        protected void Write(string file, object content)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(DataDirectory, file)));
+            File.WriteAllText(Path.Combine(DataDirectory, file), JsonConvert.SerializeObject(content));
+        }
+
+        protected JToken Firestore => JObject.Parse(File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json")));
+
+        protected static void Click(Button button)
+        {
+            button.onClick.Invoke();
+            Run();
+        }
+
+        protected static string Shown(MessagePopup popup) => popup.gameObject.activeSelf ? popup.Text_Title.text : null;
 
         public void Dispose()
         {
