@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using App;
 using Unity.Notifications.iOS;
-using UnityEngine;
 using Xunit;
 
 namespace Tests
@@ -13,14 +12,6 @@ namespace Tests
         {
             LoadMobile();
             Sm.AuthManager.SetUser(new User("u1"));
-        }
-
-        private T Get<T>(string id) where T : FirestoreCollection, new()
-        {
-            T found = null;
-            Sm.StartCoroutine(new T { Id = id }.GetWithTask<T>(t => found = t));
-            Run();
-            return found;
         }
 
         [Fact]
@@ -44,52 +35,6 @@ namespace Tests
             new Message("Again", "s1", "u1", MessageCategory.Text, "", "Sam", "Lee", "c1").AddOrUpdateDb();
             Run();
             Assert.Equal(new[] { 0, 1, 0 }, counts);
-        }
-
-        [Fact]
-        public void AutoLogoutSignsOutAfterTheSetTimeWithoutInputAndNeverDoesNot()
-        {
-            Sm.AuthManager.RememberUserCredentials = true;
-            Sm.ChangeState(Sm.loginStep2State);
-            Sm.AutoLogoutManager.StartListening(Company.AutoLogoutSettings.Never);
-            Engine.Run(4000, 10f);
-            Assert.NotNull(Sm.AuthManager.User);
-
-            Sm.AutoLogoutManager.StartListening(Company.AutoLogoutSettings.Minutes15);
-            Engine.Run(600, 10f);
-            Input.Feed(Vector2.one, Vector2.one);
-            Engine.Run(850, 10f);
-            Assert.Equal((true, "loginStep2State"), (Sm.AuthManager.User != null, Sm.GetCurrentState().name));
-            Engine.Run(100, 10f);
-            Assert.Equal((false, Sm.homeState, false), (Sm.AuthManager.User != null, Sm.GetCurrentState(), Sm.AuthManager.RememberUserCredentials));
-        }
-
-        [Fact]
-        public void CloudFunctionsArchiveRestoreAndReassignTheDocumentsTheirCallersRead()
-        {
-            new User("s1").AddOrUpdateDb();
-            new User("c1") { AssociatedUserId = "s1" }.AddOrUpdateDb();
-            var activity = new Activity("Request", ActivityTypes.QUOTE_REQUEST, "co", "c1", "s1", "p1", "", System.DateTime.UtcNow);
-            activity.AddOrUpdateDb();
-            Run();
-            var functions = Sm.FirebaseFunctionsManager;
-            var results = new List<string>();
-
-            functions.ArchiveUserData("s1", () => results.Add("ok"), results.Add);
-            Run();
-            Assert.True(Get<User>("s1").IsArchived);
-            Assert.True(Sm.AppManager.LoadingScreen.activeSelf);
-            functions.RestoreUserData("s1", () => results.Add("ok"), results.Add);
-            Run();
-            Assert.False(Get<User>("s1").IsArchived);
-
-            functions.UpdateAssociatedUser("c1", "s2", () => results.Add("ok"), results.Add);
-            Run();
-            Assert.Equal(("s2", "s2"), (Get<User>("c1").AssociatedUserId, Get<Activity>(activity.Id).SalespersonId));
-
-            functions.ArchiveUserData("nobody", () => results.Add("ok"), results.Add);
-            Run();
-            Assert.Equal(new[] { "ok", "ok", "ok", "No document to update: User/nobody" }, results);
         }
 
         [Fact]

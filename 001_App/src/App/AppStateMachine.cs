@@ -39,10 +39,8 @@ namespace App
         #endregion
 
         #region Session, messages and cloud managers
-        public AutoLogoutManager AutoLogoutManager;
         public MessageListener MessageListener;
         public FirebaseCloudMessagingManager FirebaseCloudMessagingManager;
-        public FirebaseFunctionsManager FirebaseFunctionsManager;
         #endregion
 
         #region HomeState

@@ -28,15 +28,13 @@ namespace App
         private void Update()
         {
             if (Input.touchCount > 0 || Input.GetMouseButton(0)) _lastInputTime = Time.unscaledTime;
-            bool isDesktop = AppManager.instance.isDesktop;
-            AuthManager authManager = isDesktop ? Desktop.DesktopStateMachine.Instance.AuthManager : AppStateMachine.Instance.AuthManager;
-            if (_timeout == 0 || authManager.User == null || Time.unscaledTime - _lastInputTime < _timeout) return;
+            Desktop.DesktopStateMachine sm = Desktop.DesktopStateMachine.Instance;
+            if (_timeout == 0 || sm.AuthManager.User == null || Time.unscaledTime - _lastInputTime < _timeout) return;
 
             _timeout = 0;
-            authManager.RememberUserCredentials = false;
-            authManager.SignOut();
-            if (isDesktop) Desktop.DesktopStateMachine.Instance.ChangeState(Desktop.DesktopStateMachine.Instance.homeState);
-            else AppStateMachine.Instance.ChangeState(AppStateMachine.Instance.homeState);
+            sm.AuthManager.RememberUserCredentials = false;
+            sm.AuthManager.SignOut();
+            sm.ChangeState(sm.homeState);
         }
     }
 }
