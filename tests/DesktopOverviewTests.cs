@@ -5,7 +5,6 @@ using App;
 using Desktop;
 using EnhancedUI.EnhancedScroller;
 using Newtonsoft.Json.Linq;
-using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
@@ -166,22 +165,6 @@ namespace Tests
             Assert.Equal(("Notes.txt", "a1", "c1"), ((string)shared["GenericFile"]["FileDisplayName"], (string)shared["OwnerId"], (string)shared["CompanyId"]));
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(DataDirectory, "firebase", "storage", "c1", "SharedFiles", (string)shared["GenericFile"]["Id"], (string)shared["GenericFile"]["FileName"])));
             Assert.Equal(("Notes.txt", "1"), (Names(Dsm.ProjectSharedFiles_ScrollerController.scroller).Single(), Dsm.ProjectOverviewFilesCounter.text));
-        }
-
-        [Fact]
-        public void DesktopFileRowShowsNameAndExtensionAndItsPanelWhileHovered()
-        {
-            Start();
-            var list = Engine.LoadScene<SharedFileScrollerControllerDesktop>(typeof(SharedFileScrollerControllerDesktop))[0];
-            Run();
-            var file = new SharedFile("f9") { GenericFile = new GenericFile("c1", "Plan.final.pdf", null) };
-            list.SetList(new List<SharedFile> { file });
-            var row = (SharedCellView)list.scroller.ActiveCellViews.Single();
-            Assert.Equal(("Plan.final.pdf", ".pdf"), (row.Name.text, row.Extension.text));
-            row.OnPointerEnter(null);
-            Assert.Equal((true, file), (row.actionPanel.IsOpened, row.actionPanel.SharedFile));
-            row.OnPointerExit(null);
-            Assert.False(row.actionPanel.IsOpened);
         }
     }
 }

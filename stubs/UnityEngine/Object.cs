@@ -267,15 +267,6 @@ namespace UnityEngine
         public Vector2 offsetMin;
         public Vector2 offsetMax;
         public Rect rect => new Rect(-sizeDelta.x * pivot.x, -sizeDelta.y * pivot.y, sizeDelta.x, sizeDelta.y);
-        /// <summary>Bottom-left, top-left, top-right and bottom-right of the rect, in world space.</summary>
-        public void GetWorldCorners(Vector3[] corners)
-        {
-            var r = rect;
-            corners[0] = TransformPoint(new Vector3(r.x, r.y, 0));
-            corners[1] = TransformPoint(new Vector3(r.x, r.y + r.height, 0));
-            corners[2] = TransformPoint(new Vector3(r.x + r.width, r.y + r.height, 0));
-            corners[3] = TransformPoint(new Vector3(r.x + r.width, r.y, 0));
-        }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }

@@ -7,8 +7,6 @@ namespace App
     /// </summary>
     public class ConfirmationPopup_Buttons : ConfirmationPopup_Title
     {
-        public delegate void ButtonPress(int buttonID);
-
         public void Display(bool optionalButtonEnabled, bool dismissButtonEnabled, string dismissButtonText, string confirmButtonText, Action cancelAction, Action confirmAction)
         {
             Display(optionalButtonEnabled, dismissButtonEnabled, dismissButtonText, confirmButtonText, "", cancelAction, confirmAction);

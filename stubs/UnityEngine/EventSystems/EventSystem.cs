@@ -24,16 +24,6 @@ namespace UnityEngine.EventSystems
         public Vector2 position;
     }
 
-    public interface IPointerEnterHandler
-    {
-        void OnPointerEnter(PointerEventData eventData);
-    }
-
-    public interface IPointerExitHandler
-    {
-        void OnPointerExit(PointerEventData eventData);
-    }
-
     public struct RaycastResult
     {
         public GameObject gameObject;
