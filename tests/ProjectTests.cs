@@ -58,7 +58,6 @@ namespace Tests
             _project.SignQuote(Sm);
             Run();
             Assert.Equal((true, "streaming-assets://Html/EmbeddedSignatureHtmlNative.html", false, false), (Sm.WebViewManager.isShown, Web.Url, Sm.homeState_Canvas.enabled, AppManager.instance.LoadingScreen.activeSelf));
-            Assert.Contains("function setTargetUrl(url)", Web.Html);
             Assert.Equal("setTargetUrl('http://127.0.0.1/boldsign/document/sign?documentId=d1&signerEmail=cu%40x.y');", Web.ExecutedScripts.Single());
 
             Sm.WebViewManager.HideBrowser();

@@ -6,26 +6,20 @@ using UnityEngine;
 
 namespace DG.Tweening
 {
-    public enum Ease { Linear, InQuad, OutQuad, InOutQuad }
-    public delegate void TweenCallback();
-
     public class Tween
     {
         internal object target;
         internal Action<float> apply;
         internal float duration, elapsed;
-        internal Ease ease = Ease.OutQuad;
-        internal TweenCallback onComplete;
         internal bool active = true;
 
         internal void Step(float dt)
         {
             elapsed = Math.Min(elapsed + dt, duration);
             float t = duration <= 0 ? 1 : elapsed / duration;
-            apply(ease switch { Ease.InQuad => t * t, Ease.OutQuad => t * (2 - t), Ease.InOutQuad => t < 0.5f ? 2 * t * t : 1 - 2 * (1 - t) * (1 - t), _ => t });
+            apply(t);
             if (t < 1) return;
             active = false;
-            onComplete?.Invoke();
         }
     }
 
@@ -43,15 +37,11 @@ namespace DG.Tweening
             return tween;
         }
 
-        /// <summary>Stops the target's tweens where they are, or at their end when complete is set.</summary>
-        public static int Kill(object target, bool complete = false)
+        /// <summary>Stops the target's tweens where they are.</summary>
+        public static int Kill(object target)
         {
             var killed = Running.Where(t => t.target == target && t.active).ToList();
-            foreach (var t in killed)
-            {
-                if (complete) t.Step(t.duration);
-                t.active = false;
-            }
+            foreach (var t in killed) t.active = false;
             return killed.Count;
         }
 
@@ -72,12 +62,6 @@ namespace DG.Tweening
             return DOTween.Play(new Tweener { target = target, duration = duration, apply = t => target.color = new Color(target.color.r, target.color.g, target.color.b, from + (endValue - from) * t) });
         }
 
-        public static int DOKill(this Material target, bool complete = false) => DOTween.Kill(target, complete);
-    }
-
-    public static class TweenSettingsExtensions
-    {
-        public static T SetEase<T>(this T t, Ease ease) where T : Tween { t.ease = ease; return t; }
-        public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
+        public static int DOKill(this Material target) => DOTween.Kill(target);
     }
 }

@@ -10,8 +10,6 @@ using UnityEngine;
 
 namespace Piglet
 {
-    public enum GltfImportStep { Read, Parse, Scene }
-
     public static class RuntimeGltfImporter
     {
         public static GltfImportTask GetImportTask(string uri) => new GltfImportTask(uri);
@@ -20,11 +18,8 @@ namespace Piglet
     /// <summary>Imports a step at each MoveNext; the root is named after the file and shown when complete.</summary>
     public class GltfImportTask
     {
-        public delegate void ProgressCallback(GltfImportStep step, int completed, int total);
-
         public Action<GameObject> OnCompleted;
         public Action<Exception> OnException;
-        public ProgressCallback OnProgress;
         private readonly IEnumerator _steps;
 
         internal GltfImportTask(string uri) => _steps = Import(uri.StartsWith("file://") ? new Uri(uri).LocalPath : uri);
@@ -45,12 +40,10 @@ namespace Piglet
         private IEnumerator Import(string path)
         {
             byte[] bytes = File.ReadAllBytes(path);
-            OnProgress?.Invoke(GltfImportStep.Read, 1, 1);
             yield return null;
             bool glb = bytes.Length >= 20 && Encoding.ASCII.GetString(bytes, 0, 4) == "glTF";
             var gltf = JObject.Parse(glb ? Encoding.UTF8.GetString(bytes, 20, BitConverter.ToInt32(bytes, 12)) : Encoding.UTF8.GetString(bytes));
             if (gltf["asset"]?["version"] == null) throw new FormatException(path + " is not a glTF asset");
-            OnProgress?.Invoke(GltfImportStep.Parse, 1, 1);
             yield return null;
             var root = new GameObject(Path.GetFileNameWithoutExtension(path));
             root.SetActive(false);
@@ -59,7 +52,6 @@ namespace Piglet
             for (int i = 0; i < nodes.Count; i++)
             {
                 foreach (var child in nodes[i]["children"] ?? new JArray()) made[(int)child].transform.SetParent(made[i].transform, false);
-                OnProgress?.Invoke(GltfImportStep.Scene, i + 1, nodes.Count);
                 yield return null;
             }
             root.SetActive(true);

@@ -16,10 +16,10 @@ namespace UnityEngine.XR.ARFoundation
     /// <summary>Stand-in only: the phone, held at a height over the floor (y = 0) and looking down at it.</summary>
     public static class ARDevice
     {
-        public static Vector3 position = new Vector3(0, 1.4f, 0);
-        public static Vector3 eulerAngles = new Vector3(25, 0, 0);
+        public static readonly Vector3 position = new Vector3(0, 1.4f, 0);
+        public static readonly Vector3 eulerAngles = new Vector3(25, 0, 0);
         /// <summary>Side of the square floor, centred at the origin.</summary>
-        public static float floorSize = 20f;
+        public const float floorSize = 20f;
     }
 
     /// <summary>Initialising when enabled, tracking from its first update; while tracking the main camera takes the device's pose.</summary>

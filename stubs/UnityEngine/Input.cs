@@ -16,7 +16,7 @@ namespace UnityEngine
 
     public class LocationService
     {
-        public bool isEnabledByUser { get; set; } = true;
+        public bool isEnabledByUser => true;
     }
 
     /// <summary>The device's screen in pixels; the origin of screen points is the bottom left corner.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for Vuplex 3D WebView (Vuplex.WebView): a web view that renders nothing. It loads a URL or an HTML
-// string and raises its load events; streaming-assets:// and file:// pages are read from disk (a missing one
+// string and raises its load events; streaming-assets:// and file:// pages are looked for on disk (a missing one
 // fails). It records the JavaScript it is asked to run, and PostMessage plays the page posting a message
 // (window.vuplex.postMessage), which the Player's page command and the tests call.
 using System;
@@ -26,9 +26,7 @@ namespace Vuplex.WebView
 
     public static class Web
     {
-        public static bool MobileUserAgent { get; private set; }
-
-        public static void SetUserAgent(bool mobile) => MobileUserAgent = mobile;
+        public static void SetUserAgent(bool mobile) { }
     }
 
     public interface IWebView
@@ -48,8 +46,6 @@ namespace Vuplex.WebView
         public event EventHandler<ProgressChangedEventArgs> LoadProgressChanged;
         public bool IsDisposed { get; private set; }
         public string Url { get; private set; }
-        /// <summary>The page loaded, when its source is known.</summary>
-        public string Html { get; private set; }
         public readonly List<string> ExecutedScripts = new List<string>();
 
         public void LoadUrl(string url)
@@ -60,17 +56,16 @@ namespace Vuplex.WebView
             if (path != null && !File.Exists(path))
             {
                 Debug.LogError("[web view] no page at " + url);
-                Html = null;
                 LoadProgressChanged?.Invoke(this, new ProgressChangedEventArgs(ProgressChangeType.Failed));
                 return;
             }
-            Load(path != null ? File.ReadAllText(path) : null);
+            Load();
         }
 
         public void LoadHtml(string html)
         {
             Url = "about:blank";
-            Load(html);
+            Load();
         }
 
         public Task<string> ExecuteJavaScript(string javaScript)
@@ -84,9 +79,8 @@ namespace Vuplex.WebView
 
         public void Dispose() => IsDisposed = true;
 
-        private void Load(string html)
+        private void Load()
         {
-            Html = html;
             LoadProgressChanged?.Invoke(this, new ProgressChangedEventArgs(ProgressChangeType.Started));
             LoadProgressChanged?.Invoke(this, new ProgressChangedEventArgs(ProgressChangeType.Finished));
         }

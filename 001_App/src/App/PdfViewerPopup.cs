@@ -6,7 +6,7 @@ using UnityEngine.UI;
 namespace App
 {
     /// <summary>
-    /// Shows a downloaded document under its title: its number of pages, or its size when it is no PDF.
+    /// Shows a downloaded document under its title: its number of pages.
     /// </summary>
     public class PdfViewerPopup : Popup
     {
@@ -21,7 +21,7 @@ namespace App
         public void Display(byte[] file, string title)
         {
             int pages = Regex.Matches(Encoding.Latin1.GetString(file), @"/Type\s*/Page\b").Count;
-            Text_Pages.text = pages > 0 ? $"{pages} pages" : $"{file.Length} bytes";
+            Text_Pages.text = $"{pages} pages";
             Show(title);
         }
     }

@@ -12,28 +12,20 @@ namespace Desktop
     public class ProjectPanel : MonoBehaviour
     {
         public Canvas Canvas;
-        public string ProjectId;
-        public Project Project;
-        public List<User> Contributors;
-        public Action OnChanged;
 
         public void Open(Project project)
         {
-            Open(project, null, null);
+            Canvas.enabled = true;
         }
 
         public void Open(string projectId, Action onChanged)
         {
-            ProjectId = projectId;
-            OnChanged = onChanged;
             Canvas.enabled = true;
         }
 
         public void Open(Project project, List<User> contributors, Action onChanged)
         {
-            Project = project;
-            Contributors = contributors;
-            Open(project.Id, onChanged);
+            Canvas.enabled = true;
         }
 
         public void Close()

@@ -12,11 +12,7 @@ namespace Firebase.Functions
         public FunctionsException(string message) : base(message) { }
     }
 
-    public class HttpsCallableResult
-    {
-        public object Data { get; }
-        internal HttpsCallableResult(object data) => Data = data;
-    }
+    public class HttpsCallableResult { }
 
     public class FirebaseFunctions
     {
@@ -37,7 +33,7 @@ namespace Firebase.Functions
         {
             if (!Deployed.TryGetValue(name, out var function)) throw new FunctionsException($"NOT_FOUND: no function {name}");
             await function((IDictionary<string, object>)data);
-            return new HttpsCallableResult(null);
+            return new HttpsCallableResult();
         }
 
         private static Task SetArchived(string userId, bool archived) =>
@@ -59,6 +55,6 @@ namespace Firebase.Functions
         private readonly string _name;
         internal HttpsCallableReference(string name) => _name = name;
 
-        public Task<HttpsCallableResult> CallAsync(object data = null) => FirebaseFunctions.Call(_name, data);
+        public Task<HttpsCallableResult> CallAsync(object data) => FirebaseFunctions.Call(_name, data);
     }
 }
