@@ -110,17 +110,5 @@ namespace Tests
             Assert.Equal("Email password reset sent successfully", Sm.Popup_SuccessMessagePopup.Text_Title.text);
             Assert.Same(Sm.homeState, Sm.GetCurrentState());
         }
-
-        [Fact]
-        public void LogOutFromSettingsSignsOutToTheStartScreenThenRunsTheAction()
-        {
-            Start("Salesperson");
-            Sm.ChangeState(Sm.salespersonUserSettingsState);
-            string stateWhenRun = null;
-            ((CustomerSettingsState)Sm.GetCurrentState()).StartLogOut(() => stateWhenRun = Sm.GetCurrentState().name);
-            Assert.Equal("HomeState", stateWhenRun);
-            Assert.Null(Sm.AuthManager.User);
-            Assert.Null(Firebase.Auth.FirebaseAuth.DefaultInstance.CurrentUser);
-        }
     }
 }

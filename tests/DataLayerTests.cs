@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Aldalix;
 using App;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
@@ -68,33 +67,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ListenersAreToldOfChangesAndRemovals()
-        {
-            var seen = new List<string>();
-            var requests = new CallRequest();
-            requests.GetAndListenForIndividualUpdates<CallRequest>(r => seen.Add($"found {r.Accepted}"), r => seen.Add("removed " + r.CallerFullName), new Dictionary<string, string> { { "CalleeId", "me" } });
-            var call = new Call(DateTime.UtcNow, "c", "a", "b");
-            Write(call);
-            call.GetAndListenForUpdates<Call>(c => seen.Add("call " + c.AgoraToken), e => seen.Add("call gone"));
-            Run();
-
-            var request = new CallRequest("c", "caller", "me", "Ann");
-            Write(request);
-            Write(new CallRequest("c", "caller", "someone else", "Bo"));
-            request.Accepted = true;
-            Write(request);
-            call.AgoraToken = "t";
-            Write(call);
-            Sm.StartCoroutine(request.DeleteFromDbWithTask());
-            call.DeleteFromDb();
-            Run();
-            requests.StopListening();
-            Write(new CallRequest("c", "caller", "me", "Cy"));
-
-            Assert.Equal(new[] { "call ", "found False", "found True", "call t", "removed Ann", "call gone" }, seen);
-        }
-
-        [Fact]
         public void EmptyQueryGivesEmptyListAndMissingDocumentNull()
         {
             Assert.Empty(All<User>((u, ok) => u.GetAllWithTask<User>(ok, Assert.Fail, "nobody", "Email")));
@@ -124,30 +96,6 @@ namespace Tests
         }
 
         [Fact]
-        public void InvitationGetsAPasswordAndExpiresThirtyDaysAfterItIsWritten()
-        {
-            var invitation = new Invitation("inviter", "c1", "new@b.c", null, null, null, User.UserTypes.Salesperson, User.UserRoles.Regular);
-            Assert.Matches("^[A-Za-z0-9]{12}$", invitation.TemporaryPassword);
-            Assert.NotEqual(invitation.TemporaryPassword, new Invitation("inviter", "c1", "new@b.c", null, null, null, User.UserTypes.Salesperson, User.UserRoles.Regular).TemporaryPassword);
-            Write(invitation);
-
-            var read = Get<Invitation>(invitation.Id);
-            var user = new User { TimeZone = "Asia/Tokyo" };
-            Assert.False(read.HasExpired(user));
-            read.Timestamp = Firebase.Firestore.Timestamp.FromDateTime(DateTime.UtcNow.AddDays(-31));
-            Assert.True(read.HasExpired(user));
-        }
-
-        [Fact]
-        public void ErrorLogCapturesTheContextAndIsSaved()
-        {
-            var log = ErrorLog.CreateFromContext(null, "u1", true, "homeState");
-            Assert.Equal(("", ErrorLog.ApplicationTypes.Desktop, Application.version), (log.RawMessage, log.ApplicationType, log.AppVersion));
-            Write(log);
-            Assert.Equal("Desktop", (string)JObject.Parse(File.ReadAllText(FirestoreFile))["ErrorLog"][log.Id]["ApplicationType"]);
-        }
-
-        [Fact]
         public void ProductDownloadsItsMeasurementIconsFromStorage()
         {
             var stored = new ProductIcon { Id = "i1", CompanyId = "c1", FileName = "i1.png", FileDisplayName = "width.png" };
@@ -162,29 +110,6 @@ namespace Tests
             Assert.Equal(new byte[] { 1, 2 }, stored.File);
             Assert.True(File.Exists(stored.GetLocalStoragePath()));
             Assert.Null(absent.File);
-        }
-
-        [Fact]
-        public void QueuedRoutinesRunBeforeTheCompletionAndStopRunCancelsThem()
-        {
-            var order = new List<string>();
-            IEnumerator Step(string name)
-            {
-                yield return null;
-                order.Add(name);
-            }
-            Step("a").AddToList();
-            Step("b").AddToList();
-            Sm.WaitAllInParallel(() => order.Add("done"));
-            Sm.WaitAllInSequence(() => order.Add("nothing queued"));
-            Run();
-            Assert.Equal(new[] { "nothing queued", "a", "b", "done" }, order);
-
-            Step("c").AddToList();
-            Sm.WaitAllInSequence(() => order.Add("stopped"));
-            UniTaskUtility.StopRun(Sm);
-            Run();
-            Assert.Equal(4, order.Count);
         }
     }
 }

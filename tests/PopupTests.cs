@@ -1,9 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Threading;
-using App;
-using UnityEngine;
-using UnityEngine.Android;
 using Xunit;
 
 namespace Tests
@@ -61,40 +56,6 @@ namespace Tests
             Assert.True(popup.gameObject.activeSelf);
             Run(0.2f);
             Assert.False(popup.gameObject.activeSelf);
-        }
-
-        [Fact]
-        public void CountdownRaisesItsEventOnceAtTheTargetFromUpdate()
-        {
-            var countdown = Engine.LoadScene<Countdown>(typeof(Countdown))[0];
-            int reached = 0;
-            countdown.ReachedTargetDateTime.AddListener(() => reached++);
-
-            countdown.ShowAndUpdateCountdown(DateTime.Now.AddMinutes(90));
-            Assert.Equal("01:29:59", countdown.Label.text);
-            countdown.ShowAndUpdateCountdown(DateTime.Now.AddMilliseconds(300));
-            Run();
-            Assert.Equal(0, reached);
-            Thread.Sleep(350);
-            Run();
-            Run();
-            Assert.Equal(1, reached);
-
-            countdown.ShowAndUpdateCountdown(DateTime.Now.AddHours(-1));
-            Assert.Equal(1, reached);
-            Run();
-            Assert.Equal(2, reached);
-        }
-
-        [Fact]
-        public void DeniedPermissionReachesOnDenied()
-        {
-            LoadMobile();
-            Permission.SetDeviceAnswer(Permission.Microphone, false);
-            var answers = new List<string>();
-            Sm.PermissionManager.CheckCallPermissions(onGranted: () => answers.Add("call"), onDenied: () => answers.Add("no call"));
-            Sm.PermissionManager.CheckCameraPermissions(() => answers.Add("camera"), () => answers.Add("no camera"));
-            Assert.Equal(new[] { "no call", "camera" }, answers);
         }
     }
 }

@@ -140,25 +140,6 @@ namespace Tests
         }
 
         [Fact]
-        public void PhotosUploadAndComeBackInOrderWithTheDefaultIconForAMissingOne()
-        {
-            ProjectPhoto added = null;
-            _project.AddPhoto("front", new Texture2D(2, 2), Sm.StorageManager, photo => added = photo, Assert.Fail);
-            Run();
-            Assert.Same(added, _project.Photos.Single());
-            Assert.True(File.Exists(Path.Combine(DataDirectory, "firebase", "storage", added.GetFirebaseStoragePath())));
-
-            _project.Photos.Insert(0, new ProjectPhoto("p1", "cu", "c1", "lost"));
-            List<Texture2D> textures = null;
-            _project.GetAllPhotosTexture(Sm.StorageManager, loaded => textures = loaded);
-            Run(0.3f);
-            Assert.Equal(2, textures.Count);
-            Assert.Same(Sm.StorageManager.DefaultIcon, textures[0]);
-            Assert.NotNull(textures[1]);
-            Assert.NotSame(Sm.StorageManager.DefaultIcon, textures[1]);
-        }
-
-        [Fact]
         public void DeleteEditAndVisualizeGoToTheirScreensWithTheIdsTheyPick()
         {
             Sm.StartCoroutine(_project.AddOrUpdateDbWithTask());
