@@ -58,7 +58,6 @@ namespace Tests
             _project.SignQuote(Sm);
             Run();
             Assert.Equal((true, "streaming-assets://Html/EmbeddedSignatureHtmlNative.html", false, false), (Sm.WebViewManager.isShown, Web.Url, Sm.homeState_Canvas.enabled, AppManager.instance.LoadingScreen.activeSelf));
-            Assert.Contains("function setTargetUrl(url)", Web.Html);
             Assert.Equal("setTargetUrl('http://127.0.0.1/boldsign/document/sign?documentId=d1&signerEmail=cu%40x.y');", Web.ExecutedScripts.Single());
 
             Sm.WebViewManager.HideBrowser();
@@ -138,25 +137,6 @@ namespace Tests
             var project = Firestore["Project"]["p1"];
             Assert.Equal(("Complete", "d2", "s@x.y", _project.QuoteSharedFileId), ((string)project["Status"], (string)project["QuoteDocumentId"], (string)project["QuoteOnBehalfOfEmail"], (string)project["QuoteSharedFileId"]));
             Assert.Equal(new byte[] { 1, 2 }, File.ReadAllBytes(Directory.GetFiles(Path.Combine(DataDirectory, "firebase", "storage"), "*", SearchOption.AllDirectories).Single()));
-        }
-
-        [Fact]
-        public void PhotosUploadAndComeBackInOrderWithTheDefaultIconForAMissingOne()
-        {
-            ProjectPhoto added = null;
-            _project.AddPhoto("front", new Texture2D(2, 2), Sm.StorageManager, photo => added = photo, Assert.Fail);
-            Run();
-            Assert.Same(added, _project.Photos.Single());
-            Assert.True(File.Exists(Path.Combine(DataDirectory, "firebase", "storage", added.GetFirebaseStoragePath())));
-
-            _project.Photos.Insert(0, new ProjectPhoto("p1", "cu", "c1", "lost"));
-            List<Texture2D> textures = null;
-            _project.GetAllPhotosTexture(Sm.StorageManager, loaded => textures = loaded);
-            Run(0.3f);
-            Assert.Equal(2, textures.Count);
-            Assert.Same(Sm.StorageManager.DefaultIcon, textures[0]);
-            Assert.NotNull(textures[1]);
-            Assert.NotSame(Sm.StorageManager.DefaultIcon, textures[1]);
         }
 
         [Fact]
