@@ -17,17 +17,17 @@ namespace Tests
         public ProjectTests()
         {
             LoadMobile();
-            Sm.AuthManager.SetUser(new User("cu") { FirstName = "Ann", CompanyId = "c1", AssociatedUserId = "s1" });
+            Sm.AuthManager.SetUser(new User("cu") { FirstName = "Ann", Email = "cu@x.y", CompanyId = "c1", AssociatedUserId = "s1" });
         }
 
         private JObject Firestore => File.Exists(Path.Combine(DataDirectory, "firebase", "firestore.json")) ? JObject.Parse(File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"))) : new JObject();
 
         private static MockWebView Web => (MockWebView)Engine.AllObjects.Select(o => o.GetComponent<CanvasWebViewPrefab>()).First(w => w != null).WebView;
 
-        /// <summary>The BoldSign document d1, signed by cu@x.y, with its file if given.</summary>
+        /// <summary>The BoldSign document d1, with the pending signers s@x.y and cu@x.y, and its file if given.</summary>
         private void Document(string status, byte[] file = null)
         {
-            File.WriteAllText(Path.Combine(DataDirectory, "boldsign.json"), $"{{\"d1\": {{\"Status\": \"{status}\", \"Signers\": {{\"cu@x.y\": \"Pending\"}}}}}}");
+            File.WriteAllText(Path.Combine(DataDirectory, "boldsign.json"), $"{{\"d1\": {{\"Status\": \"{status}\", \"Signers\": {{\"s@x.y\": \"Pending\", \"cu@x.y\": \"Pending\"}}}}}}");
             Directory.CreateDirectory(Path.Combine(DataDirectory, "boldsign"));
             if (file != null) File.WriteAllBytes(Path.Combine(DataDirectory, "boldsign", "d1.pdf"), file);
         }
@@ -63,6 +63,16 @@ namespace Tests
 
             Sm.WebViewManager.HideBrowser();
             Assert.Equal((false, true, 1), (Sm.WebViewManager.isShown, Sm.homeState_Canvas.enabled, Web.ExecutedScripts.Count));
+        }
+
+        [Fact]
+        public void SignQuoteOfAUserWhoIsNoPendingSignerShowsTheFailure()
+        {
+            Document("InProgress");
+            Sm.AuthManager.User.Email = "ada@x.y";
+            _project.SignQuote(Sm);
+            Run();
+            Assert.Equal(("ada@x.y is not a pending signer of document d1", false, false), (Shown(Sm.Popup_ErrorMessagePopup), Sm.WebViewManager.isShown, AppManager.instance.LoadingScreen.activeSelf));
         }
 
         [Theory]

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
 using BoldSign.Model;
 using Newtonsoft.Json;
@@ -55,11 +54,11 @@ namespace BoldSign.Api
 
         public Task<DocumentProperties> GetPropertiesAsync(string documentId) => Run(() => new DocumentProperties { Status = Find(documentId).Status });
 
-        /// <summary>A link for the first signer still pending.</summary>
-        public Task<EmbeddedSigningLink> GetEmbeddedSignLinkAsync(string documentId) => Run(() =>
+        /// <summary>A link for that signer, who must still be pending.</summary>
+        public Task<EmbeddedSigningLink> GetEmbeddedSignLinkAsync(string documentId, string signerEmail) => Run(() =>
         {
-            string signer = Find(documentId).Signers.FirstOrDefault(s => s.Value == "Pending").Key ?? throw new ApiException($"Document {documentId} has no pending signer");
-            return new EmbeddedSigningLink { SignLink = $"{SignBaseUrl}?documentId={Uri.EscapeDataString(documentId)}&signerEmail={Uri.EscapeDataString(signer)}" };
+            if (!Find(documentId).Signers.TryGetValue(signerEmail ?? "", out var status) || status != "Pending") throw new ApiException($"{signerEmail} is not a pending signer of document {documentId}");
+            return new EmbeddedSigningLink { SignLink = $"{SignBaseUrl}?documentId={Uri.EscapeDataString(documentId)}&signerEmail={Uri.EscapeDataString(signerEmail)}" };
         });
 
         public Task<byte[]> DownloadDocumentAsync(string documentId, string onBehalfOf = null) => Run(() =>

@@ -28,9 +28,13 @@ namespace App
             return Run(() => _documentClient.GetPropertiesAsync(documentId), onSuccess, showLoadingScreen, false);
         }
 
+        /// <summary>
+        /// The signing link of the signed-in user, who must be a pending signer of the document.
+        /// </summary>
         public IEnumerator CreateEmbeddedSignatureLink(string documentId, Action<EmbeddedSigningLink> onSuccess, bool showLoadingScreen = false)
         {
-            return Run(() => _documentClient.GetEmbeddedSignLinkAsync(documentId), onSuccess, showLoadingScreen, false);
+            AuthManager authManager = AppManager.instance.isDesktop ? Desktop.DesktopStateMachine.Instance.AuthManager : AppStateMachine.Instance.AuthManager;
+            return Run(() => _documentClient.GetEmbeddedSignLinkAsync(documentId, authManager.User.Email), onSuccess, showLoadingScreen, false);
         }
 
         /// <summary>
