@@ -93,11 +93,12 @@ namespace Tests
         [Fact]
         public void SigningPageMessagesCompleteTheProjectOrCloseTheBrowser()
         {
+            Document("InProgress");
             int signed = 0;
-            Sm.WebViewManager.OnMessageFromJS += message => _project.HandleInAppBrowserSignedQuoteCallback(Sm, message, () => signed++);
             void Post(string message)
             {
-                Sm.WebViewManager.LoadUrl("about:blank");
+                if (!Sm.WebViewManager.isShown) Player.SceneSetup.SignQuote(Sm, _project, () => signed++);
+                Run();
                 Web.PostMessage(message);
                 Run();
             }

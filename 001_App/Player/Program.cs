@@ -106,6 +106,7 @@ namespace Player
                 case "drag": Drag(words.Skip(1).Select(w => float.Parse(w, System.Globalization.CultureInfo.InvariantCulture)).ToArray()); break;
                 case "show": Show(words[1]); break;
                 case "enter": Enter(words[1], words.Skip(2).ToArray()); break;
+                case "project": PlayProject(words[1], words.ElementAtOrDefault(2), words.Skip(3).ToArray()); break;
                 case "page": ((Vuplex.WebView.MockWebView)Engine.AllObjects.Select(o => o.GetComponent<Vuplex.WebView.CanvasWebViewPrefab>()).First(w => w != null).WebView).PostMessage(rest(1)); break;
                 case "link": Branch.DeliverLink(words.Skip(1).Select(w => w.Split('=', 2)).ToDictionary(p => p[0], p => p[1])); break;
                 case "pick": if (File.Exists(rest(2))) With<Desktop.FilePicker>(words[1], p => p.OnFilePicked(rest(2))); else Console.WriteLine("no file " + rest(2)); break;
@@ -162,6 +163,37 @@ namespace Player
             }
             object[] parameters = args.Select(a => int.TryParse(a, out var i) ? i : bool.TryParse(a, out var b) ? b : (object)a).ToArray();
             _sm.ChangeState(state, parameters);
+        }
+
+        /// <summary>The absent project screens' buttons on the Project document ID, read from Firestore as those screens read it.</summary>
+        private static void PlayProject(string id, string action, string[] args)
+        {
+            var mobile = _sm as App.AppStateMachine;
+            var desktop = _sm as Desktop.DesktopStateMachine;
+            _sm.StartCoroutine(new App.Project(id).GetWithTask<App.Project>(project =>
+            {
+                if (project == null) Console.WriteLine($"no project {id}");
+                else if (action == "addquote") AddQuote(project, args.FirstOrDefault(), args.ElementAtOrDefault(1));
+                else if (action == "view" && desktop != null) project.ViewQuote(desktop);
+                else if (mobile == null) Console.WriteLine($"project {action}: not on the desktop (view, addquote)");
+                else if (action == "request") project.RequestQuote(mobile);
+                else if (action == "sign") SceneSetup.SignQuote(mobile, project);
+                else if (action == "view") project.ViewQuote(mobile);
+                else if (action == "delete") project.Delete(mobile);
+                else if (action == "edit") project.Edit(mobile);
+                else if (action == "visualize") project.Visualize(mobile, args.FirstOrDefault());
+                else Console.WriteLine("usage: project ID request|sign|view|delete|edit|visualize [MODEL_ID]|addquote PATH DOCUMENT_ID");
+            }, Console.WriteLine));
+        }
+
+        /// <summary>The salesperson's quote upload: the file for the project's customer, the outcome in the app's popups.</summary>
+        private static void AddQuote(App.Project project, string path, string documentId)
+        {
+            byte[] file = File.Exists(path) ? File.ReadAllBytes(path) : null;
+            if (_sm is App.AppStateMachine mobile)
+                project.AddQuote(file, Path.GetFileName(path), null, project.CustomerId, mobile, () => mobile.Popup_SuccessMessagePopup.Display("Quote added"), message => mobile.Popup_ErrorMessagePopup.Display(message), documentId);
+            else if (_sm is Desktop.DesktopStateMachine desktop)
+                project.AddQuote(file, Path.GetFileName(path), null, project.CustomerId, desktop, () => desktop.Popup_SuccessMessagePopup.Display("Quote added"), message => desktop.Popup_ErrorMessagePopup.Display(message), documentId);
         }
 
         private static void PrintState()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using App;
 using Desktop;
@@ -43,6 +44,22 @@ namespace Player
             foreach (var code in new[] { "+1", "+44", "+49" }) sm.SalespersonRegisterInformation_Dropdown_CountryCode.options.Add(new TMP_Dropdown.OptionData(code));
             SetProjectOverview(sm);
             return sm;
+        }
+
+        /// <summary>The absent project screen's Sign button: the signing page's messages reach the project's handler
+        /// while the browser that SignQuote opens is shown, and no longer once it hides (or never shows).</summary>
+        public static void SignQuote(AppStateMachine sm, Project project, Action onDocumentSign = null)
+        {
+            Action<string> onMessage = message => project.HandleInAppBrowserSignedQuoteCallback(sm, message, onDocumentSign);
+            sm.WebViewManager.OnMessageFromJS += onMessage;
+            project.SignQuote(sm);
+            sm.StartCoroutine(Unsubscribe());
+            IEnumerator Unsubscribe()
+            {
+                yield return new WaitWhile(() => AppManager.instance.LoadingScreen.activeSelf);
+                yield return new WaitWhile(() => sm.WebViewManager.isShown);
+                sm.WebViewManager.OnMessageFromJS -= onMessage;
+            }
         }
 
         /// <summary>The overview's counters sit on their badges, the photo picker on its panel; the dot menu is saved

@@ -1,6 +1,6 @@
 // Stand-in for Vuplex 3D WebView (Vuplex.WebView): a web view that renders nothing. It loads a URL or an HTML
 // string and raises its load events; streaming-assets:// and file:// pages are read from disk (a missing one
-// fails). It records the JavaScript it is asked to run, and PostMessage plays the page posting a message
+// fails). It records (and logs) the JavaScript it is asked to run, and PostMessage plays the page posting a message
 // (window.vuplex.postMessage), which the Player's page command and the tests call.
 using System;
 using System.Collections.Generic;
@@ -76,6 +76,7 @@ namespace Vuplex.WebView
         public Task<string> ExecuteJavaScript(string javaScript)
         {
             ExecutedScripts.Add(javaScript);
+            Debug.Log("[web view] run " + javaScript);
             return Task.FromResult<string>(null);
         }
 
