@@ -106,13 +106,14 @@ namespace Tests
         public void ABrokenModelShowsAnErrorLeavingCleansUpForTheNextVisitAndAnUnreadableProjectGoesBack()
         {
             Assert.Equal("Could not download the product's model", Sm.Popup_ErrorMessagePopup.Text_Title.text);
-            Directory.CreateDirectory(CacheManager.CacheFolderPath_ProjectVisualization);
+            string model = Selected.ProductModel.GetLocalStoragePath();
+            Assert.True(File.Exists(model));
             var models = Sm.CustomerViewsARProjectVisualization_GameObject_ProductParent.GetComponentsInChildren<ObjectFader>(true);
             Assert.Equal(2, models.Length);
             Tap();
             Tap();
             Press(Sm.CustomerViewsARProjectVisualization_Button_Back);
-            Assert.Equal((_home, false, false), (Sm.GetCurrentState(), Directory.Exists(CacheManager.CacheFolderPath_ProjectVisualization), Sm.CustomerViewsARProjectVisualization_Canvas.enabled));
+            Assert.Equal((_home, false, false), (Sm.GetCurrentState(), File.Exists(model), Sm.CustomerViewsARProjectVisualization_Canvas.enabled));
             Assert.All(models, m => Assert.False(m));
             Sm.ChangeState(Sm.aRProjectVisualizationState, "p1", "m0");
             Run(0.5f);

@@ -39,10 +39,10 @@ namespace App
             }
         }
 
-        public static string GetSafeCachePath(string companyId, string category, string id, string displayFileName)
+        public static string GetSafeCachePath(string companyId, string category, string id, string displayFileName, string cacheFolderPath)
         {
             var extension = Path.GetExtension(displayFileName);
-            var fullPath = Path.Combine(CacheFolderPath, companyId, category, id, id + extension);
+            var fullPath = Path.Combine(cacheFolderPath, companyId, category, id, id + extension);
             return fullPath.RemoveWhitespaces();
         }
 

@@ -30,6 +30,11 @@ namespace App
 
         protected virtual string Category => "SharedFiles";
 
+        /// <summary>
+        /// The cache folder the file is downloaded under.
+        /// </summary>
+        protected virtual string CacheFolderPath => CacheManager.CacheFolderPath;
+
         public GenericFile() { }
 
         public GenericFile(string companyId, string fileName, byte[] file)
@@ -43,7 +48,7 @@ namespace App
 
         public string GetFirebaseStoragePath() => $"{CompanyId}/{Category}/{Id}/{FileName}";
 
-        public string GetLocalStoragePath() => CacheManager.GetSafeCachePath(CompanyId, Category, Id, FileDisplayName);
+        public string GetLocalStoragePath() => CacheManager.GetSafeCachePath(CompanyId, Category, Id, FileDisplayName, CacheFolderPath);
     }
 
     /// <summary>
@@ -82,6 +87,11 @@ namespace App
         public ProductIcon Icon { get; set; }
 
         protected override string Category => "ProductModels";
+
+        /// <summary>
+        /// Under the visualisation's folder, which leaving the visualisation deletes.
+        /// </summary>
+        protected override string CacheFolderPath => CacheManager.CacheFolderPath_ProjectVisualization;
 
         public ProductModel DeepCopy()
         {
