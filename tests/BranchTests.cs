@@ -104,6 +104,12 @@ namespace Tests
             var profile = Sm.AuthManager.User;
             Assert.Equal(("c2", "s1"), (profile.CompanyId, profile.FirebaseUserId));
             Assert.NotEqual("s1", profile.Id);
+            new CallRequest("c1", "cu1", "s1", "Ann") { Id = "r1" }.AddOrUpdateDb();
+            Run();
+            Assert.False(Sm.Popup_ConfirmationPopup_TitleCall.gameObject.activeSelf);
+            new CallRequest("c2", "cu1", profile.Id, "Ann") { Id = "r2" }.AddOrUpdateDb();
+            Run();
+            Assert.True(Sm.Popup_ConfirmationPopup_TitleCall.gameObject.activeSelf);
 
             Link("token=tok1", "+click_timestamp=2");
             Assert.Equal("Invitation has been accepted.", Sm.Popup_SuccessMessagePopup.Text_Title.text);

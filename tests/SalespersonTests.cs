@@ -53,8 +53,8 @@ namespace Tests
             };
             Directory.CreateDirectory(Path.Combine(DataDirectory, "firebase"));
             File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), JsonConvert.SerializeObject(data));
-            SalespersonHomeState.HasRegisteredForCallRequest = false;
             LoadMobile();
+            Sm.ResetHomeStates();
             Sm.AuthManager.SetUser(new User("s1") { FirstName = "Sam", CompanyId = "c1" });
             Sm.ChangeState(Sm.salespersonHomeState);
             Run();

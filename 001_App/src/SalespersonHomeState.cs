@@ -12,8 +12,8 @@ public class SalespersonHomeState : SalespersonMainState
 {
     private AppStateMachine _sm;
     /// <summary>
-    /// Static so the call request listener is registered once per app run, not on every return to
-    /// this screen; nothing here sets it back to false.
+    /// Static so the call request listener is registered once per signed-in profile, not on every
+    /// return to this screen; nothing here sets it back to false (AppStateMachine.ResetHomeStates does).
     /// </summary>
     public static bool HasRegisteredForCallRequest = false;
     /// <summary>

@@ -99,6 +99,8 @@ namespace App
             salespersonHomeState.Clear();
             CustomerHomeState.callRequestListener.StopListening();
             CustomerHomeState.HasRegisteredForCallRequest = false;
+            SalespersonHomeState.callRequestListener.StopListening();
+            SalespersonHomeState.HasRegisteredForCallRequest = false;
             CustomerHomeState.IconsSet = false;
         }
         #endregion
