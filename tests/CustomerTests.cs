@@ -67,7 +67,7 @@ namespace Tests
         [Fact]
         public void CallCountsDownWithCancelAndRescheduleThenJoinsOnceItCanBegin()
         {
-            Start(callInSeconds: 1);
+            Start(data => data["User"]["u1"]["TimeZone"] = "Asia/Tokyo", callInSeconds: 1);
             Assert.Equal((true, true, true, false), (Sm.CustomerViewsHome_Countdown.gameObject.activeSelf, Sm.CustomerViewsHome_Canvas_Button_CallExists_CancelCall.gameObject.activeSelf, Sm.CustomerViewsHome_Canvas_Button_CallExists_Reschedule.gameObject.activeSelf, Sm.CustomerViewsHome_Canvas_Panel_CallExists_JoinNowButton.gameObject.activeSelf));
             Thread.Sleep(1100);
             Run();

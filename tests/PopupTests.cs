@@ -66,6 +66,8 @@ namespace Tests
         [Fact]
         public void CountdownRaisesItsEventOnceAtTheTargetFromUpdate()
         {
+            LoadMobile();
+            Sm.AuthManager.SetUser(new User("u1"));
             var countdown = Engine.LoadScene<Countdown>(typeof(Countdown))[0];
             int reached = 0;
             countdown.ReachedTargetDateTime.AddListener(() => reached++);

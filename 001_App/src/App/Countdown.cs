@@ -6,7 +6,7 @@ using UnityEngine.Events;
 namespace App
 {
     /// <summary>
-    /// Counts down on its label to a target in local time and tells once when it is reached.
+    /// Counts down on its label to a target on the signed-in user's clock and tells once when it is reached.
     /// </summary>
     public class Countdown : MonoBehaviour
     {
@@ -42,9 +42,15 @@ namespace App
             ReachedTargetDateTime.Invoke();
         }
 
+        /// <summary>
+        /// Now on the signed-in user's clock, as the callers give the target.
+        /// </summary>
+        private static DateTime Now => DateTimeUtility.ToLocalTime(DateTime.UtcNow, (AppManager.instance.isDesktop ? Desktop.DesktopStateMachine.Instance.AuthManager : AppStateMachine.Instance.AuthManager).User);
+
         private TimeSpan UpdateLabel()
         {
-            TimeSpan left = _target > DateTime.Now ? _target - DateTime.Now : TimeSpan.Zero;
+            DateTime now = Now;
+            TimeSpan left = _target > now ? _target - now : TimeSpan.Zero;
             Label.text = $"{(int)left.TotalHours:00}:{left:mm\\:ss}";
             return left;
         }
