@@ -197,6 +197,12 @@ namespace Tests
             Assert.NotEmpty((string)Firestore["Call"]["r2"]["AgoraToken"]);
             Assert.Same(Sm.salespersonCallState, Sm.GetCurrentState());
             Assert.Equal(new object[] { "r2", true, "p1" }, Sm.salespersonCallState.parameters);
+
+            new CallRequest("c1", "cu1", "s1", "Ann", "p1") { Id = "r3" }.AddOrUpdateDb();
+            Run();
+            popup.Button_Confirm.onClick.Invoke();
+            Run();
+            Assert.Equal(("Could not accept call. You are already on a call.", true), (Sm.Popup_ErrorMessagePopup.Text_Title.text, (bool)Firestore["CallRequest"]["r3"]["Dismissed"]));
         }
 
         [Fact]

@@ -47,6 +47,7 @@ namespace Tests
         public void Dispose()
         {
             Engine.Reset();
+            CallState.isOnCall = false;
             Debug.Output = Console.Error;
             if (Directory.Exists(DataDirectory)) Directory.Delete(DataDirectory, true);
         }

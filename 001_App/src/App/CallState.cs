@@ -13,5 +13,17 @@ namespace App
         public CallState(string name, StateMachine stateMachine) : base(name, stateMachine)
         {
         }
+
+        public override void Enter()
+        {
+            base.Enter();
+            isOnCall = true;
+        }
+
+        public override void Exit()
+        {
+            base.Exit();
+            isOnCall = false;
+        }
     }
 }
