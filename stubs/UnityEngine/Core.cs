@@ -60,7 +60,8 @@ namespace UnityEngine
         public static string version = "1.0.0";
         public static string identifier = "com.app.mobile";
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
-        public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        /// <summary>From the machine's network: not reachable when no interface other than loopback is up.</summary>
+        public static NetworkReachability internetReachability => System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable() ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
 
         /// <summary>URLs the app asked the device to open, newest last.</summary>
         public static readonly List<string> OpenedUrls = new List<string>();
