@@ -128,7 +128,8 @@ namespace Player
             else if (component is Selectable s && !s.interactable)
                 Console.WriteLine($"{name} is not interactable");
             else
-                action(component);
+                try { action(component); }
+                catch (Exception e) { Debug.LogException(e); }
         }
 
         /// <summary>NAME#N is the Nth (from 1) shown object of that name, in the hierarchy's order (a list's rows).</summary>
