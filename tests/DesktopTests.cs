@@ -54,13 +54,12 @@ namespace Tests
 
             Click(Dsm.AdminCompanySettings_HomeCTA_Button);
             Assert.Equal((true, false), (Dsm.AdminHomeScreenCTAState_CallToggle.isOn, Dsm.AdminHomeScreenCTAState_ProjectToggle.isOn));
-            Dsm.AdminHomeScreenCTAState_CallToggle.isOn = false;
+            Dsm.AdminHomeScreenCTAState_ProjectToggle.isOn = true;
             Click(Dsm.AdminHomeScreenCTAState_SaveButton);
             Assert.Equal((Dsm.adminCompanySettingsState, "Create new project", false), (Dsm.GetCurrentState(), Dsm.AdminCompanySettings_HomeCTA_Label.text, (bool)Firestore["Company"]["c1"]["ShowCalls"]));
 
             Click(Dsm.AdminCompanySettings_AutoLogout_Button);
             Assert.True(Dsm.AdminAutoLogoutSettings_30MinToggle.isOn);
-            Dsm.AdminAutoLogoutSettings_30MinToggle.isOn = false;
             Dsm.AdminAutoLogoutSettings_15MinToggle.isOn = true;
             Click(Dsm.AdminAutoLogoutSettings_SaveButton);
             Assert.Equal((Dsm.adminCompanySettingsState, "15 min of inactivity", "Minutes15"), (Dsm.GetCurrentState(), Dsm.AdminCompanySettings_AutoLogout_Label.text, (string)Firestore["Company"]["c1"]["AutoLogoutTime"]));

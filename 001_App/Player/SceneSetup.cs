@@ -29,8 +29,8 @@ namespace Player
             return sm;
         }
 
-        /// <summary>The desktop build: the app manager knows it, the main back button is saved hidden and the
-        /// phone's country codes are the dropdown's options.</summary>
+        /// <summary>The desktop build: the app manager knows it, the main back button is saved hidden, the
+        /// phone's country codes are the dropdown's options and the company settings' choices are toggle groups.</summary>
         public static DesktopStateMachine Desktop(string dataDirectory)
         {
             Start(dataDirectory);
@@ -41,6 +41,8 @@ namespace Player
             sm.AppManager.isDesktop = true;
             sm.MainBackButton.gameObject.SetActive(false);
             foreach (var code in new[] { "+1", "+44", "+49" }) sm.SalespersonRegisterInformation_Dropdown_CountryCode.options.Add(new TMP_Dropdown.OptionData(code));
+            Group("AdminHomeScreenCTAState_Toggles", sm.AdminHomeScreenCTAState_CallToggle, sm.AdminHomeScreenCTAState_ProjectToggle);
+            Group("AdminAutoLogoutSettings_Toggles", sm.AdminAutoLogoutSettings_NeverToggle, sm.AdminAutoLogoutSettings_15MinToggle, sm.AdminAutoLogoutSettings_30MinToggle, sm.AdminAutoLogoutSettings_1HToggle);
             SetProjectOverview(sm);
             return sm;
         }
@@ -53,11 +55,17 @@ namespace Player
                 PutOnBadge(counter, counter.name + "Badge");
             PutOnBadge(sm.ProjectPhotos_FilePicker, "ProjectPhotos_AddPhotoPanel");
             sm.MenuPanel.SetActive(false);
-            var tabs = new GameObject("ProjectOverviewTabs").AddComponent<ToggleGroup>();
-            foreach (var toggle in new[] { sm.ProjectOverviewMeasurementToggle, sm.ProjectOverviewContributorsToggle, sm.ProjectOverviewPhotosToggle, sm.ProjectOverviewFilesSharedToggle }) toggle.group = tabs;
+            Group("ProjectOverviewTabs", sm.ProjectOverviewMeasurementToggle, sm.ProjectOverviewContributorsToggle, sm.ProjectOverviewPhotosToggle, sm.ProjectOverviewFilesSharedToggle);
             sm.ProjectOverviewMeasurementToggle.SetIsOnWithoutNotify(true);
             foreach (var content in new[] { sm.ProjectOverviewContributorsCanvasGroup, sm.ProjectOverviewPhotosCanvasGroup, sm.ProjectOverviewSharedFilesCanvasGroup })
                 (content.alpha, content.interactable, content.blocksRaycasts) = (0f, false, false);
+        }
+
+        /// <summary>Toggles saved in one toggle group: one turning on turns the others off.</summary>
+        private static void Group(string name, params Toggle[] toggles)
+        {
+            var group = new GameObject(name).AddComponent<ToggleGroup>();
+            foreach (var toggle in toggles) toggle.group = group;
         }
 
         private static void Start(string dataDirectory)
