@@ -179,14 +179,13 @@ namespace Tests
         public void RegistrationSavesTheUserAndCompanyThenTheSentInvitesLeadHome()
         {
             Start();
+            Dsm.AuthManager.User.PhoneNumber = new PhoneNumber { CountryCode = "+44", Number = "2079" };
             Dsm.ChangeState(Dsm.adminPersonalInformationState);
             Dsm.SalespersonRegisterInformation_InputField_Lastname.text = "Lovelace";
             Click(Dsm.SalespersonRegisterInformation_Button_Continue);
             Assert.Equal((Dsm.adminPersonalInformationState, "Fill in your profile information"), (Dsm.GetCurrentState(), Shown(Dsm.Popup_ErrorMessagePopup)));
 
             Dsm.SalespersonRegisterInformation_InputField_CompanyName.text = "Acme Corp";
-            Dsm.SalespersonRegisterInformation_Dropdown_CountryCode.value = 1;
-            Dsm.SalespersonRegisterInformation_InputField_Phone.text = "2079";
             Click(Dsm.SalespersonRegisterInformation_Button_Continue);
             var user = Firestore["User"]["a1"];
             Assert.Equal(("Ada", "Lovelace", "+44", "2079", "Acme Corp"), ((string)user["FirstName"], (string)user["LastName"], (string)user["PhoneNumber"]["CountryCode"], (string)user["PhoneNumber"]["Number"], (string)Firestore["Company"]["c1"]["Name"]));

@@ -28,7 +28,7 @@ namespace Desktop
         }
 
         /// <summary>
-        /// Fills the fields with what the user already has.
+        /// Fills the fields with what the user already has; a country code not among the options shows the first.
         /// </summary>
         public override void Enter()
         {
@@ -37,6 +37,7 @@ namespace Desktop
             firstNameInputField.text = user.FirstName;
             lastNameInputField.text = user.LastName;
             phoneInputField.text = user.PhoneNumber?.Number;
+            phoneCountryCodeDropdown.value = phoneCountryCodeDropdown.options.FindIndex(option => option.text == user.PhoneNumber?.CountryCode);
 
             canvas.enabled = true;
             backButton.onClick.AddListener(OnButtonBackClicked);
