@@ -156,6 +156,11 @@ namespace Tests
             var add = Dsm.SalespersonViewsSendInvitesEmailListState_Button_AddInvite;
             for (int i = 0; i < 9; i++) Click(add);
             Assert.Equal((10, false), (list.GetData().Count, add.interactable));
+            Click(Dsm.SalespersonViewsSendInvitesEmailListState_Button_Back);
+            Dsm.ChangeState(Dsm.sendInvitesState);
+            Run();
+            Assert.Equal((1, true), (list.GetData().Count, add.interactable));
+            for (int i = 0; i < 9; i++) Click(add);
             for (int i = 0; i < 5; i++) Click(Rows<EmailScroller.CellView>(list.scroller)[0].Button_Delete);
             Assert.Equal((5, true), (list.GetData().Count, add.interactable));
 

@@ -61,6 +61,7 @@ namespace Desktop
             // Empties the email rows on every entry so earlier input is not sent again.
             _sm.SalespersonViewsSendInvitesEmailListState_EmailScrollerController.Clear();
             _sm.SalespersonViewsSendInvitesEmailListState_EmailScrollerController.SetOnRowDeleteDelegate(CheckEmailsLimit);
+            CheckEmailsLimit();
         }
 
         public override void Exit()
@@ -97,8 +98,8 @@ namespace Desktop
         }
 
         /// <summary>
-        /// Runs after every add and delete, so deleting a row re-enables the add button below the
-        /// limit.
+        /// Runs on entry and after every add and delete, so deleting a row re-enables the add button
+        /// below the limit.
         /// </summary>
         void CheckEmailsLimit()
         {
