@@ -255,7 +255,7 @@ namespace Tests
             var list = Engine.LoadScene<ActivityScrollerControllerDesktop>(typeof(ActivityScrollerControllerDesktop))[0];
             list.CellViewPrefabs = new List<CellViewActivityDesktop> { Prefab<CellViewActivityTaskDesktop>(), Prefab<CellViewActivityScheduledCallDesktop>(), Prefab<CellViewActivityActionDesktop>() };
             Run();
-            var call = new Call("k1") { ScheduledDateTime = DateTime.UtcNow.AddDays(2) };
+            var call = new Call("k1") { ScheduledDateTime = DateTime.UtcNow.AddHours(-2) };
             call.AddOrUpdateDb();
             var customer = new User("cu") { FirstName = "Carl" };
             var task = new Activity("Measure", ActivityTypes.TASK, "c1", "cu", "a1", null, null, DateTime.UtcNow.AddHours(-1));
@@ -266,7 +266,8 @@ namespace Tests
             var rows = list.scroller.ActiveCellViews;
             var taskRow = (CellViewActivityTaskDesktop)rows[0];
             Assert.Equal(("Measure", "Carl", true), (taskRow.TaskDescriptionLabel.text, taskRow.CustomerNameLabel.text, taskRow.LatePanel.activeSelf));
-            Assert.Equal(("Call with <b>Carl</b>", true), (((CellViewActivityScheduledCallDesktop)rows[1]).CustomerNameLabel.text, ((CellViewActivityScheduledCallDesktop)rows[1]).PanelComingUp.activeSelf));
+            var callRow = (CellViewActivityScheduledCallDesktop)rows[1];
+            Assert.Equal(("<s>Call with <b>Carl</b></s>", true, false), (callRow.CustomerNameLabel2.text, callRow.PanelReadyToJoin.activeSelf, callRow.JoinCallButton.interactable));
             Assert.Equal("Quote", ((CellViewActivityActionDesktop)rows[2]).TaskDescriptionLabel.text);
             Assert.Equal("Could not find customer", ((CellViewActivityDesktop)rows[3]).LoadedErrorPanelMessage.text);
 

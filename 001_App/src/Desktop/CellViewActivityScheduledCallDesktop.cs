@@ -118,9 +118,9 @@ namespace Desktop
 
             string title = "Call with <b>" + customer.FullName + "</b>";
 
-            // CanJoin decides which panel is shown; expired or completed calls stay visible but
+            // CanBegin decides which panel is shown; expired or completed calls stay visible but
             // cannot be joined.
-            if (call.CanJoin(_sm.AuthManager.User)) //In "Ready to join" state
+            if (call.CanBegin(_sm.AuthManager.User)) //In "Ready to join" state
             {
                 PanelComingUp.SetActive(false);
                 PanelReadyToJoin.SetActive(true);
