@@ -125,7 +125,7 @@ namespace Firebase.Auth
             }
         }
 
-        /// <summary>Signs in with a token from <see cref="CreateCustomToken"/>; a token's account is made if it has none yet.</summary>
+        /// <summary>Signs in with a token from <see cref="CreateCustomToken"/>; an unknown token is refused.</summary>
         public Task<AuthResult> SignInWithCustomTokenAsync(string token) => Run(store =>
         {
             var account = store.Accounts.FirstOrDefault(a => a.CustomTokens.Contains(token)) ?? throw new FirebaseAuthException("The custom token format is incorrect.");

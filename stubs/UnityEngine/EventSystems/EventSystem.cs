@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine.EventSystems): the pointer is never over a UI object unless the Player says so.
+// Stand-in for the Unity engine (UnityEngine.EventSystems): the pointer is never over a UI object.
 using System.Collections.Generic;
 
 namespace UnityEngine.EventSystems
@@ -8,7 +8,7 @@ namespace UnityEngine.EventSystems
         private static EventSystem _current;
         public static EventSystem current => _current ? _current : (_current = new GameObject("EventSystem").AddComponent<EventSystem>());
 
-        /// <summary>Set by the Player when a tap falls on a UI object.</summary>
+        /// <summary>Nothing sets it: no tap here falls on a UI object.</summary>
         public bool pointerOverUI;
 
         public bool IsPointerOverGameObject() => pointerOverUI;
