@@ -54,13 +54,12 @@ namespace Tests
 
             Click(Dsm.AdminCompanySettings_HomeCTA_Button);
             Assert.Equal((true, false), (Dsm.AdminHomeScreenCTAState_CallToggle.isOn, Dsm.AdminHomeScreenCTAState_ProjectToggle.isOn));
-            Dsm.AdminHomeScreenCTAState_CallToggle.isOn = false;
+            Dsm.AdminHomeScreenCTAState_ProjectToggle.isOn = true;
             Click(Dsm.AdminHomeScreenCTAState_SaveButton);
             Assert.Equal((Dsm.adminCompanySettingsState, "Create new project", false), (Dsm.GetCurrentState(), Dsm.AdminCompanySettings_HomeCTA_Label.text, (bool)Firestore["Company"]["c1"]["ShowCalls"]));
 
             Click(Dsm.AdminCompanySettings_AutoLogout_Button);
             Assert.True(Dsm.AdminAutoLogoutSettings_30MinToggle.isOn);
-            Dsm.AdminAutoLogoutSettings_30MinToggle.isOn = false;
             Dsm.AdminAutoLogoutSettings_15MinToggle.isOn = true;
             Click(Dsm.AdminAutoLogoutSettings_SaveButton);
             Assert.Equal((Dsm.adminCompanySettingsState, "15 min of inactivity", "Minutes15"), (Dsm.GetCurrentState(), Dsm.AdminCompanySettings_AutoLogout_Label.text, (string)Firestore["Company"]["c1"]["AutoLogoutTime"]));
@@ -157,6 +156,11 @@ namespace Tests
             var add = Dsm.SalespersonViewsSendInvitesEmailListState_Button_AddInvite;
             for (int i = 0; i < 9; i++) Click(add);
             Assert.Equal((10, false), (list.GetData().Count, add.interactable));
+            Click(Dsm.SalespersonViewsSendInvitesEmailListState_Button_Back);
+            Dsm.ChangeState(Dsm.sendInvitesState);
+            Run();
+            Assert.Equal((1, true), (list.GetData().Count, add.interactable));
+            for (int i = 0; i < 9; i++) Click(add);
             for (int i = 0; i < 5; i++) Click(Rows<EmailScroller.CellView>(list.scroller)[0].Button_Delete);
             Assert.Equal((5, true), (list.GetData().Count, add.interactable));
 
@@ -180,14 +184,13 @@ namespace Tests
         public void RegistrationSavesTheUserAndCompanyThenTheSentInvitesLeadHome()
         {
             Start();
+            Dsm.AuthManager.User.PhoneNumber = new PhoneNumber { CountryCode = "+44", Number = "2079" };
             Dsm.ChangeState(Dsm.adminPersonalInformationState);
             Dsm.SalespersonRegisterInformation_InputField_Lastname.text = "Lovelace";
             Click(Dsm.SalespersonRegisterInformation_Button_Continue);
             Assert.Equal((Dsm.adminPersonalInformationState, "Fill in your profile information"), (Dsm.GetCurrentState(), Shown(Dsm.Popup_ErrorMessagePopup)));
 
             Dsm.SalespersonRegisterInformation_InputField_CompanyName.text = "Acme Corp";
-            Dsm.SalespersonRegisterInformation_Dropdown_CountryCode.value = 1;
-            Dsm.SalespersonRegisterInformation_InputField_Phone.text = "2079";
             Click(Dsm.SalespersonRegisterInformation_Button_Continue);
             var user = Firestore["User"]["a1"];
             Assert.Equal(("Ada", "Lovelace", "+44", "2079", "Acme Corp"), ((string)user["FirstName"], (string)user["LastName"], (string)user["PhoneNumber"]["CountryCode"], (string)user["PhoneNumber"]["Number"], (string)Firestore["Company"]["c1"]["Name"]));
@@ -252,7 +255,7 @@ namespace Tests
             var list = Engine.LoadScene<ActivityScrollerControllerDesktop>(typeof(ActivityScrollerControllerDesktop))[0];
             list.CellViewPrefabs = new List<CellViewActivityDesktop> { Prefab<CellViewActivityTaskDesktop>(), Prefab<CellViewActivityScheduledCallDesktop>(), Prefab<CellViewActivityActionDesktop>() };
             Run();
-            var call = new Call("k1") { ScheduledDateTime = DateTime.UtcNow.AddDays(2) };
+            var call = new Call("k1") { ScheduledDateTime = DateTime.UtcNow.AddHours(-2) };
             call.AddOrUpdateDb();
             var customer = new User("cu") { FirstName = "Carl" };
             var task = new Activity("Measure", ActivityTypes.TASK, "c1", "cu", "a1", null, null, DateTime.UtcNow.AddHours(-1));
@@ -263,7 +266,8 @@ namespace Tests
             var rows = list.scroller.ActiveCellViews;
             var taskRow = (CellViewActivityTaskDesktop)rows[0];
             Assert.Equal(("Measure", "Carl", true), (taskRow.TaskDescriptionLabel.text, taskRow.CustomerNameLabel.text, taskRow.LatePanel.activeSelf));
-            Assert.Equal(("Call with <b>Carl</b>", true), (((CellViewActivityScheduledCallDesktop)rows[1]).CustomerNameLabel.text, ((CellViewActivityScheduledCallDesktop)rows[1]).PanelComingUp.activeSelf));
+            var callRow = (CellViewActivityScheduledCallDesktop)rows[1];
+            Assert.Equal(("<s>Call with <b>Carl</b></s>", true, false), (callRow.CustomerNameLabel2.text, callRow.PanelReadyToJoin.activeSelf, callRow.JoinCallButton.interactable));
             Assert.Equal("Quote", ((CellViewActivityActionDesktop)rows[2]).TaskDescriptionLabel.text);
             Assert.Equal("Could not find customer", ((CellViewActivityDesktop)rows[3]).LoadedErrorPanelMessage.text);
 

@@ -53,8 +53,8 @@ namespace Tests
             };
             Directory.CreateDirectory(Path.Combine(DataDirectory, "firebase"));
             File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), JsonConvert.SerializeObject(data));
-            SalespersonHomeState.HasRegisteredForCallRequest = false;
             LoadMobile();
+            Sm.ResetHomeStates();
             Sm.AuthManager.SetUser(new User("s1") { FirstName = "Sam", CompanyId = "c1" });
             Sm.ChangeState(Sm.salespersonHomeState);
             Run();
@@ -197,6 +197,12 @@ namespace Tests
             Assert.NotEmpty((string)Firestore["Call"]["r2"]["AgoraToken"]);
             Assert.Same(Sm.salespersonCallState, Sm.GetCurrentState());
             Assert.Equal(new object[] { "r2", true, "p1" }, Sm.salespersonCallState.parameters);
+
+            new CallRequest("c1", "cu1", "s1", "Ann", "p1") { Id = "r3" }.AddOrUpdateDb();
+            Run();
+            popup.Button_Confirm.onClick.Invoke();
+            Run();
+            Assert.Equal(("Could not accept call. You are already on a call.", true), (Sm.Popup_ErrorMessagePopup.Text_Title.text, (bool)Firestore["CallRequest"]["r3"]["Dismissed"]));
         }
 
         [Fact]
