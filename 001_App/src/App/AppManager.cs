@@ -14,6 +14,11 @@ namespace App
         public GameObject LoadingScreen;
         public MessagePopup ErrorMessagePopup;
 
+        /// <summary>
+        /// The signed-in account and profile of the running build's state machine.
+        /// </summary>
+        public AuthManager AuthManager => isDesktop ? Desktop.DesktopStateMachine.Instance.AuthManager : AppStateMachine.Instance.AuthManager;
+
         private void Awake()
         {
             instance = this;
@@ -48,8 +53,7 @@ namespace App
         {
             Debug.LogError(error);
             Aldalix.FiniteStateMachine.StateMachine sm = isDesktop ? Desktop.DesktopStateMachine.Instance : AppStateMachine.Instance;
-            AuthManager authManager = isDesktop ? Desktop.DesktopStateMachine.Instance.AuthManager : AppStateMachine.Instance.AuthManager;
-            ErrorLog.CreateFromContext(error, authManager.User?.Id, isDesktop, sm.GetCurrentState()?.name).AddOrUpdateDb(showLoadingScreen: false);
+            ErrorLog.CreateFromContext(error, AuthManager.User?.Id, isDesktop, sm.GetCurrentState()?.name).AddOrUpdateDb(showLoadingScreen: false);
             ErrorMessagePopup.Display(error);
         }
     }

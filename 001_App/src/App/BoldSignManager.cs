@@ -33,8 +33,8 @@ namespace App
         /// </summary>
         public IEnumerator CreateEmbeddedSignatureLink(string documentId, Action<EmbeddedSigningLink> onSuccess, bool showLoadingScreen = false)
         {
-            AuthManager authManager = AppManager.instance.isDesktop ? Desktop.DesktopStateMachine.Instance.AuthManager : AppStateMachine.Instance.AuthManager;
-            return Run(() => _documentClient.GetEmbeddedSignLinkAsync(documentId, authManager.User.Email), onSuccess, showLoadingScreen, false);
+            string signerEmail = AppManager.instance.AuthManager.User.Email;
+            return Run(() => _documentClient.GetEmbeddedSignLinkAsync(documentId, signerEmail), onSuccess, showLoadingScreen, false);
         }
 
         /// <summary>

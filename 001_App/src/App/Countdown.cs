@@ -45,7 +45,7 @@ namespace App
         /// <summary>
         /// Now on the signed-in user's clock, as the callers give the target.
         /// </summary>
-        private static DateTime Now => DateTimeUtility.ToLocalTime(DateTime.UtcNow, (AppManager.instance.isDesktop ? Desktop.DesktopStateMachine.Instance.AuthManager : AppStateMachine.Instance.AuthManager).User);
+        private static DateTime Now => DateTimeUtility.ToLocalTime(DateTime.UtcNow, AppManager.instance.AuthManager.User);
 
         private TimeSpan UpdateLabel()
         {
