@@ -93,6 +93,29 @@ namespace Tests
         }
 
         [Fact]
+        public void ATaskRowReboundToADoneTaskWritesNothing()
+        {
+            int changes = 0;
+            Sm.SalespersonActivityListScroller_Scroller_Controller.OnTaskCompletionStatusChanged.AddListener(_ => changes++);
+            Sm.SalespersonViewsHome_Button_FilterActivities.onClick.Invoke();
+            Filter.SalespersonFilterActivities_Toggle_Completed.isOn = true;
+            Filter.SalespersonFilterActivities_Button_Apply.onClick.Invoke();
+            Run();
+            Assert.Equal((true, 0), (Row<ActivityRows.CellViewActivityTask>(0).Checkmark.isOn, changes));
+            Assert.Null(Firestore["Activity"]["t2"]["Timestamp"]);
+        }
+
+        [Fact]
+        public void ATaskToggledWhileTheWriteFailsGoesBackAndSaysSo()
+        {
+            var task = Row<ActivityRows.CellViewActivityTask>(0);
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            task.Checkmark.isOn = true;
+            Run();
+            Assert.Equal((false, false, true), (task.Checkmark.isOn, task.data.activity.IsCompleted, Sm.Popup_ErrorMessagePopup.gameObject.activeSelf));
+        }
+
+        [Fact]
         public void CallRowsCountDownOrJoinAndCancelRescheduleAndJoin()
         {
             var (comingUp, ready, expired) = (Row<ActivityRows.CellViewActivityScheduledCall>(2), Row<ActivityRows.CellViewActivityScheduledCall>(3), Row<ActivityRows.CellViewActivityScheduledCall>(4));

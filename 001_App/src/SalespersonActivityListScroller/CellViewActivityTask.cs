@@ -45,9 +45,8 @@ namespace SalespersonActivityListScroller
         {
             base.OnGetCustomerSuccess(customer);
 
-            // Changing isOn fires onValueChanged while the listener is attached, so rebinding a
-            // recycled cell can write the same IsCompleted value back to the database.
-            Checkmark.isOn = data.activity.IsCompleted;
+            // Set without notifying, so rebinding a recycled cell writes nothing to the database.
+            Checkmark.SetIsOnWithoutNotify(data.activity.IsCompleted);
 
             if (data.activity.IsCompleted)
             {
@@ -70,7 +69,7 @@ namespace SalespersonActivityListScroller
 
         /// <summary>
         /// The model is changed before the write, and the controller is told only after the write
-        /// succeeds.
+        /// succeeds; a failed write puts the model and the toggle back.
         /// </summary>
         void OnTaskToggleChanged(bool change)
         {
@@ -88,6 +87,9 @@ namespace SalespersonActivityListScroller
 
         private void OnActivityUpdateFailure(string error)
         {
+            data.activity.IsCompleted = !data.activity.IsCompleted;
+            Checkmark.SetIsOnWithoutNotify(data.activity.IsCompleted);
+            _sm.Popup_ErrorMessagePopup.Display(error, 3f);
         }
 
     }
