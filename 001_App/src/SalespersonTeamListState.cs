@@ -85,7 +85,7 @@ public class SalespersonTeamListState : SalespersonMainState
     public override void Clear()
     {
         base.Clear();
-        _team.Clear();
+        _team?.Clear();
     }
 
     private void OnBackButtonClicked()
