@@ -76,6 +76,7 @@ namespace SalespersonActivityListScroller
 
         void GetActivityCall()
         {
+            callListener?.StopListening();
             callListener = new Call(data.activity.CallId);
             // Every result from the listener stores the call, redraws and marks the cell loaded.
             // Any error shows the fixed text "Call cancelled".
