@@ -214,7 +214,8 @@ public class SalespersonHomeState : SalespersonMainState
 
     /// <summary>
     /// Creates the call record first, then marks the request accepted; the call screen opens only
-    /// after both writes succeed.
+    /// after both writes succeed. A failed write shows the error, deletes the call it stored and
+    /// dismisses the request.
     /// </summary>
     private void AcceptCall(CallRequest callRequest)
     {
@@ -257,6 +258,10 @@ public class SalespersonHomeState : SalespersonMainState
                     {
                         AppManager.SetLoadingScreen(false);
                         Debug.Log("CALL TEST: ERROR AT THE CALL REQUEST UPDATE");
+                        _sm.Popup_ErrorMessagePopup.Display(error, 3f);
+                        callRequest.Accepted = false;
+                        call.DeleteFromDb();
+                        DismissCall(callRequest);
                     }
                     ));
             },
@@ -264,6 +269,8 @@ public class SalespersonHomeState : SalespersonMainState
             {
                 AppManager.SetLoadingScreen(false);
                 Debug.Log("CALL TEST: ERROR AT THE ADDING AGORA TOKEN TO THE CALL");
+                _sm.Popup_ErrorMessagePopup.Display(error, 3f);
+                DismissCall(callRequest);
             }));
     }
 
