@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using App;
 using Desktop;
@@ -276,6 +277,12 @@ namespace Tests
             taskRow.Checkmark.isOn = true;
             Run();
             Assert.Equal((true, true), (completed.Single(), (bool)Firestore["Activity"][task.Id]["IsCompleted"]));
+            var data = File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"));
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            taskRow.Checkmark.isOn = false;
+            Run();
+            Assert.Equal((true, true, 1), (taskRow.Checkmark.isOn, Dsm.Popup_ErrorMessagePopup.gameObject.activeSelf, completed.Count));
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), data);
             Click(((CellViewActivityActionDesktop)rows[2]).ActionButton);
             Assert.Equal((Dsm.projectOverviewState, "p1"), (Dsm.GetCurrentState(), Dsm.projectOverviewState.parameters.Single()));
         }

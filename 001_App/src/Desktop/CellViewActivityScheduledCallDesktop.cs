@@ -96,6 +96,7 @@ namespace Desktop
 
         private void GetActivityCall()
         {
+            callListener?.StopListening();
             callListener = new Call(data.Activity.CallId);
             // Each update from the call record redraws the cell; a failure marks it as cancelled.
             callListener.GetAndListenForUpdates<Call>(

@@ -56,12 +56,18 @@ namespace Desktop
         }
 
         /// <summary>
-        /// Saves the task's new status; the list is told once it is saved.
+        /// Saves the task's new status; the list is told once it is saved, and a failed write puts the
+        /// status and the toggle back.
         /// </summary>
         private void OnTaskToggleChanged(bool isOn)
         {
             data.Activity.IsCompleted = isOn;
-            data.Activity.AddOrUpdateDb(() => OnCompletionStatusChanged?.Invoke(isOn));
+            data.Activity.AddOrUpdateDb(() => OnCompletionStatusChanged?.Invoke(isOn), error =>
+            {
+                data.Activity.IsCompleted = !isOn;
+                Checkmark.SetIsOnWithoutNotify(!isOn);
+                _sm.Popup_ErrorMessagePopup.Display(error, 3);
+            });
         }
     }
 }
