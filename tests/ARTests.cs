@@ -58,6 +58,8 @@ namespace Tests
             Tap(540, 1000);
             var popup = Sm.CustomerViewsMeasurementAR_Popup_InstantMeasure;
             Assert.Equal((true, "Result", inches), (popup.gameObject.activeSelf, popup.Text_Title.text, popup.Text_Subtitle.text));
+            var tapes = new[] { (Sm.CustomerViewsMeasurementAR_DistanceGrp_Yellow, Sm.CustomerViewsMeasurementAR_DistanceLabel_Yellow), (Sm.CustomerViewsMeasurementAR_DistanceGrp_Blue, Sm.CustomerViewsMeasurementAR_DistanceLabel_Blue) };
+            Assert.Equal(new[] { inches.Replace("in.", "inch.") }, tapes.Where(t => t.Item1.gameObject.activeSelf).Select(t => t.Item2.text));
         }
 
         [Fact]
@@ -130,7 +132,7 @@ namespace Tests
             var measurement = Sm.CustomerViewsMeasurementAR_Popup_Measurement;
             Tap(540, 400);
             Tap(540, 700);
-            Assert.Equal(("Width", "31.90 in."), (measurement.Text_Title.text, measurement.Text_Subtitle.text));
+            Assert.Equal(("Width", "31.90 in.", false), (measurement.Text_Title.text, measurement.Text_Subtitle.text, Sm.CustomerViewsMeasurementAR_DistanceGrp_Blue.gameObject.activeSelf));
             Press(measurement.Button_Dismiss);
             Tap(540, 400);
             Tap(540, 500);

@@ -363,7 +363,7 @@ namespace App
             if (_mainMeasuringTool == null) return;
 
             _mainMeasuringTool.LineRenderer.enabled = _measuringStep >= 2;
-            _mainMeasuringTool.DistanceGrp.gameObject.SetActive(_measuringStep >= 2);
+            _mainMeasuringTool.DistanceGrp.gameObject.SetActive(_measuringStep >= 2 && _measuringType == MeasuringTypes.FreeStyle);
 
             if (_measuringType == MeasuringTypes.FreeStyle) return;
 

@@ -635,8 +635,8 @@ namespace App
             {
                 mainMeasuringTool.LineRenderer.enabled = measuringStep >= measuringStepsCount;
                 // The main distance label appears together with the line, only once both points
-                // exist.
-                mainMeasuringTool.DistanceGrp.gameObject.SetActive(measuringStep >= 2);
+                // exist, and in free style only: the other modes label the projection instead.
+                mainMeasuringTool.DistanceGrp.gameObject.SetActive(measuringStep >= 2 && measuringType == MeasuringTypes.FreeStyle);
 
                 // additionalMeasuringTool is non-null whenever mainMeasuringTool is, because both
                 // are assigned in CreateMeasuringTools.
