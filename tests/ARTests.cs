@@ -173,6 +173,25 @@ namespace Tests
         }
 
         [Fact]
+        public void AMeasurementThatCannotBeSavedIsOfferedForConfirmationAgain()
+        {
+            SaveProject();
+            Sm.ChangeState(Sm.ARMeasurementState, "p1");
+            Run();
+            Press(Sm.AR_Popup_MeasurementDescription.Button_Dismiss);
+            Tap(540, 400);
+            Tap(540, 700);
+            string data = Path.Combine(DataDirectory, "firebase", "firestore.json"), saved = File.ReadAllText(data);
+            File.WriteAllText(data, "{");
+            var measurement = Sm.CustomerViewsMeasurementAR_Popup_Measurement;
+            Press(measurement.Button_Confirm);
+            Assert.Equal((true, "Width", false), (measurement.gameObject.activeSelf, measurement.Text_Title.text, Sm.Popup_ConfirmationPopup_Title.gameObject.activeSelf));
+            File.WriteAllText(data, saved);
+            Press(measurement.Button_Confirm);
+            Assert.Equal((31.9f, true), ((float)Firestore["Project"]["p1"]["Measurements"][0]["Value"], (bool)Firestore["Project"]["p1"]["Measurements"][0]["IsMeasurementConfirmed"]));
+        }
+
+        [Fact]
         public void MeasuringAMeasuredProjectAgainAsksForExtrasAndKeepsItsMeasurements()
         {
             SaveProject(new ProjectMeasurement("Width", 20, true) { IsMeasured = true, IsMeasurementConfirmed = true });

@@ -736,6 +736,8 @@ namespace App
 
         private void OnShowLastMeasurementConfirmationPanel_ProjectUpdateFailure(string error)
         {
+            // The reading was not saved, so it goes back to awaiting confirmation.
+            project.Measurements[currentMeasurementIdx].IsMeasurementConfirmed = false;
             EvaluateNextAction();
         }
         #endregion
