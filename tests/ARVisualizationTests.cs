@@ -103,6 +103,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ADataFolderWithASpaceKeepsTheModelsInItsOwnCache()
+        {
+            Engine.Reset();
+            string data = Path.Combine(DataDirectory, "my data");
+            Directory.CreateDirectory(data);
+            Directory.Move(Path.Combine(DataDirectory, "firebase"), Path.Combine(data, "firebase"));
+            Sm = Player.SceneSetup.Mobile(data);
+            Run();
+            Sm.ChangeState(Sm.aRProjectVisualizationState, "p1", "m1");
+            Run(0.5f);
+            Assert.True(File.Exists(Path.Combine(data, "Cache", "ProductVisualization", "c1", "ProductModels", "m1", "m1.gltf")));
+        }
+
+        [Fact]
         public void ABrokenModelShowsAnErrorLeavingCleansUpForTheNextVisitAndAnUnreadableProjectGoesBack()
         {
             Assert.Equal("Could not download the product's model", Sm.Popup_ErrorMessagePopup.Text_Title.text);
