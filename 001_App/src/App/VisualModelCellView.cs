@@ -131,9 +131,7 @@ namespace App
             }
 
             loadingBar.SetActive(true);
-            // This runs on the state machine rather than the cell, so StopCoroutine on the cell
-            // does not stop it; the handle is still tracked.
-            _downloadProductIconCoroutine = _sm.StartCoroutine(_sm.StorageManager.Download(_data.ProductModel.Icon.GetFirebaseStoragePath(), _data.ProductModel.Icon.GetLocalStoragePath(), _data.ProductModel.Icon.FileDisplayName, DownloadSuccess, DownloadFailure, Downloading, false, false));
+            _downloadProductIconCoroutine = StartCoroutine(_sm.StorageManager.Download(_data.ProductModel.Icon.GetFirebaseStoragePath(), _data.ProductModel.Icon.GetLocalStoragePath(), _data.ProductModel.Icon.FileDisplayName, DownloadSuccess, DownloadFailure, Downloading, false, false));
         }
         
         private void HandleModel()
