@@ -42,7 +42,7 @@ public class ARState : Aldalix.FiniteStateMachine.State
     {
         base.UpdateLogic();
         // Temporary variable (while using geoanchoring) to allow the constant checking of Geolocation and Tethering
-        if (IsGeoAnchoringInUse && _geoAnchoringCheckerCor != null)
+        if (IsGeoAnchoringInUse && _geoAnchoringCheckerCor == null)
         {
             _geoAnchoringCheckerCor = _sm.StartCoroutine(CheckGeolocationAndTetheringCor());
         }
@@ -54,7 +54,7 @@ public class ARState : Aldalix.FiniteStateMachine.State
         // Unsubscribing matters because the event is static. A leftover handler would keep firing
         // after the state exits.
         ARSession.stateChanged -= OnARSessionStateChanged;
-        _sm.ARManager.DisableAR();
+        if (_sm.ARManager != null) _sm.ARManager.DisableAR();
         IsGeoAnchoringInUse = false;
         if(_geoAnchoringCheckerCor != null)
         {
