@@ -41,8 +41,8 @@ public class ARProjectVisualizationState : ARState
 	bool firstDrag;
 
     /// <summary>
-    /// Holds one of the VISUALIZATIONSTATE values. It stays null until the first ChangeState, so
-    /// UpdateLogic does nothing state-specific before a model is selected.
+    /// Holds one of the VISUALIZATIONSTATE values. Exit clears it, so it stays null until the first
+    /// ChangeState of each visit and UpdateLogic does nothing state-specific before a model is selected.
     /// </summary>
     private string currentState;
     [SerializeField]
@@ -166,6 +166,7 @@ public class ARProjectVisualizationState : ARState
 		_sm.bothUserViewsTakePhoto_Button.onClick.RemoveListener(OnTakePhotoButtonClicked);
 		_sm.CustomerViewsARProjectVisualization_ModelScrollController.SetList();
         selectedModel = null;
+        currentState = null;
     }
 	#endregion
 
@@ -385,8 +386,11 @@ public class ARProjectVisualizationState : ARState
             selectedModel.ModelObject.SetActive(false);
             // The incoming model takes the outgoing model's position and rotation. Switching
             // models keeps the spot the user chose.
-            model.ModelObject.transform.position = selectedModel.ModelObject.transform.position;
-            model.ModelObject.transform.rotation = selectedModel.ModelObject.transform.rotation;
+            if (model != null)
+            {
+                model.ModelObject.transform.position = selectedModel.ModelObject.transform.position;
+                model.ModelObject.transform.rotation = selectedModel.ModelObject.transform.rotation;
+            }
         }
         selectedModel = model;
 
@@ -549,6 +553,7 @@ public class ARProjectVisualizationState : ARState
         // The photo button is shown again straight away. The back button and canvas wait for the
         // popup to call RestoreUI.
         EnablePhotoButton(true);
+        if (photoTexture) UnityEngine.Object.Destroy(photoTexture);
         photoTexture = texture;
 
         _sm.Popup_Screenshot.Display(photoTexture, OnShare, OnSave, RestoreUI);

@@ -588,6 +588,7 @@ namespace App
 
         private void RecordFrameCallback(Texture2D texture)
         {
+            if (_photoTexture) GameObject.Destroy(_photoTexture);
             _photoTexture = texture;
             _sm.Popup_Screenshot.Display(_photoTexture, OnShare, OnSave, EnableUI);
         }

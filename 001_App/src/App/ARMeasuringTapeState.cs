@@ -772,6 +772,7 @@ namespace App
             UpdateUI();
             _sm.StartCoroutine(RecordFrame(tex =>
             {
+                if (lastPhotoTexture) GameObject.Destroy(lastPhotoTexture);
                 lastPhotoTexture = tex;
 
                 // The preview's aspect ratio follows the captured texture so the photo is not
