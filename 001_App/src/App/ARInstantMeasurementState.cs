@@ -363,7 +363,7 @@ namespace App
             if (_mainMeasuringTool == null) return;
 
             _mainMeasuringTool.LineRenderer.enabled = _measuringStep >= 2;
-            _mainMeasuringTool.DistanceGrp.gameObject.SetActive(_measuringStep >= 2);
+            _mainMeasuringTool.DistanceGrp.gameObject.SetActive(_measuringStep >= 2 && _measuringType == MeasuringTypes.FreeStyle);
 
             if (_measuringType == MeasuringTypes.FreeStyle) return;
 
@@ -588,6 +588,7 @@ namespace App
 
         private void RecordFrameCallback(Texture2D texture)
         {
+            if (_photoTexture) GameObject.Destroy(_photoTexture);
             _photoTexture = texture;
             _sm.Popup_Screenshot.Display(_photoTexture, OnShare, OnSave, EnableUI);
         }

@@ -635,8 +635,8 @@ namespace App
             {
                 mainMeasuringTool.LineRenderer.enabled = measuringStep >= measuringStepsCount;
                 // The main distance label appears together with the line, only once both points
-                // exist.
-                mainMeasuringTool.DistanceGrp.gameObject.SetActive(measuringStep >= 2);
+                // exist, and in free style only: the other modes label the projection instead.
+                mainMeasuringTool.DistanceGrp.gameObject.SetActive(measuringStep >= 2 && measuringType == MeasuringTypes.FreeStyle);
 
                 // additionalMeasuringTool is non-null whenever mainMeasuringTool is, because both
                 // are assigned in CreateMeasuringTools.
@@ -736,6 +736,8 @@ namespace App
 
         private void OnShowLastMeasurementConfirmationPanel_ProjectUpdateFailure(string error)
         {
+            // The reading was not saved, so it goes back to awaiting confirmation.
+            project.Measurements[currentMeasurementIdx].IsMeasurementConfirmed = false;
             EvaluateNextAction();
         }
         #endregion
@@ -770,6 +772,7 @@ namespace App
             UpdateUI();
             _sm.StartCoroutine(RecordFrame(tex =>
             {
+                if (lastPhotoTexture) GameObject.Destroy(lastPhotoTexture);
                 lastPhotoTexture = tex;
 
                 // The preview's aspect ratio follows the captured texture so the photo is not
