@@ -109,8 +109,11 @@ namespace Tests
             dismissed.AddOrUpdateDb();
             Run();
             Assert.Equal((true, "Sam Lee"), (popup.gameObject.activeSelf, popup.Text_Title.text));
+            var expireAt = (DateTime)Firestore["CallRequest"][dismissed.Id]["ExpireAt"];
             Click(popup.Button_Dismiss);
             Assert.True(Get<CallRequest>(dismissed.Id).Dismissed);
+            // Dismissing keeps the expiry the request was saved with.
+            Assert.Equal((expireAt, expireAt), ((DateTime)Firestore["CallRequest"][dismissed.Id]["ExpireAt"], Get<CallRequest>(dismissed.Id).ExpireAtDateTime));
             Assert.False(popup.gameObject.activeSelf);
 
             var removed = new CallRequest("c1", "s1", "u1", "Sam Lee");

@@ -36,9 +36,9 @@ namespace App
 		[FirestoreProperty]
         public object ExpireAt
         {
-            // Recomputed from the clock on every read, so the stored value is five minutes after
-            // the moment the document is serialized, not after creation.
-            get => DateTime.UtcNow.AddMinutes(ExpireAfterMinutes);
+            // Five minutes after the request is first saved; a request read from the database
+            // keeps its stored expiry.
+            get => _expiryDateTime ??= DateTime.UtcNow.AddMinutes(ExpireAfterMinutes);
             set => _expiryDateTime = value;
         }
 
@@ -66,7 +66,7 @@ namespace App
 		[FirestoreProperty]
 		public bool Dismissed { get; set; }
 
-		public DateTime ExpireAtDateTime => (DateTime)ExpireAt;
+		public DateTime ExpireAtDateTime => ExpireAt is Timestamp timestamp ? timestamp.ToDateTime() : (DateTime)ExpireAt;
 	}
 
 }
