@@ -41,6 +41,7 @@ namespace Tests
             Run();
             Assert.Equal((ProjectStatus.Draft, true, 0), (_project.Status, _project.ProjectRequest_IsMessageSent, Firestore.Count));
 
+            var requestedAt = System.DateTime.UtcNow;
             _project.RequestQuote(Sm);
             Sm.Popup_ConfirmationPopup_TitleSubtitle.Button_Confirm.onClick.Invoke();
             Run();
@@ -48,6 +49,7 @@ namespace Tests
             Assert.Equal(("QuoteRequested", "cu", false), ((string)saved["Status"], (string)saved["CurrentRequesterId"], (bool)saved["ProjectRequest_IsMessageSent"]));
             var activity = ((JObject)Firestore["Activity"]).Properties().Single().Value;
             Assert.Equal(("QUOTE_REQUEST", "s1", "cu", "p1", "c1"), ((string)activity["Type"], (string)activity["SalespersonId"], (string)activity["CustomerId"], (string)activity["ProjectId"], (string)activity["CompanyId"]));
+            Assert.InRange((System.DateTime)activity["ScheduledDateTime"], requestedAt, System.DateTime.UtcNow);
             Assert.Equal((Sm.customerProjectsState, false), (Sm.GetCurrentState(), AppManager.instance.LoadingScreen.activeSelf));
         }
 

@@ -396,9 +396,6 @@ namespace App
             AddOrUpdateDb(() =>
             {
                 DateTime dateTimeNowUTC = DateTime.SpecifyKind(DateTime.UtcNow, DateTimeKind.Utc);
-                // The activity's creation time is stamped 24 hours ahead of now, so anything that
-                // orders or filters activities by this time sees it a day later.
-                dateTimeNowUTC = dateTimeNowUTC.AddHours(24);
                 Activity activity = new Activity(
                     $"<b>{customer.FullNameOrEmail}</b>{Environment.NewLine}made a request",
                     ActivityTypes.QUOTE_REQUEST,
