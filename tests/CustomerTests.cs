@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Aldalix.FiniteStateMachine;
@@ -62,6 +63,19 @@ namespace Tests
             Assert.Equal("Could not find salesperson", Sm.Popup_ErrorMessagePopup.Text_Title.text);
             Click(Sm.CustomerViewsHome_Button_Project);
             AssertState(Sm.customerProductsListState);
+        }
+
+        [Fact]
+        public void HomeShowsWithoutACallWhenTheCallsCannotBeRead()
+        {
+            Start();
+            Sm.ChangeState(Sm.customerSettingsState);
+            Sm.ChangeState(Sm.customerHomeState);
+            Engine.Frame(0.02f);
+            // The data file cannot be read from the calls' fetch on.
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            Run(0.5f);
+            Assert.Equal((false, "Kitchen", false), (AppManager.instance.LoadingScreen.activeSelf, Sm.CustomerViewsHome_Text_LastEditedProject.text, Sm.CustomerViewsHome_Canvas_Panel_CallExists.activeSelf));
         }
 
         [Fact]

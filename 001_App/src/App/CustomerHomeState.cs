@@ -118,6 +118,8 @@ namespace App
                     },
                     (string error) =>
                     {
+                        currCall = null;
+                        OnLoadAll();
                     },
                     new Dictionary<string, string>() { { "CallerId", _sm.AuthManager.User.Id } }));
                 }, (string error) =>
