@@ -526,9 +526,9 @@ namespace App
 #if UNITY_IOS
             Application.OpenURL("app-settings:");
 #elif UNITY_ANDROID
-            AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
+            AndroidJavaClass settingsClass = new AndroidJavaClass("android.provider.Settings");
             AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
-            intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_VIEW"));
+            intentObject.Call<AndroidJavaObject>("setAction", settingsClass.GetStatic<string>("ACTION_APPLICATION_DETAILS_SETTINGS"));
             AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
             AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "package:" + Application.identifier);
             intentObject.Call<AndroidJavaObject>("setData", uriObject);
