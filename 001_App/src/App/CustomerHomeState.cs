@@ -18,6 +18,7 @@ namespace App
 
         private Project project = new Project();
         private Call currCall = new Call();
+        private Call currCallListener;
         private User salesperson = new User();
         private Company company = new Company();
         public static bool HasRegisteredForCallRequest = false;
@@ -86,7 +87,7 @@ namespace App
                         var company = new Company(_sm.AuthManager.User.CompanyId);
                         _sm.StartCoroutine(company.GetWithTask<Company>((Company company) =>
                         {
-                            this.company = company;
+                            this.company = company ?? new Company();
                             _sm.CustomerViewsHome_Canvas_Calls_Panel.SetActive(this.company.ShowCalls);
                             _sm.CustomerViewsHome_Canvas_Projects_Panel.SetActive(!this.company.ShowCalls);
                             GetIcons();
@@ -106,7 +107,7 @@ namespace App
 
                         if (currCall == null) { OnLoadAll(); return; }
 
-                        currCall.GetAndListenForUpdates<Call>((Call call) =>
+                        (currCallListener = currCall).GetAndListenForUpdates<Call>((Call call) =>
                         {
                             currCall = call;
                         }, (string error) =>
@@ -158,9 +159,9 @@ namespace App
             _sm.CustomerViewsHome_Button_CreateFirstProject.onClick.RemoveListener(OnFirstProjectButtonClicked);
             _sm.CustomerViewsHome_Canvas_Button_Measure.onClick.RemoveListener(OnButtonMeasureClicked);
 
-            if (currCall != null)
+            if (currCallListener != null)
             {
-                currCall.StopListening();
+                currCallListener.StopListening();
             }
         }
 
@@ -297,7 +298,7 @@ namespace App
                 return;
             }
 
-            _sm.Popup_ConfirmationPopup_TitleSubtitleDatetime.Display(false, false, "Cancel call", "Don't do it", "Are you sure that you want to cancel this call?", salesperson.FullName, currCall.ScheduledDateTime, currCall.ScheduledDateTime, _sm.AuthManager.User, OnButtonConfirmCancelCallClicked, showEventPassedPop: true);
+            _sm.Popup_ConfirmationPopup_TitleSubtitleDatetime.Display(false, false, "Cancel call", "Don't do it", "Are you sure that you want to cancel this call?", salesperson?.FullName, currCall.ScheduledDateTime, currCall.ScheduledDateTime, _sm.AuthManager.User, OnButtonConfirmCancelCallClicked, showEventPassedPop: true);
         }
 
         void OnButtonRescheduleClicked()
@@ -485,10 +486,12 @@ namespace App
                 }, (string error) =>
                 {
                     Debug.Log("CALL TEST: ERROR AT THE CALL REQUEST UPDATE");
+                    _sm.Popup_ErrorMessagePopup.Display(error, 3);
                 }));
             }, (string error) =>
             {
                 Debug.Log("CALL TEST: ERROR AT THE ADDING AGORA TOKEN TO THE CALL");
+                _sm.Popup_ErrorMessagePopup.Display(error, 3);
             }));
         }
 
@@ -500,6 +503,7 @@ namespace App
                 AppManager.SetLoadingScreen(false);
             }, (string error) =>
             {
+                _sm.Popup_ErrorMessagePopup.Display(error, 3);
             }));
         }
 
