@@ -188,7 +188,7 @@ namespace App
                 Debug.Log("[BRANCH] Start redeeming");
             }
             
-            var req = new UnityWebRequest(redeemUrl, "POST");
+            using var req = new UnityWebRequest(redeemUrl, "POST");
             var json = JsonUtility.ToJson(new RedeemRequest { token = inviteJwt });
             var bodyRaw = Encoding.UTF8.GetBytes(json);
             req.uploadHandler = new UploadHandlerRaw(bodyRaw);
@@ -517,11 +517,14 @@ namespace App
                             }, 
                             OnFailure: (error) =>
                             {
-                                OnUserUpdate(logOut);
+                                CleanupAndHideLoading("Profile update failed: " + error);
                             },
                             logForThis: true);
                         }
                         else OnUserUpdate(logOut);
+                    }, (error) =>
+                    {
+                        CleanupAndHideLoading("Main user fetch failed: " + error);
                     }));
                     return;
                 }
