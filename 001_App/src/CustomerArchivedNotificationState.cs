@@ -64,8 +64,9 @@ public class CustomerArchivedNotificationState : Aldalix.FiniteStateMachine.Stat
 			}, 
 			(string error) =>
 			{
-				// On a fetch error, _associatedUser keeps its earlier value, which at first is a
-				// new User(). The email shown comes from that object.
+				// On a fetch error the error is shown and the email line is empty.
+				_sm.Popup_ErrorMessagePopup.Display(error, 3);
+				_associatedUser = null;
 				Display();
 			}));
 		}

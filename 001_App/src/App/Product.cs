@@ -48,9 +48,8 @@ namespace App
         public Product(string id) : base(id) => Id = id;
 
         /// <summary>
-        /// Model, Icon and each entry of Models are copied with their own DeepCopy, but
-        /// RequiredMeasurements is assigned by reference. The copy and the source therefore share
-        /// that list and its measurement objects.
+        /// Model, Icon and each entry of Models are copied with their own DeepCopy, and each
+        /// required measurement into a new one, so the copy shares no list or object with the source.
         /// </summary>
         public Product DeepCopy()
         {
@@ -63,7 +62,13 @@ namespace App
             cloneProduct.PhotosAllowed = PhotosAllowed;
             cloneProduct.ConfigurationRequired = ConfigurationRequired;
             cloneProduct.VisualizationOption = VisualizationOption;
-            cloneProduct.RequiredMeasurements = RequiredMeasurements;
+            cloneProduct.RequiredMeasurements = RequiredMeasurements.ConvertAll(measurement => new ProductMeasurement
+            {
+                Name = measurement.Name,
+                Icon = measurement.Icon?.DeepCopy(),
+                AllowedOptions = new List<MeasuringTypes>(measurement.AllowedOptions),
+                DefaultOption = measurement.DefaultOption
+            });
             cloneProduct.Model = Model != null ? Model.DeepCopy() : null;
             cloneProduct.Icon = Icon != null ? Icon.DeepCopy() : null;
 
