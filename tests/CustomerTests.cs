@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Aldalix.FiniteStateMachine;
@@ -65,6 +66,19 @@ namespace Tests
         }
 
         [Fact]
+        public void HomeShowsWithoutACallWhenTheCallsCannotBeRead()
+        {
+            Start();
+            Sm.ChangeState(Sm.customerSettingsState);
+            Sm.ChangeState(Sm.customerHomeState);
+            Engine.Frame(0.02f);
+            // The data file cannot be read from the calls' fetch on.
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            Run(0.5f);
+            Assert.Equal((false, "Kitchen", false), (AppManager.instance.LoadingScreen.activeSelf, Sm.CustomerViewsHome_Text_LastEditedProject.text, Sm.CustomerViewsHome_Canvas_Panel_CallExists.activeSelf));
+        }
+
+        [Fact]
         public void CallCountsDownWithCancelAndRescheduleThenJoinsOnceItCanBegin()
         {
             Start(data => data["User"]["u1"]["TimeZone"] = "Asia/Tokyo", callInSeconds: 1);
@@ -109,8 +123,11 @@ namespace Tests
             dismissed.AddOrUpdateDb();
             Run();
             Assert.Equal((true, "Sam Lee"), (popup.gameObject.activeSelf, popup.Text_Title.text));
+            var expireAt = (DateTime)Firestore["CallRequest"][dismissed.Id]["ExpireAt"];
             Click(popup.Button_Dismiss);
             Assert.True(Get<CallRequest>(dismissed.Id).Dismissed);
+            // Dismissing keeps the expiry the request was saved with.
+            Assert.Equal((expireAt, expireAt), ((DateTime)Firestore["CallRequest"][dismissed.Id]["ExpireAt"], Get<CallRequest>(dismissed.Id).ExpireAtDateTime));
             Assert.False(popup.gameObject.activeSelf);
 
             var removed = new CallRequest("c1", "s1", "u1", "Sam Lee");

@@ -18,6 +18,7 @@ namespace App
 
         private Project project = new Project();
         private Call currCall = new Call();
+        private Call currCallListener;
         private User salesperson = new User();
         private Company company = new Company();
         public static bool HasRegisteredForCallRequest = false;
@@ -86,7 +87,7 @@ namespace App
                         var company = new Company(_sm.AuthManager.User.CompanyId);
                         _sm.StartCoroutine(company.GetWithTask<Company>((Company company) =>
                         {
-                            this.company = company;
+                            this.company = company ?? new Company();
                             _sm.CustomerViewsHome_Canvas_Calls_Panel.SetActive(this.company.ShowCalls);
                             _sm.CustomerViewsHome_Canvas_Projects_Panel.SetActive(!this.company.ShowCalls);
                             GetIcons();
@@ -106,7 +107,7 @@ namespace App
 
                         if (currCall == null) { OnLoadAll(); return; }
 
-                        currCall.GetAndListenForUpdates<Call>((Call call) =>
+                        (currCallListener = currCall).GetAndListenForUpdates<Call>((Call call) =>
                         {
                             currCall = call;
                         }, (string error) =>
@@ -118,6 +119,8 @@ namespace App
                     },
                     (string error) =>
                     {
+                        currCall = null;
+                        OnLoadAll();
                     },
                     new Dictionary<string, string>() { { "CallerId", _sm.AuthManager.User.Id } }));
                 }, (string error) =>
@@ -156,9 +159,9 @@ namespace App
             _sm.CustomerViewsHome_Button_CreateFirstProject.onClick.RemoveListener(OnFirstProjectButtonClicked);
             _sm.CustomerViewsHome_Canvas_Button_Measure.onClick.RemoveListener(OnButtonMeasureClicked);
 
-            if (currCall != null)
+            if (currCallListener != null)
             {
-                currCall.StopListening();
+                currCallListener.StopListening();
             }
         }
 
@@ -295,7 +298,7 @@ namespace App
                 return;
             }
 
-            _sm.Popup_ConfirmationPopup_TitleSubtitleDatetime.Display(false, false, "Cancel call", "Don't do it", "Are you sure that you want to cancel this call?", salesperson.FullName, currCall.ScheduledDateTime, currCall.ScheduledDateTime, _sm.AuthManager.User, OnButtonConfirmCancelCallClicked, showEventPassedPop: true);
+            _sm.Popup_ConfirmationPopup_TitleSubtitleDatetime.Display(false, false, "Cancel call", "Don't do it", "Are you sure that you want to cancel this call?", salesperson?.FullName, currCall.ScheduledDateTime, currCall.ScheduledDateTime, _sm.AuthManager.User, OnButtonConfirmCancelCallClicked, showEventPassedPop: true);
         }
 
         void OnButtonRescheduleClicked()
@@ -483,10 +486,12 @@ namespace App
                 }, (string error) =>
                 {
                     Debug.Log("CALL TEST: ERROR AT THE CALL REQUEST UPDATE");
+                    _sm.Popup_ErrorMessagePopup.Display(error, 3);
                 }));
             }, (string error) =>
             {
                 Debug.Log("CALL TEST: ERROR AT THE ADDING AGORA TOKEN TO THE CALL");
+                _sm.Popup_ErrorMessagePopup.Display(error, 3);
             }));
         }
 
@@ -498,6 +503,7 @@ namespace App
                 AppManager.SetLoadingScreen(false);
             }, (string error) =>
             {
+                _sm.Popup_ErrorMessagePopup.Display(error, 3);
             }));
         }
 
@@ -524,9 +530,9 @@ namespace App
 #if UNITY_IOS
             Application.OpenURL("app-settings:");
 #elif UNITY_ANDROID
-            AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
+            AndroidJavaClass settingsClass = new AndroidJavaClass("android.provider.Settings");
             AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
-            intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_VIEW"));
+            intentObject.Call<AndroidJavaObject>("setAction", settingsClass.GetStatic<string>("ACTION_APPLICATION_DETAILS_SETTINGS"));
             AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
             AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "package:" + Application.identifier);
             intentObject.Call<AndroidJavaObject>("setData", uriObject);
