@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using App;
 using Desktop;
@@ -65,6 +66,23 @@ namespace Tests
             Assert.Equal((Dsm.adminCompanySettingsState, "15 min of inactivity", "Minutes15"), (Dsm.GetCurrentState(), Dsm.AdminCompanySettings_AutoLogout_Label.text, (string)Firestore["Company"]["c1"]["AutoLogoutTime"]));
             Engine.Run(15 * 60 + 20, 10f);
             Assert.Equal((Dsm.homeState, null), (Dsm.GetCurrentState(), Dsm.AuthManager.User));
+        }
+
+        [Fact]
+        public void AutoLogoutSettingsWithoutTheCompanyGoBackUnblocked()
+        {
+            Start();
+            Dsm.AuthManager.User.CompanyId = "none";
+            Dsm.ChangeState(Dsm.adminAutoLogoutSettingsState);
+            Run();
+            Assert.Equal((Dsm.salespersonHomeState, "Could not find company", false), (Dsm.GetCurrentState(), Shown(Dsm.Popup_ErrorMessagePopup), Dsm.AppManager.LoadingScreen.activeSelf));
+
+            Dsm.Popup_ErrorMessagePopup.gameObject.SetActive(false);
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            Dsm.ChangeState(Dsm.adminAutoLogoutSettingsState);
+            Run();
+            Assert.Equal((Dsm.salespersonHomeState, false), (Dsm.GetCurrentState(), Dsm.AppManager.LoadingScreen.activeSelf));
+            Assert.NotNull(Shown(Dsm.Popup_ErrorMessagePopup));
         }
 
         [Fact]

@@ -49,6 +49,7 @@ namespace Desktop
 
                             _sm.Popup_ErrorMessagePopup.Display(error);
 
+                            App.AppManager.SetLoadingScreen(false);
                             _sm.Back();
 
                             return;
@@ -77,6 +78,8 @@ namespace Desktop
                     },
                     (error) =>
                     {
+                        _sm.Popup_ErrorMessagePopup.Display(error);
+                        App.AppManager.SetLoadingScreen(false);
                         _sm.Back();
                     }
                 )
