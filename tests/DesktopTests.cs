@@ -165,6 +165,23 @@ namespace Tests
         }
 
         [Fact]
+        public void SavingWithoutPickingASalespersonKeepsTheAssignedOne()
+        {
+            Start();
+            var save = Dsm.SalespersonViewsAdminChangeAssignedTeamMember_Button_SaveChanges;
+            Dsm.ChangeState(Dsm.adminChangeAssignedTeamMemberState, "cu");
+            Run();
+            Click(save);
+            Click(Rows<TeamMemberCellView>(Dsm.SalespersonViewsAdminChangeAssignedTeamMember_ScrollerController.scroller)[2].Button_Select);
+            Click(Dsm.SalespersonViewsAdminChangeAssignedTeamMember_Button_Back);
+
+            Dsm.ChangeState(Dsm.adminChangeAssignedTeamMemberState, "cu");
+            Run();
+            Click(save);
+            Assert.Equal(("s1", false), ((string)Firestore["User"]["cu"]["AssociatedUserId"], Dsm.AppManager.LoadingScreen.activeSelf));
+        }
+
+        [Fact]
         public void InvitesFlagEachBadRowAndSendNothingUntilAllPass()
         {
             Start();

@@ -34,6 +34,7 @@ namespace Desktop
             AppManager.SetLoadingScreen(true);
             // Validate guarantees the first parameter is a non-null string before Enter runs.
             _customerId = parameters[0].ToString();
+            _selectedSalesperson = null;
 
             _sm.SalespersonViewsAdminChangeAssignedTeamMember_Canvas.enabled = true;
             _sm.SalespersonViewsAdminChangeAssignedTeamMember_Button_Back.onClick.AddListener(OnButtonBackClicked);
@@ -53,6 +54,7 @@ namespace Desktop
 
                             _sm.Popup_ErrorMessagePopup.Display(error);
 
+                            AppManager.SetLoadingScreen(false);
                             _sm.Back();
                             return;
                         }
@@ -73,6 +75,7 @@ namespace Desktop
                                 },
                                 (error) =>
                                 {
+                                    AppManager.SetLoadingScreen(false);
                                     _sm.Back();
                                 },
                                 new Dictionary<string, string>() { { "CompanyId", _customer.CompanyId }, { "UserType", System.Enum.GetName(typeof(User.UserTypes), User.UserTypes.Salesperson) } }
@@ -81,6 +84,7 @@ namespace Desktop
                     },
                     (error) =>
                     {
+                        AppManager.SetLoadingScreen(false);
                         _sm.Back();
                     }
                 )
@@ -130,12 +134,12 @@ namespace Desktop
         }
 
         /// <summary>
-        /// Expects a salesperson to have been picked in the list; choosing the current assignee
+        /// Saving with no salesperson picked in the list, or with the current assignee picked,
         /// makes no call.
         /// </summary>
         private void OnButtonSaveChangesClicked()
         {
-            if (_selectedSalesperson.Id.Equals(_customer.AssociatedUserId))
+            if (_selectedSalesperson == null || _selectedSalesperson.Id.Equals(_customer.AssociatedUserId))
             {
                 AppManager.SetLoadingScreen(false);
                 return;
@@ -147,12 +151,14 @@ namespace Desktop
 
         void OnCustomerUpdatedSalespersonIdSuccess()
         {
+            _customer.AssociatedUserId = _selectedSalesperson.Id;
             AppManager.SetLoadingScreen(false);
         }
 
         void OnCustomerUpdatedSalespersonIdFailure(string error)
         {
             AppManager.SetLoadingScreen(false);
+            _sm.Popup_ErrorMessagePopup.Display(error);
         }
 
         /// <summary>
