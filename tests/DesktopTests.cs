@@ -115,6 +115,16 @@ namespace Tests
         }
 
         [Fact]
+        public void TeamProfileThatCannotLoadGoesBackUnblocked()
+        {
+            Start();
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            Dsm.ChangeState(Dsm.adminTeamProfileState, "s1");
+            Run();
+            Assert.Equal((Dsm.salespersonHomeState, false), (Dsm.GetCurrentState(), Dsm.AppManager.LoadingScreen.activeSelf));
+        }
+
+        [Fact]
         public void CallViaAppSendsTheRequestAndFollowsIt()
         {
             Start();

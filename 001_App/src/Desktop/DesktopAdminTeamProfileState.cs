@@ -66,6 +66,7 @@ namespace Desktop
                 AppManager.SetLoadingScreen(false);
             }, (error) =>
             {
+                AppManager.SetLoadingScreen(false);
                 this._sm.Back();
             }));
         }
@@ -232,6 +233,9 @@ namespace Desktop
                     }
                 }, (error) =>
                 {
+                    _sm.SalespersonViewsClients_ConfirmationPopup_CallRequest.Close();
+                    CancelCallViaAppRequest();
+                    _sm.Popup_ErrorMessagePopup.Display(error, 3f);
                 });
 
             }, (error) =>
@@ -300,8 +304,8 @@ namespace Desktop
 
         private void ArchiveProfile()
         {
-            // The local flag is flipped optimistically, before the call returns, and is not
-            // reverted on failure. Display runs only on success.
+            // The local flag is flipped optimistically, before the call returns, and is put
+            // back on failure. Display runs only on success.
             this._sm.FirebaseFunctionsManager.ArchiveUserData(salespersonId, OnUserUpdateSuccessfully, OnUserUpdateFailure);
             salesperson.IsArchived = true;
         }
@@ -320,6 +324,7 @@ namespace Desktop
 
         private void OnUserUpdateFailure(string exception)
         {
+            salesperson.IsArchived = !salesperson.IsArchived;
             AppManager.SetLoadingScreen(false);
             _sm.Popup_ErrorMessagePopup.Display($"Couldn't update user status: {exception}.", 3f);
         }
