@@ -98,9 +98,9 @@ namespace Desktop
         {
             UniTaskUtility.StopRun(_sm);
             base.Exit();
+            _sm.ProjectOverviewCanvas.enabled = false;
             _sm.ProjectOverviewMeasurementToggle.isOn = true;
             HideActionButton();
-            _sm.ProjectOverviewCanvas.enabled = false;
             _sm.ProjectMeasurements_Button_AddMeasurement.onClick.RemoveListener(AddExtraMeasurement);
             _sm.ProjectContributors_Button_AddСontributor.onClick.RemoveListener(AddContributor);
             _sm.ProjectPhotos_FilePicker.OnFileLoadedSuccessfully.RemoveListener(OnPhotoAttachmentPickerFileChanged);
@@ -639,7 +639,8 @@ namespace Desktop
             _sm.ProjectOverviewMeasurementCanvasGroup.interactable = isOn;
             _sm.ProjectOverviewMeasurementCanvasGroup.alpha = isOn ? 1f : 0f;
             _sm.ProjectOverviewMeasurementCanvasGroup.blocksRaycasts = isOn;
-            if (isOn)
+            // Exit turns this tab back on with the canvas off, which must not reload the project.
+            if (isOn && _sm.ProjectOverviewCanvas.enabled)
                 ReloadView();
         }
         
@@ -674,6 +675,7 @@ namespace Desktop
         
         private void OnGetFailure(string error)
         {
+            _sm.Popup_ErrorMessagePopup.Display(error);
             _sm.Back();
         }
         
