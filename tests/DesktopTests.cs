@@ -288,6 +288,16 @@ namespace Tests
         }
 
         [Fact]
+        public void CompanyPickerFilledBeforeItStartsKeepsItsRows()
+        {
+            Start();
+            var picker = Engine.LoadScene<DesktopCompaniesScrollerController>(typeof(DesktopCompaniesScrollerController))[0];
+            picker.SetList(new List<(User, Company)> { (new User("s2") { CompanyId = "c1" }, new Company("c1") { Name = "Acme" }) });
+            Run();
+            Assert.Equal(1, picker.GetNumberOfCells());
+        }
+
+        [Fact]
         public void ActivityListShowsTaskCallAndQuoteRows()
         {
             Start();

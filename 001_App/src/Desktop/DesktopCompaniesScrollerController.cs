@@ -23,7 +23,7 @@ namespace Desktop
         {
             _sm = DesktopStateMachine.Instance;
             scroller.Delegate = this;
-            _data = new List<CompanyCellViewData>();
+            _data ??= new List<CompanyCellViewData>();
             // Cells get their data when they become visible, not in GetCellView, so a recycled
             // cell is refilled each time it scrolls back into view.
             scroller.cellViewVisibilityChanged = CellViewVisibilityChanged;
@@ -92,12 +92,13 @@ namespace Desktop
         }
         private void ClearList()
         {
-            // SetList can run before Start, so the state machine is fetched here if it is still
-            // unset.
+            // SetList can run before Start, so the state machine is fetched and the list made here
+            // if they are still unset.
             if (!_sm)
             {
                 _sm = DesktopStateMachine.Instance;
             }
+            _data ??= new List<CompanyCellViewData>();
             foreach (var cellData in _data)
             {
                 // The shared default icon is skipped because destroying it would break every other

@@ -22,7 +22,7 @@ namespace Desktop
         private void Start()
         {
             scroller.Delegate = this;
-            _data = new List<SharedData>();
+            _data ??= new List<SharedData>();
         }
         
         public int GetNumberOfCells(EnhancedScroller scroller)
