@@ -121,7 +121,18 @@ namespace Firebase.Firestore
             .Where(p => _filters.All(f => JToken.DeepEquals(p.Value[f.field], f.value)))
             .Select(p => new DocumentSnapshot(p.Name, (JObject)p.Value)).ToList();
 
-        public Task<QuerySnapshot> GetSnapshotAsync() => Task.FromResult(new QuerySnapshot(Run(Firestore.Load()), new List<DocumentChange>()));
+        /// <summary>A data file that cannot be read fails the read.</summary>
+        public Task<QuerySnapshot> GetSnapshotAsync()
+        {
+            try
+            {
+                return Task.FromResult(new QuerySnapshot(Run(Firestore.Load()), new List<DocumentChange>()));
+            }
+            catch (Exception e)
+            {
+                return Task.FromException<QuerySnapshot>(e);
+            }
+        }
 
         /// <summary>Told at once of the documents that match (none too), then of each change: added, modified or removed.</summary>
         public ListenerRegistration Listen(Action<QuerySnapshot> callback)
