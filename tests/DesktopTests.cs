@@ -226,6 +226,30 @@ namespace Tests
         }
 
         [Fact]
+        public void InvitesWhoseCheckOrWriteFailsFlagTheRowAndStay()
+        {
+            Start();
+            Dsm.ChangeState(Dsm.sendInvitesState);
+            Run();
+            var send = Dsm.SalespersonViewsSendInvitesEmailListState_Button_SendInvites;
+            var row = Rows<EmailScroller.CellView>(Dsm.SalespersonViewsSendInvitesEmailListState_EmailScrollerController.scroller)[0];
+            row.InputField_Email.text = "new@x.com";
+            string file = Path.Combine(DataDirectory, "firebase", "firestore.json"), data = File.ReadAllText(file);
+            File.WriteAllText(file, "{");
+            send.onClick.Invoke();
+            Run(0.3f);
+            Assert.Equal((true, false), (row.Text_Warning.gameObject.activeSelf, Dsm.AppManager.LoadingScreen.activeSelf));
+
+            File.WriteAllText(file, data);
+            row.InputField_Email.text = "new@x.com";
+            send.onClick.Invoke();
+            Engine.Frame(0.02f);
+            File.WriteAllText(file, "{");
+            Run();
+            Assert.Equal((Dsm.sendInvitesState, null, true), (Dsm.GetCurrentState(), Shown(Dsm.Popup_SuccessMessagePopup), row.Text_Warning.gameObject.activeSelf));
+        }
+
+        [Fact]
         public void RegistrationSavesTheUserAndCompanyThenTheSentInvitesLeadHome()
         {
             Start();

@@ -177,7 +177,9 @@ namespace Desktop
 
                     (error) =>
                     {
-                        //no user found
+                        // A failed lookup flags its row and fails the batch too.
+                        emailsData[index].CellView?.ShowWarning(error);
+                        _checkPassed = false;
                     },
 
                     new Dictionary<string, string>
@@ -231,14 +233,17 @@ namespace Desktop
                         User.UserRoles.Regular
                     );
 
-                    // Write failures are not handled, so the success popup still appears once the
-                    // writes finish.
+                    // A failed write flags its row, and the success popup is then not shown.
                     _currentInvitation.AddOrUpdateDbWithTask(()=> 
                     {
                         //success
                     },
                     
-                    null //failuer
+                    (error) =>
+                    {
+                        data.CellView?.ShowWarning(error);
+                        _checkPassed = false;
+                    }
                     
                     ).AddToList();
                 }
@@ -249,6 +254,11 @@ namespace Desktop
 
         void SendAllInvitationsCompleted()
         {
+            if (!_checkPassed)
+            {
+                return;
+            }
+
             _sm.Popup_SuccessMessagePopup.Display("Invitations have been sent");
 
             if(_nextState != null)
