@@ -273,6 +273,19 @@ namespace Tests
         }
 
         [Fact]
+        public void RegistrationThatCannotLoadTheCompanyShowsTheErrorAndStays()
+        {
+            Start();
+            Dsm.ChangeState(Dsm.adminPersonalInformationState);
+            Dsm.SalespersonRegisterInformation_InputField_Lastname.text = "Lovelace";
+            Dsm.SalespersonRegisterInformation_InputField_CompanyName.text = "Acme Corp";
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            Click(Dsm.SalespersonRegisterInformation_Button_Continue);
+            Assert.Equal((Dsm.adminPersonalInformationState, false), (Dsm.GetCurrentState(), Dsm.AppManager.LoadingScreen.activeSelf));
+            Assert.NotNull(Shown(Dsm.Popup_ErrorMessagePopup));
+        }
+
+        [Fact]
         public void ProductListShowsTheCompanyProductsOrNoneAndAddEntersItsState()
         {
             Start();

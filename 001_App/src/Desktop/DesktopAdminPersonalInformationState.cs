@@ -92,7 +92,11 @@ namespace Desktop
 
                         company.AddOrUpdateDb(GoToNextState);
                     },
-                    null
+                    (error) =>
+                    {
+                        AppManager.SetLoadingScreen(false);
+                        _sm.Popup_ErrorMessagePopup.Display(error);
+                    }
                 )
             );
         }
