@@ -51,8 +51,10 @@ namespace Desktop
                 Display();
             }, (s) =>
             {
-                // On a failed lookup, Display runs with whatever _associatedUser already holds:
-                // the empty User from the field initializer, or a user from an earlier visit.
+                // A failed lookup shows its error and an empty email, never a user from an
+                // earlier visit.
+                _sm.Popup_ErrorMessagePopup.Display(s, 3f);
+                this._associatedUser = null;
                 Display();
             }));
         }
