@@ -69,6 +69,23 @@ namespace Tests
         }
 
         [Fact]
+        public void AutoLogoutSettingsWithoutTheCompanyGoBackUnblocked()
+        {
+            Start();
+            Dsm.AuthManager.User.CompanyId = "none";
+            Dsm.ChangeState(Dsm.adminAutoLogoutSettingsState);
+            Run();
+            Assert.Equal((Dsm.salespersonHomeState, "Could not find company", false), (Dsm.GetCurrentState(), Shown(Dsm.Popup_ErrorMessagePopup), Dsm.AppManager.LoadingScreen.activeSelf));
+
+            Dsm.Popup_ErrorMessagePopup.gameObject.SetActive(false);
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            Dsm.ChangeState(Dsm.adminAutoLogoutSettingsState);
+            Run();
+            Assert.Equal((Dsm.salespersonHomeState, false), (Dsm.GetCurrentState(), Dsm.AppManager.LoadingScreen.activeSelf));
+            Assert.NotNull(Shown(Dsm.Popup_ErrorMessagePopup));
+        }
+
+        [Fact]
         public void TeamProfileShowsTheSalespersonArchivesRestoresEmailsAndChats()
         {
             Start();
@@ -95,6 +112,16 @@ namespace Tests
             Dsm.ChangeState(Dsm.adminTeamProfileState, "a1");
             Run();
             Assert.Equal((false, false), (archive.gameObject.activeSelf, Dsm.SalespersonViewsAdminTeamMembersProfileInformation_Button_GoToChat.interactable));
+        }
+
+        [Fact]
+        public void TeamProfileThatCannotLoadGoesBackUnblocked()
+        {
+            Start();
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            Dsm.ChangeState(Dsm.adminTeamProfileState, "s1");
+            Run();
+            Assert.Equal((Dsm.salespersonHomeState, false), (Dsm.GetCurrentState(), Dsm.AppManager.LoadingScreen.activeSelf));
         }
 
         [Fact]
@@ -148,6 +175,23 @@ namespace Tests
         }
 
         [Fact]
+        public void SavingWithoutPickingASalespersonKeepsTheAssignedOne()
+        {
+            Start();
+            var save = Dsm.SalespersonViewsAdminChangeAssignedTeamMember_Button_SaveChanges;
+            Dsm.ChangeState(Dsm.adminChangeAssignedTeamMemberState, "cu");
+            Run();
+            Click(save);
+            Click(Rows<TeamMemberCellView>(Dsm.SalespersonViewsAdminChangeAssignedTeamMember_ScrollerController.scroller)[2].Button_Select);
+            Click(Dsm.SalespersonViewsAdminChangeAssignedTeamMember_Button_Back);
+
+            Dsm.ChangeState(Dsm.adminChangeAssignedTeamMemberState, "cu");
+            Run();
+            Click(save);
+            Assert.Equal(("s1", false), ((string)Firestore["User"]["cu"]["AssociatedUserId"], Dsm.AppManager.LoadingScreen.activeSelf));
+        }
+
+        [Fact]
         public void InvitesFlagEachBadRowAndSendNothingUntilAllPass()
         {
             Start();
@@ -182,6 +226,30 @@ namespace Tests
         }
 
         [Fact]
+        public void InvitesWhoseCheckOrWriteFailsFlagTheRowAndStay()
+        {
+            Start();
+            Dsm.ChangeState(Dsm.sendInvitesState);
+            Run();
+            var send = Dsm.SalespersonViewsSendInvitesEmailListState_Button_SendInvites;
+            var row = Rows<EmailScroller.CellView>(Dsm.SalespersonViewsSendInvitesEmailListState_EmailScrollerController.scroller)[0];
+            row.InputField_Email.text = "new@x.com";
+            string file = Path.Combine(DataDirectory, "firebase", "firestore.json"), data = File.ReadAllText(file);
+            File.WriteAllText(file, "{");
+            send.onClick.Invoke();
+            Run(0.3f);
+            Assert.Equal((true, false), (row.Text_Warning.gameObject.activeSelf, Dsm.AppManager.LoadingScreen.activeSelf));
+
+            File.WriteAllText(file, data);
+            row.InputField_Email.text = "new@x.com";
+            send.onClick.Invoke();
+            Engine.Frame(0.02f);
+            File.WriteAllText(file, "{");
+            Run();
+            Assert.Equal((Dsm.sendInvitesState, null, true), (Dsm.GetCurrentState(), Shown(Dsm.Popup_SuccessMessagePopup), row.Text_Warning.gameObject.activeSelf));
+        }
+
+        [Fact]
         public void RegistrationSavesTheUserAndCompanyThenTheSentInvitesLeadHome()
         {
             Start();
@@ -202,6 +270,19 @@ namespace Tests
             Assert.Equal((Dsm.invitationsSentState, true), (Dsm.GetCurrentState(), Dsm.SalespersonViewsInvitationsSentState_Canvas.enabled));
             Click(Dsm.SalespersonViewsInvitationsSentState_Button_GoToHomepage);
             Assert.Equal((Dsm.salespersonHomeState, true), (Dsm.GetCurrentState(), Dsm.salespersonHomeState.parameters.Single()));
+        }
+
+        [Fact]
+        public void RegistrationThatCannotLoadTheCompanyShowsTheErrorAndStays()
+        {
+            Start();
+            Dsm.ChangeState(Dsm.adminPersonalInformationState);
+            Dsm.SalespersonRegisterInformation_InputField_Lastname.text = "Lovelace";
+            Dsm.SalespersonRegisterInformation_InputField_CompanyName.text = "Acme Corp";
+            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            Click(Dsm.SalespersonRegisterInformation_Button_Continue);
+            Assert.Equal((Dsm.adminPersonalInformationState, false), (Dsm.GetCurrentState(), Dsm.AppManager.LoadingScreen.activeSelf));
+            Assert.NotNull(Shown(Dsm.Popup_ErrorMessagePopup));
         }
 
         [Fact]
@@ -241,6 +322,16 @@ namespace Tests
             Assert.Equal((Dsm.archivedNotificationState, "ada@acme.com"), (Dsm.GetCurrentState(), Dsm.ArchivedNotification_Email_Text.text));
             Click(rows[1].Button);
             Assert.Equal((Dsm.salespersonHomeState, "s2"), (Dsm.GetCurrentState(), Dsm.AuthManager.User.Id));
+        }
+
+        [Fact]
+        public void CompanyPickerFilledBeforeItStartsKeepsItsRows()
+        {
+            Start();
+            var picker = Engine.LoadScene<DesktopCompaniesScrollerController>(typeof(DesktopCompaniesScrollerController))[0];
+            picker.SetList(new List<(User, Company)> { (new User("s2") { CompanyId = "c1" }, new Company("c1") { Name = "Acme" }) });
+            Run();
+            Assert.Equal(1, picker.GetNumberOfCells());
         }
 
         [Fact]
