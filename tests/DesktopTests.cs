@@ -83,6 +83,14 @@ namespace Tests
             Run();
             Assert.Equal((Dsm.salespersonHomeState, false), (Dsm.GetCurrentState(), Dsm.AppManager.LoadingScreen.activeSelf));
             Assert.NotNull(Shown(Dsm.Popup_ErrorMessagePopup));
+            foreach (var settings in new Aldalix.FiniteStateMachine.State[] { Dsm.adminCompanySettingsState, Dsm.adminCompanyHomeCtaState })
+            {
+                Dsm.Popup_ErrorMessagePopup.gameObject.SetActive(false);
+                Dsm.ChangeState(settings);
+                Run();
+                Assert.Equal(Dsm.salespersonHomeState, Dsm.GetCurrentState());
+                Assert.NotNull(Shown(Dsm.Popup_ErrorMessagePopup));
+            }
         }
 
         [Fact]

@@ -66,6 +66,7 @@ namespace Desktop
                         // Stops any running task group before leaving when the fetch fails.
                         UniTaskUtility.StopRun(_sm);
 
+                        _sm.Popup_ErrorMessagePopup.Display(error);
                         _sm.Back();
                     }
                 )

@@ -90,7 +90,7 @@ namespace Desktop
                         // Stores the text untrimmed, as typed.
                         company.Name = companyInputField.text;
 
-                        company.AddOrUpdateDb(GoToNextState);
+                        company.AddOrUpdateDb(GoToNextState, (error) => _sm.Popup_ErrorMessagePopup.Display(error));
                     },
                     (error) =>
                     {

@@ -133,6 +133,7 @@ namespace Desktop
 
         private void OnFailure(string error)
         {
+            _sm.Popup_ErrorMessagePopup.Display(error, 3f);
             _sm.Back();
         }
     }
