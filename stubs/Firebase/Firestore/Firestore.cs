@@ -74,6 +74,19 @@ namespace Firebase.Firestore
             ? JsonConvert.DeserializeObject<JObject>(File.ReadAllText(FilePath), new JsonSerializerSettings { DateTimeZoneHandling = DateTimeZoneHandling.Utc })
             : new JObject();
 
+        /// <summary>Reads the documents into a result; a data file that cannot be read fails the read.</summary>
+        internal Task<T> Read<T>(Func<JObject, T> read)
+        {
+            try
+            {
+                return Task.FromResult(read(Load()));
+            }
+            catch (Exception e)
+            {
+                return Task.FromException<T>(e);
+            }
+        }
+
         /// <summary>Reads the documents, applies a change, saves them and tells the listeners of this data folder.</summary>
         internal Task Change(Action<JObject> change)
         {
@@ -121,18 +134,7 @@ namespace Firebase.Firestore
             .Where(p => _filters.All(f => JToken.DeepEquals(p.Value[f.field], f.value)))
             .Select(p => new DocumentSnapshot(p.Name, (JObject)p.Value)).ToList();
 
-        /// <summary>A data file that cannot be read fails the read.</summary>
-        public Task<QuerySnapshot> GetSnapshotAsync()
-        {
-            try
-            {
-                return Task.FromResult(new QuerySnapshot(Run(Firestore.Load()), new List<DocumentChange>()));
-            }
-            catch (Exception e)
-            {
-                return Task.FromException<QuerySnapshot>(e);
-            }
-        }
+        public Task<QuerySnapshot> GetSnapshotAsync() => Firestore.Read(root => new QuerySnapshot(Run(root), new List<DocumentChange>()));
 
         /// <summary>Told at once of the documents that match (none too), then of each change: added, modified or removed.</summary>
         public ListenerRegistration Listen(Action<QuerySnapshot> callback)
@@ -189,18 +191,7 @@ namespace Firebase.Firestore
 
         public Task DeleteAsync() => _collection.Firestore.Change(root => FirebaseFirestore.Collection(root, _collection.CollectionName).Remove(Id));
 
-        /// <summary>A data file that cannot be read fails the read.</summary>
-        public Task<DocumentSnapshot> GetSnapshotAsync()
-        {
-            try
-            {
-                return Task.FromResult(new DocumentSnapshot(Id, Find(_collection.Firestore.Load())));
-            }
-            catch (Exception e)
-            {
-                return Task.FromException<DocumentSnapshot>(e);
-            }
-        }
+        public Task<DocumentSnapshot> GetSnapshotAsync() => _collection.Firestore.Read(root => new DocumentSnapshot(Id, Find(root)));
 
         /// <summary>Told at once of the document, then of each change (a removed document does not exist).</summary>
         public ListenerRegistration Listen(Action<DocumentSnapshot> callback)
