@@ -181,12 +181,12 @@ namespace Tests
             Press(Sm.AR_Popup_MeasurementDescription.Button_Dismiss);
             Tap(540, 400);
             Tap(540, 700);
-            string data = Path.Combine(DataDirectory, "firebase", "firestore.json"), saved = File.ReadAllText(data);
-            File.WriteAllText(data, "{");
+            string saved = File.ReadAllText(FirestoreFile);
+            File.WriteAllText(FirestoreFile, "{");
             var measurement = Sm.CustomerViewsMeasurementAR_Popup_Measurement;
             Press(measurement.Button_Confirm);
             Assert.Equal((true, "Width", false), (measurement.gameObject.activeSelf, measurement.Text_Title.text, Sm.Popup_ConfirmationPopup_Title.gameObject.activeSelf));
-            File.WriteAllText(data, saved);
+            File.WriteAllText(FirestoreFile, saved);
             Press(measurement.Button_Confirm);
             Assert.Equal((31.9f, true), ((float)Firestore["Project"]["p1"]["Measurements"][0]["Value"], (bool)Firestore["Project"]["p1"]["Measurements"][0]["IsMeasurementConfirmed"]));
         }

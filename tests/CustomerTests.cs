@@ -73,7 +73,7 @@ namespace Tests
             Sm.ChangeState(Sm.customerHomeState);
             Engine.Frame(0.02f);
             // The data file cannot be read from the calls' fetch on.
-            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            File.WriteAllText(FirestoreFile, "{");
             Run(0.5f);
             Assert.Equal((false, "Kitchen", false), (AppManager.instance.LoadingScreen.activeSelf, Sm.CustomerViewsHome_Text_LastEditedProject.text, Sm.CustomerViewsHome_Canvas_Panel_CallExists.activeSelf));
         }

@@ -14,7 +14,6 @@ namespace Tests
     {
         public DataLayerTests() => LoadMobile();
 
-        private string FirestoreFile => Path.Combine(DataDirectory, "firebase", "firestore.json");
 
         private T Get<T>(string id) where T : FirestoreCollection, new()
         {

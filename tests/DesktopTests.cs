@@ -78,7 +78,7 @@ namespace Tests
             Assert.Equal((Dsm.salespersonHomeState, "Could not find company", false), (Dsm.GetCurrentState(), Shown(Dsm.Popup_ErrorMessagePopup), Dsm.AppManager.LoadingScreen.activeSelf));
 
             Dsm.Popup_ErrorMessagePopup.gameObject.SetActive(false);
-            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            File.WriteAllText(FirestoreFile, "{");
             Dsm.ChangeState(Dsm.adminAutoLogoutSettingsState);
             Run();
             Assert.Equal((Dsm.salespersonHomeState, false), (Dsm.GetCurrentState(), Dsm.AppManager.LoadingScreen.activeSelf));
@@ -126,7 +126,7 @@ namespace Tests
         public void TeamProfileThatCannotLoadGoesBackUnblocked()
         {
             Start();
-            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            File.WriteAllText(FirestoreFile, "{");
             Dsm.ChangeState(Dsm.adminTeamProfileState, "s1");
             Run();
             Assert.Equal((Dsm.salespersonHomeState, false), (Dsm.GetCurrentState(), Dsm.AppManager.LoadingScreen.activeSelf));
@@ -242,17 +242,17 @@ namespace Tests
             var send = Dsm.SalespersonViewsSendInvitesEmailListState_Button_SendInvites;
             var row = Rows<EmailScroller.CellView>(Dsm.SalespersonViewsSendInvitesEmailListState_EmailScrollerController.scroller)[0];
             row.InputField_Email.text = "new@x.com";
-            string file = Path.Combine(DataDirectory, "firebase", "firestore.json"), data = File.ReadAllText(file);
-            File.WriteAllText(file, "{");
+            string data = File.ReadAllText(FirestoreFile);
+            File.WriteAllText(FirestoreFile, "{");
             send.onClick.Invoke();
             Run(0.3f);
             Assert.Equal((true, false), (row.Text_Warning.gameObject.activeSelf, Dsm.AppManager.LoadingScreen.activeSelf));
 
-            File.WriteAllText(file, data);
+            File.WriteAllText(FirestoreFile, data);
             row.InputField_Email.text = "new@x.com";
             send.onClick.Invoke();
             Engine.Frame(0.02f);
-            File.WriteAllText(file, "{");
+            File.WriteAllText(FirestoreFile, "{");
             Run();
             Assert.Equal((Dsm.sendInvitesState, null, true), (Dsm.GetCurrentState(), Shown(Dsm.Popup_SuccessMessagePopup), row.Text_Warning.gameObject.activeSelf));
         }
@@ -287,7 +287,7 @@ namespace Tests
             Dsm.ChangeState(Dsm.adminPersonalInformationState);
             Dsm.SalespersonRegisterInformation_InputField_Lastname.text = "Lovelace";
             Dsm.SalespersonRegisterInformation_InputField_CompanyName.text = "Acme Corp";
-            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            File.WriteAllText(FirestoreFile, "{");
             Click(Dsm.SalespersonRegisterInformation_Button_Continue);
             Assert.Equal((Dsm.adminPersonalInformationState, false), (Dsm.GetCurrentState(), Dsm.AppManager.LoadingScreen.activeSelf));
             Assert.NotNull(Shown(Dsm.Popup_ErrorMessagePopup));
@@ -376,12 +376,12 @@ namespace Tests
             taskRow.Checkmark.isOn = true;
             Run();
             Assert.Equal((true, true), (completed.Single(), (bool)Firestore["Activity"][task.Id]["IsCompleted"]));
-            var data = File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"));
-            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            var data = File.ReadAllText(FirestoreFile);
+            File.WriteAllText(FirestoreFile, "{");
             taskRow.Checkmark.isOn = false;
             Run();
             Assert.Equal((true, true, 1), (taskRow.Checkmark.isOn, Dsm.Popup_ErrorMessagePopup.gameObject.activeSelf, completed.Count));
-            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), data);
+            File.WriteAllText(FirestoreFile, data);
             Click(((CellViewActivityActionDesktop)rows[2]).ActionButton);
             Assert.Equal((Dsm.projectOverviewState, "p1"), (Dsm.GetCurrentState(), Dsm.projectOverviewState.parameters.Single()));
         }

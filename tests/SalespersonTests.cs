@@ -109,7 +109,7 @@ namespace Tests
         public void ATaskToggledWhileTheWriteFailsGoesBackAndSaysSo()
         {
             var task = Row<ActivityRows.CellViewActivityTask>(0);
-            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            File.WriteAllText(FirestoreFile, "{");
             task.Checkmark.isOn = true;
             Run();
             Assert.Equal((false, false, true), (task.Checkmark.isOn, task.data.activity.IsCompleted, Sm.Popup_ErrorMessagePopup.gameObject.activeSelf));

@@ -34,7 +34,10 @@ namespace Tests
             File.WriteAllText(Path.Combine(DataDirectory, file), JsonConvert.SerializeObject(content));
         }
 
-        protected JToken Firestore => JObject.Parse(File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json")));
+        /// <summary>The Firestore stand-in's data file.</summary>
+        protected string FirestoreFile => Path.Combine(DataDirectory, "firebase", "firestore.json");
+
+        protected JToken Firestore => JObject.Parse(File.ReadAllText(FirestoreFile));
 
         protected static void Click(Button button)
         {
