@@ -492,6 +492,7 @@ namespace App
             {
                 Debug.Log("CALL TEST: ERROR AT THE ADDING AGORA TOKEN TO THE CALL");
                 _sm.Popup_ErrorMessagePopup.Display(error, 3);
+                DismissCall(callRequest);
             }));
         }
 
