@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
-using Dravira.Protobuf;
-using Dravira.Protobuf.Collections;
+using Google.Protobuf;
+using Google.Protobuf.Collections;
 
 namespace Protogen
 {
@@ -21,7 +21,7 @@ namespace Protogen
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    public static global::Dravira.Protobuf.Reflection.MessageDescriptor Descriptor {
+    public static global::Google.Protobuf.Reflection.MessageDescriptor Descriptor {
       // The index selects this type's position in the generated file descriptor. It must match the
       // declaration order in that descriptor.
       get { return global::Protogen.TypesReflection.Descriptor.MessageTypes[27]; }
@@ -29,7 +29,7 @@ namespace Protogen
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    global::Dravira.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
+    global::Google.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
       get { return Descriptor; }
     }
 
@@ -46,7 +46,7 @@ namespace Protogen
       // mutable sub-message. Strings are immutable, so copying the reference is enough.
       managedPoseToClientTracking_ = other.managedPoseToClientTracking_ != null ? other.managedPoseToClientTracking_.Clone() : null;
       // Unknown fields are cloned too, so the copy writes the same bytes as the source.
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -65,7 +65,7 @@ namespace Protogen
       set {
         // Null is rejected because the rest of the class reads Identifier.Length without a null
         // check. An empty string stands for "unset".
-        identifier_ = Dravira.Protobuf.ProtoPreconditions.CheckNotNull(value, "value");
+        identifier_ = Google.Protobuf.ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -124,12 +124,12 @@ namespace Protogen
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public override string ToString() {
-      return Dravira.Protobuf.JsonFormatter.ToDiagnosticString(this);
+      return Google.Protobuf.JsonFormatter.ToDiagnosticString(this);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    public void WriteTo(Dravira.Protobuf.CodedOutputStream output) {
+    public void WriteTo(Google.Protobuf.CodedOutputStream output) {
       // This routes through the buffer-based InternalWriteTo below, which must emit exactly
       // CalculateSize bytes.
       output.WriteRawMessage(this);
@@ -137,7 +137,7 @@ namespace Protogen
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    void IBufferMessage.InternalWriteTo(ref Dravira.Protobuf.WriteContext output) {
+    void IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output) {
       if (Identifier.Length != 0) {
         // Tag 10 is field 1 with wire type 2, since (1 << 3) | 2 = 10. Renumbering the field or
         // changing its type breaks every stored or exchanged payload.
@@ -190,12 +190,12 @@ namespace Protogen
         }
         ManagedPoseToClientTracking.MergeFrom(other.ManagedPoseToClientTracking);
       }
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    public void MergeFrom(Dravira.Protobuf.CodedInputStream input) {
+    public void MergeFrom(Google.Protobuf.CodedInputStream input) {
       // Parsing goes through InternalMergeFrom, so reading into an existing instance merges rather
       // than resets.
       input.ReadRawMessage(this);
@@ -203,7 +203,7 @@ namespace Protogen
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    void IBufferMessage.InternalMergeFrom(ref Dravira.Protobuf.ParseContext input) {
+    void IBufferMessage.InternalMergeFrom(ref Google.Protobuf.ParseContext input) {
       uint tag;
       // A tag of 0 marks the end of input. Repeated occurrences of a scalar field overwrite
       // earlier ones, so the last one wins.
@@ -212,7 +212,7 @@ namespace Protogen
           default:
             // Unrecognised tags are kept rather than dropped, so fields added by newer senders
             // survive a parse followed by a write.
-            _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+            _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
           case 10: {
             Identifier = input.ReadString();
@@ -248,7 +248,7 @@ namespace Protogen
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    public static global::Dravira.Protobuf.Reflection.MessageDescriptor Descriptor {
+    public static global::Google.Protobuf.Reflection.MessageDescriptor Descriptor {
       // This is a positional index into the same descriptor table, so it has to stay aligned with
       // the message declaration order.
       get { return global::Protogen.TypesReflection.Descriptor.MessageTypes[28]; }
@@ -256,7 +256,7 @@ namespace Protogen
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    global::Dravira.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
+    global::Google.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
       get { return Descriptor; }
     }
 
@@ -273,7 +273,7 @@ namespace Protogen
       // mutating the clone leaves the source untouched.
       clientTrackingToNodeTransform_ = other.clientTrackingToNodeTransform_ != null ? other.clientTrackingToNodeTransform_.Clone() : null;
       confidence_ = other.confidence_;
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -291,7 +291,7 @@ namespace Protogen
       get { return nodeIdentifier_; }
       set {
         // Null is refused for the same reason; an empty string marks the identifier as absent.
-        nodeIdentifier_ = Dravira.Protobuf.ProtoPreconditions.CheckNotNull(value, "value");
+        nodeIdentifier_ = Google.Protobuf.ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -338,7 +338,7 @@ namespace Protogen
       if (!object.Equals(ClientTrackingToNodeTransform, other.ClientTrackingToNodeTransform)) return false;
       // Bitwise comparison makes two NaN confidences equal when their bits match, and it keeps 0.0
       // and -0.0 apart. This is stricter than the == test used in serialization.
-      if (!Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseDoubleEqualityComparer.Equals(Confidence, other.Confidence)) return false;
+      if (!Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseDoubleEqualityComparer.Equals(Confidence, other.Confidence)) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -351,7 +351,7 @@ namespace Protogen
       // The hash skips a zero confidence so that it agrees with the serialized form. -0.0 also
       // passes this test as zero, so it adds nothing to the hash even though Equals treats it as
       // different from 0.0.
-      if (Confidence != 0D) hash ^= Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseDoubleEqualityComparer.GetHashCode(Confidence);
+      if (Confidence != 0D) hash ^= Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseDoubleEqualityComparer.GetHashCode(Confidence);
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -361,18 +361,18 @@ namespace Protogen
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public override string ToString() {
-      return Dravira.Protobuf.JsonFormatter.ToDiagnosticString(this);
+      return Google.Protobuf.JsonFormatter.ToDiagnosticString(this);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    public void WriteTo(Dravira.Protobuf.CodedOutputStream output) {
+    public void WriteTo(Google.Protobuf.CodedOutputStream output) {
       output.WriteRawMessage(this);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    void IBufferMessage.InternalWriteTo(ref Dravira.Protobuf.WriteContext output) {
+    void IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output) {
       if (NodeIdentifier.Length != 0) {
         output.WriteRawTag(10);
         output.WriteString(NodeIdentifier);
@@ -433,23 +433,23 @@ namespace Protogen
       if (other.Confidence != 0D) {
         Confidence = other.Confidence;
       }
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    public void MergeFrom(Dravira.Protobuf.CodedInputStream input) {
+    public void MergeFrom(Google.Protobuf.CodedInputStream input) {
       input.ReadRawMessage(this);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    void IBufferMessage.InternalMergeFrom(ref Dravira.Protobuf.ParseContext input) {
+    void IBufferMessage.InternalMergeFrom(ref Google.Protobuf.ParseContext input) {
       uint tag;
       while ((tag = input.ReadTag()) != 0) {
         switch(tag) {
           default:
-            _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+            _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
           case 10: {
             NodeIdentifier = input.ReadString();
@@ -489,14 +489,14 @@ namespace Protogen
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    public static global::Dravira.Protobuf.Reflection.MessageDescriptor Descriptor {
+    public static global::Google.Protobuf.Reflection.MessageDescriptor Descriptor {
       // Same positional descriptor lookup as the sibling messages.
       get { return global::Protogen.TypesReflection.Descriptor.MessageTypes[29]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    global::Dravira.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
+    global::Google.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
       get { return Descriptor; }
     }
 
@@ -511,7 +511,7 @@ namespace Protogen
       // Both nested messages are cloned so that the copy owns its own pose and status.
       managedPose_ = other.managedPose_ != null ? other.managedPose_.Clone() : null;
       status_ = other.status_ != null ? other.status_.Clone() : null;
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -581,18 +581,18 @@ namespace Protogen
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public override string ToString() {
-      return Dravira.Protobuf.JsonFormatter.ToDiagnosticString(this);
+      return Google.Protobuf.JsonFormatter.ToDiagnosticString(this);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    public void WriteTo(Dravira.Protobuf.CodedOutputStream output) {
+    public void WriteTo(Google.Protobuf.CodedOutputStream output) {
       output.WriteRawMessage(this);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    void IBufferMessage.InternalWriteTo(ref Dravira.Protobuf.WriteContext output) {
+    void IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output) {
       if (managedPose_ != null) {
         output.WriteRawTag(10);
         output.WriteMessage(ManagedPose);
@@ -640,23 +640,23 @@ namespace Protogen
         }
         Status.MergeFrom(other.Status);
       }
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    public void MergeFrom(Dravira.Protobuf.CodedInputStream input) {
+    public void MergeFrom(Google.Protobuf.CodedInputStream input) {
       input.ReadRawMessage(this);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    void IBufferMessage.InternalMergeFrom(ref Dravira.Protobuf.ParseContext input) {
+    void IBufferMessage.InternalMergeFrom(ref Google.Protobuf.ParseContext input) {
       uint tag;
       while ((tag = input.ReadTag()) != 0) {
         switch(tag) {
           default:
-            _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+            _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
           // Repeated occurrences of either sub-message merge into the same instance rather than
           // each replacing the last.

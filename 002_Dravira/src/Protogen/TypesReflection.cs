@@ -1,9 +1,9 @@
 #pragma warning disable 1591, 0612, 3021, 8981
 #region Designer generated code
 
-using pb = global::Dravira.Protobuf;
-using pbr = global::Dravira.Protobuf.Reflection;
-using pbc = global::Dravira.Protobuf.Collections;
+using pb = global::Google.Protobuf;
+using pbr = global::Google.Protobuf.Reflection;
+using pbc = global::Google.Protobuf.Collections;
 using System;
 
 namespace Protogen {

@@ -4,9 +4,9 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
-using pb = global::Dravira.Protobuf;
-using pbc = global::Dravira.Protobuf.Collections;
-using pbr = global::Dravira.Protobuf.Reflection;
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
 
 namespace VpsFrontend.Protogen
 {

@@ -6,13 +6,13 @@
 #region Designer generated code
 
 using System;
-using Dravira.Protobuf;
-using Dravira.Protobuf.Collections;
+using Google.Protobuf;
+using Google.Protobuf.Collections;
 using System.Diagnostics;
-using Dravira.Protobuf.Reflection;
+using Google.Protobuf.Reflection;
 using Protogen;
-using pb = global::Dravira.Protobuf;
-using pbc = global::Dravira.Protobuf.Collections;
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
 
 namespace VpsFrontend.Protogen {
   #region Messages

@@ -1,24 +1,24 @@
 using System.CodeDom.Compiler;
-using Dravira.Protobuf;
+using Google.Protobuf;
 using System.Diagnostics;
 
 namespace VpsFrontend.Protogen {
   [System.Diagnostics.DebuggerDisplay("{ToString(),nq}")]
-  public sealed class GetNodeDataLayersRequest : Dravira.Protobuf.IMessage<GetNodeDataLayersRequest>, IMessage, System.IEquatable<GetNodeDataLayersRequest>, Dravira.Protobuf.IDeepCloneable<GetNodeDataLayersRequest>, IBufferMessage {
+  public sealed class GetNodeDataLayersRequest : Google.Protobuf.IMessage<GetNodeDataLayersRequest>, IMessage, System.IEquatable<GetNodeDataLayersRequest>, Google.Protobuf.IDeepCloneable<GetNodeDataLayersRequest>, IBufferMessage {
     /// <summary>
     /// One shared parser serves the whole type. Its factory makes a fresh, empty message for each
     /// parse.
     /// </summary>
-    private static readonly Dravira.Protobuf.MessageParser<GetNodeDataLayersRequest> _parser = new Dravira.Protobuf.MessageParser<GetNodeDataLayersRequest>(() => new GetNodeDataLayersRequest());
+    private static readonly Google.Protobuf.MessageParser<GetNodeDataLayersRequest> _parser = new Google.Protobuf.MessageParser<GetNodeDataLayersRequest>(() => new GetNodeDataLayersRequest());
     private UnknownFieldSet _unknownFields;
 
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Dravira.Protobuf.MessageParser<GetNodeDataLayersRequest> Parser { get { return _parser; } }
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Dravira.Protobuf.Reflection.MessageDescriptor Descriptor {
+    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Google.Protobuf.MessageParser<GetNodeDataLayersRequest> Parser { get { return _parser; } }
+    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Google.Protobuf.Reflection.MessageDescriptor Descriptor {
       // The index points into the descriptor list of the generated file and must match where this
       // message is declared in the schema. Requests and responses use 43, 44 and 45 here.
       get { return global::VpsFrontend.Protogen.VpsFrontendApiReflection.Descriptor.MessageTypes[43]; }
     }
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] Dravira.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
+    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] Google.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
       get { return Descriptor; }
     }
 
@@ -35,7 +35,7 @@ namespace VpsFrontend.Protogen {
       dataLayerNames_ = other.dataLayerNames_.Clone();
       // The unknown fields are cloned as well, so bytes carried over from a newer schema are kept
       // in the copy without sharing state.
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
@@ -55,33 +55,33 @@ namespace VpsFrontend.Protogen {
       set {
         // Null is rejected here with an exception, so the field is never null. Equals, GetHashCode
         // and WriteTo read Length on it without checking.
-        requestIdentifier_ = Dravira.Protobuf.ProtoPreconditions.CheckNotNull(value, "value");
+        requestIdentifier_ = Google.Protobuf.ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     /// <summary>Field number for the "node_identifiers" field.</summary>
     public const int NodeIdentifiersFieldNumber = 2;
-    private static readonly Dravira.Protobuf.FieldCodec<string> _repeated_nodeIdentifiers_codec
-        = Dravira.Protobuf.FieldCodec.ForString(18);
-    private readonly Dravira.Protobuf.Collections.RepeatedField<string> nodeIdentifiers_ = new Dravira.Protobuf.Collections.RepeatedField<string>();
+    private static readonly Google.Protobuf.FieldCodec<string> _repeated_nodeIdentifiers_codec
+        = Google.Protobuf.FieldCodec.ForString(18);
+    private readonly Google.Protobuf.Collections.RepeatedField<string> nodeIdentifiers_ = new Google.Protobuf.Collections.RepeatedField<string>();
     /// <summary>
     /// Node Identifiers
     /// </summary>
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public Dravira.Protobuf.Collections.RepeatedField<string> NodeIdentifiers {
+    public Google.Protobuf.Collections.RepeatedField<string> NodeIdentifiers {
       get { return nodeIdentifiers_; }
     }
 
     /// <summary>Field number for the "data_layer_names" field.</summary>
     public const int DataLayerNamesFieldNumber = 3;
-    private static readonly Dravira.Protobuf.FieldCodec<global::Protogen.DataLayerName> _repeated_dataLayerNames_codec
-        = Dravira.Protobuf.FieldCodec.ForEnum(26, x => (int) x, x => (global::Protogen.DataLayerName) x);
-    private readonly Dravira.Protobuf.Collections.RepeatedField<global::Protogen.DataLayerName> dataLayerNames_ = new Dravira.Protobuf.Collections.RepeatedField<global::Protogen.DataLayerName>();
+    private static readonly Google.Protobuf.FieldCodec<global::Protogen.DataLayerName> _repeated_dataLayerNames_codec
+        = Google.Protobuf.FieldCodec.ForEnum(26, x => (int) x, x => (global::Protogen.DataLayerName) x);
+    private readonly Google.Protobuf.Collections.RepeatedField<global::Protogen.DataLayerName> dataLayerNames_ = new Google.Protobuf.Collections.RepeatedField<global::Protogen.DataLayerName>();
     /// <summary>
     /// Data Layers
     /// </summary>
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public Dravira.Protobuf.Collections.RepeatedField<global::Protogen.DataLayerName> DataLayerNames {
+    public Google.Protobuf.Collections.RepeatedField<global::Protogen.DataLayerName> DataLayerNames {
       get { return dataLayerNames_; }
     }
 
@@ -123,15 +123,15 @@ namespace VpsFrontend.Protogen {
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override string ToString() {
-      return Dravira.Protobuf.JsonFormatter.ToDiagnosticString(this);
+      return Google.Protobuf.JsonFormatter.ToDiagnosticString(this);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public void WriteTo(Dravira.Protobuf.CodedOutputStream output) {
+    public void WriteTo(Google.Protobuf.CodedOutputStream output) {
       output.WriteRawMessage(this);
     }
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    void IBufferMessage.InternalWriteTo(ref Dravira.Protobuf.WriteContext output) {
+    void IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output) {
       // An empty identifier is never written, following proto3 default-value rules. A request sent
       // with "" and one sent with no identifier produce the same bytes.
       if (RequestIdentifier.Length != 0) {
@@ -152,7 +152,7 @@ namespace VpsFrontend.Protogen {
         // The leading 1 counts the single tag byte (10). ComputeStringSize counts the length
         // prefix and the UTF-8 bytes, so for "ab" this gives 1 + 1 + 2 = 4. Any change to WriteTo
         // must keep this count matching what is written.
-        size += 1 + Dravira.Protobuf.CodedOutputStream.ComputeStringSize(RequestIdentifier);
+        size += 1 + Google.Protobuf.CodedOutputStream.ComputeStringSize(RequestIdentifier);
       }
       size += nodeIdentifiers_.CalculateSize(_repeated_nodeIdentifiers_codec);
       size += dataLayerNames_.CalculateSize(_repeated_dataLayerNames_codec);
@@ -177,16 +177,16 @@ namespace VpsFrontend.Protogen {
       // and layer lists, and duplicates are not removed.
       nodeIdentifiers_.Add(other.nodeIdentifiers_);
       dataLayerNames_.Add(other.dataLayerNames_);
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public void MergeFrom(Dravira.Protobuf.CodedInputStream input) {
+    public void MergeFrom(Google.Protobuf.CodedInputStream input) {
       input.ReadRawMessage(this);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    void IBufferMessage.InternalMergeFrom(ref Dravira.Protobuf.ParseContext input) {
+    void IBufferMessage.InternalMergeFrom(ref Google.Protobuf.ParseContext input) {
       uint tag;
       // A tag of zero means the input is finished. When a field repeats, the last value wins for
       // single fields and the values are appended for lists, so reading into a message that
@@ -196,7 +196,7 @@ namespace VpsFrontend.Protogen {
           default:
             // Unknown tags are kept instead of dropped, so fields from a newer schema survive a
             // read and write round trip. They also take part in Equals and GetHashCode.
-            _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+            _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
           case 10: {
             RequestIdentifier = input.ReadString();
@@ -221,15 +221,15 @@ namespace VpsFrontend.Protogen {
   }
 
   [System.Diagnostics.DebuggerDisplay("{ToString(),nq}")]
-  public sealed class GetNodeDataLayersResponse : Dravira.Protobuf.IMessage<GetNodeDataLayersResponse>, IMessage, System.IEquatable<GetNodeDataLayersResponse>, Dravira.Protobuf.IDeepCloneable<GetNodeDataLayersResponse>, IBufferMessage {
-    private static readonly Dravira.Protobuf.MessageParser<GetNodeDataLayersResponse> _parser = new Dravira.Protobuf.MessageParser<GetNodeDataLayersResponse>(() => new GetNodeDataLayersResponse());
+  public sealed class GetNodeDataLayersResponse : Google.Protobuf.IMessage<GetNodeDataLayersResponse>, IMessage, System.IEquatable<GetNodeDataLayersResponse>, Google.Protobuf.IDeepCloneable<GetNodeDataLayersResponse>, IBufferMessage {
+    private static readonly Google.Protobuf.MessageParser<GetNodeDataLayersResponse> _parser = new Google.Protobuf.MessageParser<GetNodeDataLayersResponse>(() => new GetNodeDataLayersResponse());
     private UnknownFieldSet _unknownFields;
 
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Dravira.Protobuf.MessageParser<GetNodeDataLayersResponse> Parser { get { return _parser; } }
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Dravira.Protobuf.Reflection.MessageDescriptor Descriptor {
+    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Google.Protobuf.MessageParser<GetNodeDataLayersResponse> Parser { get { return _parser; } }
+    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Google.Protobuf.Reflection.MessageDescriptor Descriptor {
       get { return global::VpsFrontend.Protogen.VpsFrontendApiReflection.Descriptor.MessageTypes[44]; }
     }
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] Dravira.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
+    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] Google.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
       get { return Descriptor; }
     }
 
@@ -242,7 +242,7 @@ namespace VpsFrontend.Protogen {
       requestIdentifier_ = other.requestIdentifier_;
       dataLayers_ = other.dataLayers_.Clone();
       statusCode_ = other.statusCode_;
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
@@ -260,17 +260,17 @@ namespace VpsFrontend.Protogen {
     public string RequestIdentifier {
       get { return requestIdentifier_; }
       set {
-        requestIdentifier_ = Dravira.Protobuf.ProtoPreconditions.CheckNotNull(value, "value");
+        requestIdentifier_ = Google.Protobuf.ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     /// <summary>Field number for the "data_layers" field.</summary>
     public const int DataLayersFieldNumber = 2;
-    private static readonly Dravira.Protobuf.FieldCodec<global::Protogen.NodeDataLayer> _repeated_dataLayers_codec
-        = Dravira.Protobuf.FieldCodec.ForMessage(18, global::Protogen.NodeDataLayer.Parser);
-    private readonly Dravira.Protobuf.Collections.RepeatedField<global::Protogen.NodeDataLayer> dataLayers_ = new Dravira.Protobuf.Collections.RepeatedField<global::Protogen.NodeDataLayer>();
+    private static readonly Google.Protobuf.FieldCodec<global::Protogen.NodeDataLayer> _repeated_dataLayers_codec
+        = Google.Protobuf.FieldCodec.ForMessage(18, global::Protogen.NodeDataLayer.Parser);
+    private readonly Google.Protobuf.Collections.RepeatedField<global::Protogen.NodeDataLayer> dataLayers_ = new Google.Protobuf.Collections.RepeatedField<global::Protogen.NodeDataLayer>();
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public Dravira.Protobuf.Collections.RepeatedField<global::Protogen.NodeDataLayer> DataLayers {
+    public Google.Protobuf.Collections.RepeatedField<global::Protogen.NodeDataLayer> DataLayers {
       get { return dataLayers_; }
     }
 
@@ -324,15 +324,15 @@ namespace VpsFrontend.Protogen {
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override string ToString() {
-      return Dravira.Protobuf.JsonFormatter.ToDiagnosticString(this);
+      return Google.Protobuf.JsonFormatter.ToDiagnosticString(this);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public void WriteTo(Dravira.Protobuf.CodedOutputStream output) {
+    public void WriteTo(Google.Protobuf.CodedOutputStream output) {
       output.WriteRawMessage(this);
     }
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    void IBufferMessage.InternalWriteTo(ref Dravira.Protobuf.WriteContext output) {
+    void IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output) {
       if (RequestIdentifier.Length != 0) {
         output.WriteRawTag(10);
         output.WriteString(RequestIdentifier);
@@ -353,11 +353,11 @@ namespace VpsFrontend.Protogen {
     public int CalculateSize() {
       int size = 0;
       if (RequestIdentifier.Length != 0) {
-        size += 1 + Dravira.Protobuf.CodedOutputStream.ComputeStringSize(RequestIdentifier);
+        size += 1 + Google.Protobuf.CodedOutputStream.ComputeStringSize(RequestIdentifier);
       }
       size += dataLayers_.CalculateSize(_repeated_dataLayers_codec);
       if (StatusCode != 0) {
-        size += 1 + Dravira.Protobuf.CodedOutputStream.ComputeEnumSize((int) StatusCode);
+        size += 1 + Google.Protobuf.CodedOutputStream.ComputeEnumSize((int) StatusCode);
       }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
@@ -381,21 +381,21 @@ namespace VpsFrontend.Protogen {
       if (other.StatusCode != 0) {
         StatusCode = other.StatusCode;
       }
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public void MergeFrom(Dravira.Protobuf.CodedInputStream input) {
+    public void MergeFrom(Google.Protobuf.CodedInputStream input) {
       input.ReadRawMessage(this);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    void IBufferMessage.InternalMergeFrom(ref Dravira.Protobuf.ParseContext input) {
+    void IBufferMessage.InternalMergeFrom(ref Google.Protobuf.ParseContext input) {
       uint tag;
       while ((tag = input.ReadTag()) != 0) {
       switch(tag) {
           default:
-            _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+            _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
           case 10: {
             RequestIdentifier = input.ReadString();
@@ -419,15 +419,15 @@ namespace VpsFrontend.Protogen {
   }
 
   [System.Diagnostics.DebuggerDisplay("{ToString(),nq}")]
-  public sealed class GeolocateRequest : Dravira.Protobuf.IMessage<GeolocateRequest>, IMessage, System.IEquatable<GeolocateRequest>, Dravira.Protobuf.IDeepCloneable<GeolocateRequest>, IBufferMessage {
-    private static readonly Dravira.Protobuf.MessageParser<GeolocateRequest> _parser = new Dravira.Protobuf.MessageParser<GeolocateRequest>(() => new GeolocateRequest());
+  public sealed class GeolocateRequest : Google.Protobuf.IMessage<GeolocateRequest>, IMessage, System.IEquatable<GeolocateRequest>, Google.Protobuf.IDeepCloneable<GeolocateRequest>, IBufferMessage {
+    private static readonly Google.Protobuf.MessageParser<GeolocateRequest> _parser = new Google.Protobuf.MessageParser<GeolocateRequest>(() => new GeolocateRequest());
     private UnknownFieldSet _unknownFields;
 
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Dravira.Protobuf.MessageParser<GeolocateRequest> Parser { get { return _parser; } }
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Dravira.Protobuf.Reflection.MessageDescriptor Descriptor {
+    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Google.Protobuf.MessageParser<GeolocateRequest> Parser { get { return _parser; } }
+    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] public static Google.Protobuf.Reflection.MessageDescriptor Descriptor {
       get { return global::VpsFrontend.Protogen.VpsFrontendApiReflection.Descriptor.MessageTypes[45]; }
     }
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] Dravira.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
+    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)] Google.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor {
       get { return Descriptor; }
     }
 
@@ -439,7 +439,7 @@ namespace VpsFrontend.Protogen {
     public GeolocateRequest(GeolocateRequest other) : this() {
       requestIdentifier_ = other.requestIdentifier_;
       frames_ = other.frames_.Clone();
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
@@ -454,17 +454,17 @@ namespace VpsFrontend.Protogen {
     public string RequestIdentifier {
       get { return requestIdentifier_; }
       set {
-        requestIdentifier_ = Dravira.Protobuf.ProtoPreconditions.CheckNotNull(value, "value");
+        requestIdentifier_ = Google.Protobuf.ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     /// <summary>Field number for the "frames" field.</summary>
     public const int FramesFieldNumber = 2;
-    private static readonly Dravira.Protobuf.FieldCodec<global::Protogen.Frame> _repeated_frames_codec
-        = Dravira.Protobuf.FieldCodec.ForMessage(18, global::Protogen.Frame.Parser);
-    private readonly Dravira.Protobuf.Collections.RepeatedField<global::Protogen.Frame> frames_ = new Dravira.Protobuf.Collections.RepeatedField<global::Protogen.Frame>();
+    private static readonly Google.Protobuf.FieldCodec<global::Protogen.Frame> _repeated_frames_codec
+        = Google.Protobuf.FieldCodec.ForMessage(18, global::Protogen.Frame.Parser);
+    private readonly Google.Protobuf.Collections.RepeatedField<global::Protogen.Frame> frames_ = new Google.Protobuf.Collections.RepeatedField<global::Protogen.Frame>();
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public Dravira.Protobuf.Collections.RepeatedField<global::Protogen.Frame> Frames {
+    public Google.Protobuf.Collections.RepeatedField<global::Protogen.Frame> Frames {
       get { return frames_; }
     }
 
@@ -499,15 +499,15 @@ namespace VpsFrontend.Protogen {
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override string ToString() {
-      return Dravira.Protobuf.JsonFormatter.ToDiagnosticString(this);
+      return Google.Protobuf.JsonFormatter.ToDiagnosticString(this);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public void WriteTo(Dravira.Protobuf.CodedOutputStream output) {
+    public void WriteTo(Google.Protobuf.CodedOutputStream output) {
       output.WriteRawMessage(this);
     }
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    void IBufferMessage.InternalWriteTo(ref Dravira.Protobuf.WriteContext output) {
+    void IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output) {
       if (RequestIdentifier.Length != 0) {
         output.WriteRawTag(10);
         output.WriteString(RequestIdentifier);
@@ -522,7 +522,7 @@ namespace VpsFrontend.Protogen {
     public int CalculateSize() {
       int size = 0;
       if (RequestIdentifier.Length != 0) {
-        size += 1 + Dravira.Protobuf.CodedOutputStream.ComputeStringSize(RequestIdentifier);
+        size += 1 + Google.Protobuf.CodedOutputStream.ComputeStringSize(RequestIdentifier);
       }
       size += frames_.CalculateSize(_repeated_frames_codec);
       if (_unknownFields != null) {
@@ -540,21 +540,21 @@ namespace VpsFrontend.Protogen {
         RequestIdentifier = other.RequestIdentifier;
       }
       frames_.Add(other.frames_);
-      _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+      _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public void MergeFrom(Dravira.Protobuf.CodedInputStream input) {
+    public void MergeFrom(Google.Protobuf.CodedInputStream input) {
       input.ReadRawMessage(this);
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    void IBufferMessage.InternalMergeFrom(ref Dravira.Protobuf.ParseContext input) {
+    void IBufferMessage.InternalMergeFrom(ref Google.Protobuf.ParseContext input) {
       uint tag;
       while ((tag = input.ReadTag()) != 0) {
       switch(tag) {
           default:
-            _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+            _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
           case 10: {
             RequestIdentifier = input.ReadString();

@@ -1,8 +1,8 @@
 using System;
-using Dravira.Protobuf;
-using Dravira.Protobuf.Collections;
-using Dravira.Protobuf.WellKnownTypes;
-using pbr = global::Dravira.Protobuf.Reflection;
+using Google.Protobuf;
+using Google.Protobuf.Collections;
+using Google.Protobuf.WellKnownTypes;
+using pbr = global::Google.Protobuf.Reflection;
 
 namespace VpsFrontend.Protogen
 {
@@ -13,7 +13,7 @@ namespace VpsFrontend.Protogen
 
         #region Descriptor
         /// <summary>File descriptor for vps_frontend_api.proto</summary>
-        public static Dravira.Protobuf.Reflection.FileDescriptor Descriptor {
+        public static Google.Protobuf.Reflection.FileDescriptor Descriptor {
             // Reading this property triggers the static constructor. It never returns null unless
             // that constructor threw, and in that case the access itself throws instead.
             get { return descriptor; }
@@ -21,7 +21,7 @@ namespace VpsFrontend.Protogen
         /// <summary>
         /// Assigned only by the static constructor and never changed afterward.
         /// </summary>
-        private static Dravira.Protobuf.Reflection.FileDescriptor descriptor;
+        private static Google.Protobuf.Reflection.FileDescriptor descriptor;
 
         /// <summary>
         /// The CLR runs this once, on the first access to the class, and blocks other threads until
@@ -376,7 +376,7 @@ namespace VpsFrontend.Protogen
                 "dGljL2FyZ2VvL2xvY2FsaXphdGlvbi1zZXJ2aWNlL3Zwcy1mcm9udGVuZC9w" +
                 "cm90by9hcGliBnByb3RvMw==");
           descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-              new pbr::FileDescriptor[] { global::Protogen.TypesReflection.Descriptor, global::Dravira.Protobuf.WellKnownTypes.StructReflection.Descriptor, },
+              new pbr::FileDescriptor[] { global::Protogen.TypesReflection.Descriptor, global::Google.Protobuf.WellKnownTypes.StructReflection.Descriptor, },
               new pbr::GeneratedClrTypeInfo(new[] {typeof(global::VpsFrontend.Protogen.StatusCode), }, null, new pbr::GeneratedClrTypeInfo[] {
                 new pbr::GeneratedClrTypeInfo(typeof(global::VpsFrontend.Protogen.SessionState), global::VpsFrontend.Protogen.SessionState.Parser, new[]{ "SessionId" }, null, null, null, null),
                 new pbr::GeneratedClrTypeInfo(typeof(global::VpsFrontend.Protogen.LocalizationRequest), global::VpsFrontend.Protogen.LocalizationRequest.Parser, new[]{ "RequestIdentifier", "Frames", "CoordinateSpaces", "LocalizationAlgorithm", "SessionState", "Tags", "AccessToken", "Visibility", "ArCommonMetadata", "IncludeFastNodes", "UseTopSpaces" }, null, null, null, null),

@@ -1,6 +1,6 @@
-using pb = global::Dravira.Protobuf;
-using pbc = global::Dravira.Protobuf.Collections;
-using pbr = global::Dravira.Protobuf.Reflection;
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 
 namespace Dravira.ARDK.AR.Protobuf {

@@ -1,9 +1,9 @@
 #pragma warning disable 1591, 0612, 3021
 #region Designer generated code
 
-using pb = Dravira.Protobuf;
-using pbc = Dravira.Protobuf.Collections;
-using pbr = Dravira.Protobuf.Reflection;
+using pb = Google.Protobuf;
+using pbc = Google.Protobuf.Collections;
+using pbr = Google.Protobuf.Reflection;
 using scg = System.Collections.Generic;
 namespace Dravira.Seltano.AR.Protobuf {
 

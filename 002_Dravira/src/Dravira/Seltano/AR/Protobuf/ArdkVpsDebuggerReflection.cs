@@ -1,8 +1,8 @@
 #pragma warning disable 1591, 0612, 3021
 #region Designer generated code
 
-using pb = global::Dravira.Protobuf;
-using pbr = global::Dravira.Protobuf.Reflection;
+using pb = global::Google.Protobuf;
+using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 namespace Dravira.Seltano.AR.Protobuf {
 

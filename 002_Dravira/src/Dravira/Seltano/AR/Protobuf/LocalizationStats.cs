@@ -1,26 +1,26 @@
 using System;
-using Dravira.Protobuf;
-using Dravira.Protobuf.Reflection;
+using Google.Protobuf;
+using Google.Protobuf.Reflection;
 
 namespace Dravira.Seltano.AR.Protobuf
 {
     #region Messages
     [global::System.Diagnostics.DebuggerDisplayAttribute("{ToString(),nq}")]
-    public sealed class LocalizationStats : Dravira.Protobuf.IMessage<LocalizationStats>
-        , Dravira.Protobuf.IMessage
+    public sealed class LocalizationStats : Google.Protobuf.IMessage<LocalizationStats>
+        , Google.Protobuf.IMessage
         , global::System.IEquatable<LocalizationStats>
-        , Dravira.Protobuf.IDeepCloneable<LocalizationStats>
-        , Dravira.Protobuf.IBufferMessage
+        , Google.Protobuf.IDeepCloneable<LocalizationStats>
+        , Google.Protobuf.IBufferMessage
     {
-        private Dravira.Protobuf.UnknownFieldSet _unknownFields;
+        private Google.Protobuf.UnknownFieldSet _unknownFields;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-        public static Dravira.Protobuf.MessageParser<LocalizationStats> Parser { get { return _parser; } } private static readonly Dravira.Protobuf.MessageParser<LocalizationStats> _parser = new Dravira.Protobuf.MessageParser<LocalizationStats>(() => new LocalizationStats());
+        public static Google.Protobuf.MessageParser<LocalizationStats> Parser { get { return _parser; } } private static readonly Google.Protobuf.MessageParser<LocalizationStats> _parser = new Google.Protobuf.MessageParser<LocalizationStats>(() => new LocalizationStats());
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-        public static Dravira.Protobuf.Reflection.MessageDescriptor Descriptor
+        public static Google.Protobuf.Reflection.MessageDescriptor Descriptor
         {
             // The index 7 is this message's position in the file descriptor's message list. It
             // must match the order of messages in the .proto file, or reflection will describe the
@@ -30,7 +30,7 @@ namespace Dravira.Seltano.AR.Protobuf
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-        Dravira.Protobuf.Reflection.MessageDescriptor Dravira.Protobuf.IMessage.Descriptor
+        Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor
         {
             get { return Descriptor; }
         }
@@ -69,7 +69,7 @@ namespace Dravira.Seltano.AR.Protobuf
             medianBenchmarkTtlMs_ = other.medianBenchmarkTtlMs_;
             // Cloning the unknown fields keeps later merges into one message from changing the
             // other.
-            _unknownFields = Dravira.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
+            _unknownFields = Google.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -377,19 +377,19 @@ namespace Dravira.Seltano.AR.Protobuf
             // Floats are compared bit for bit, not with ==. So NaN equals a NaN with the same
             // bits, and 0F and -0F are not equal. GetHashCode uses the same comparer so that the
             // two stay consistent.
-            if (!Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(Recall, other.Recall)) return false;
+            if (!Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(Recall, other.Recall)) return false;
             if (SuccessCount != other.SuccessCount) return false;
             if (AttemptCount != other.AttemptCount) return false;
-            if (!Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MedianConfidence, other.MedianConfidence)) return false;
-            if (!Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MeanConfidence, other.MeanConfidence)) return false;
+            if (!Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MedianConfidence, other.MedianConfidence)) return false;
+            if (!Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MeanConfidence, other.MeanConfidence)) return false;
             if (MedianResponseTimeMs != other.MedianResponseTimeMs) return false;
             if (MeanResponseTimeMs != other.MeanResponseTimeMs) return false;
-            if (!Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MedianProjectionError, other.MedianProjectionError)) return false;
-            if (!Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MeanProjectionError, other.MeanProjectionError)) return false;
-            if (!Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MedianTranslationError, other.MedianTranslationError)) return false;
-            if (!Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MeanTranslationError, other.MeanTranslationError)) return false;
-            if (!Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MedianRotationError, other.MedianRotationError)) return false;
-            if (!Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MeanRotationError, other.MeanRotationError)) return false;
+            if (!Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MedianProjectionError, other.MedianProjectionError)) return false;
+            if (!Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MeanProjectionError, other.MeanProjectionError)) return false;
+            if (!Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MedianTranslationError, other.MedianTranslationError)) return false;
+            if (!Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MeanTranslationError, other.MeanTranslationError)) return false;
+            if (!Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MedianRotationError, other.MedianRotationError)) return false;
+            if (!Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(MeanRotationError, other.MeanRotationError)) return false;
             if (LocalizationMethod != other.LocalizationMethod) return false;
             if (MeanBenchmarkTtlMs != other.MeanBenchmarkTtlMs) return false;
             if (MedianBenchmarkTtlMs != other.MedianBenchmarkTtlMs) return false;
@@ -410,19 +410,19 @@ namespace Dravira.Seltano.AR.Protobuf
             // Since -0F != 0F is false, -0F is left out of the hash here, while Equals treats -0F
             // and 0F as different. Equal messages still hash the same, which is all a hash code
             // must keep.
-            if (Recall != 0F) hash ^= Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Recall);
+            if (Recall != 0F) hash ^= Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Recall);
             if (SuccessCount != 0) hash ^= SuccessCount.GetHashCode();
             if (AttemptCount != 0) hash ^= AttemptCount.GetHashCode();
-            if (MedianConfidence != 0F) hash ^= Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MedianConfidence);
-            if (MeanConfidence != 0F) hash ^= Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MeanConfidence);
+            if (MedianConfidence != 0F) hash ^= Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MedianConfidence);
+            if (MeanConfidence != 0F) hash ^= Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MeanConfidence);
             if (MedianResponseTimeMs != 0UL) hash ^= MedianResponseTimeMs.GetHashCode();
             if (MeanResponseTimeMs != 0UL) hash ^= MeanResponseTimeMs.GetHashCode();
-            if (MedianProjectionError != 0F) hash ^= Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MedianProjectionError);
-            if (MeanProjectionError != 0F) hash ^= Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MeanProjectionError);
-            if (MedianTranslationError != 0F) hash ^= Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MedianTranslationError);
-            if (MeanTranslationError != 0F) hash ^= Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MeanTranslationError);
-            if (MedianRotationError != 0F) hash ^= Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MedianRotationError);
-            if (MeanRotationError != 0F) hash ^= Dravira.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MeanRotationError);
+            if (MedianProjectionError != 0F) hash ^= Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MedianProjectionError);
+            if (MeanProjectionError != 0F) hash ^= Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MeanProjectionError);
+            if (MedianTranslationError != 0F) hash ^= Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MedianTranslationError);
+            if (MeanTranslationError != 0F) hash ^= Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MeanTranslationError);
+            if (MedianRotationError != 0F) hash ^= Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MedianRotationError);
+            if (MeanRotationError != 0F) hash ^= Google.Protobuf.Collections.ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(MeanRotationError);
             if (LocalizationMethod != 0) hash ^= LocalizationMethod.GetHashCode();
             if (MeanBenchmarkTtlMs != 0UL) hash ^= MeanBenchmarkTtlMs.GetHashCode();
             if (MedianBenchmarkTtlMs != 0UL) hash ^= MedianBenchmarkTtlMs.GetHashCode();
@@ -439,12 +439,12 @@ namespace Dravira.Seltano.AR.Protobuf
         {
             // Gives a JSON-style text for debugging only; the DebuggerDisplay attribute on the
             // class uses it too.
-            return Dravira.Protobuf.JsonFormatter.ToDiagnosticString(this);
+            return Google.Protobuf.JsonFormatter.ToDiagnosticString(this);
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-        public void WriteTo(Dravira.Protobuf.CodedOutputStream output)
+        public void WriteTo(Google.Protobuf.CodedOutputStream output)
         {
             // Goes through WriteRawMessage so that the buffer-based InternalWriteTo does the
             // actual encoding.
@@ -453,7 +453,7 @@ namespace Dravira.Seltano.AR.Protobuf
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-        void Dravira.Protobuf.IBufferMessage.InternalWriteTo(ref Dravira.Protobuf.WriteContext output)
+        void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
         {
             // Each field is written only when it differs from its default (0, 0F or enum value 0).
             // A default value therefore takes no bytes, and a reader sees the same value either
@@ -572,11 +572,11 @@ namespace Dravira.Seltano.AR.Protobuf
             int size = 0;
             if (TimestampMs != 0UL)
             {
-                size += 1 + Dravira.Protobuf.CodedOutputStream.ComputeUInt64Size(TimestampMs);
+                size += 1 + Google.Protobuf.CodedOutputStream.ComputeUInt64Size(TimestampMs);
             }
             if (TimeToLocalizeMs != 0UL)
             {
-                size += 1 + Dravira.Protobuf.CodedOutputStream.ComputeUInt64Size(TimeToLocalizeMs);
+                size += 1 + Google.Protobuf.CodedOutputStream.ComputeUInt64Size(TimeToLocalizeMs);
             }
             if (Recall != 0F)
             {
@@ -584,11 +584,11 @@ namespace Dravira.Seltano.AR.Protobuf
             }
             if (SuccessCount != 0)
             {
-                size += 1 + Dravira.Protobuf.CodedOutputStream.ComputeUInt32Size(SuccessCount);
+                size += 1 + Google.Protobuf.CodedOutputStream.ComputeUInt32Size(SuccessCount);
             }
             if (AttemptCount != 0)
             {
-                size += 1 + Dravira.Protobuf.CodedOutputStream.ComputeUInt32Size(AttemptCount);
+                size += 1 + Google.Protobuf.CodedOutputStream.ComputeUInt32Size(AttemptCount);
             }
             if (MedianConfidence != 0F)
             {
@@ -600,11 +600,11 @@ namespace Dravira.Seltano.AR.Protobuf
             }
             if (MedianResponseTimeMs != 0UL)
             {
-                size += 1 + Dravira.Protobuf.CodedOutputStream.ComputeUInt64Size(MedianResponseTimeMs);
+                size += 1 + Google.Protobuf.CodedOutputStream.ComputeUInt64Size(MedianResponseTimeMs);
             }
             if (MeanResponseTimeMs != 0UL)
             {
-                size += 1 + Dravira.Protobuf.CodedOutputStream.ComputeUInt64Size(MeanResponseTimeMs);
+                size += 1 + Google.Protobuf.CodedOutputStream.ComputeUInt64Size(MeanResponseTimeMs);
             }
             if (MedianProjectionError != 0F)
             {
@@ -634,15 +634,15 @@ namespace Dravira.Seltano.AR.Protobuf
             {
                 // ComputeEnumSize is given the int value. A negative enum value is encoded as a
                 // 10-byte varint, so it would cost 2 + 10 bytes.
-                size += 2 + Dravira.Protobuf.CodedOutputStream.ComputeEnumSize((int) LocalizationMethod);
+                size += 2 + Google.Protobuf.CodedOutputStream.ComputeEnumSize((int) LocalizationMethod);
             }
             if (MeanBenchmarkTtlMs != 0UL)
             {
-                size += 2 + Dravira.Protobuf.CodedOutputStream.ComputeUInt64Size(MeanBenchmarkTtlMs);
+                size += 2 + Google.Protobuf.CodedOutputStream.ComputeUInt64Size(MeanBenchmarkTtlMs);
             }
             if (MedianBenchmarkTtlMs != 0UL)
             {
-                size += 2 + Dravira.Protobuf.CodedOutputStream.ComputeUInt64Size(MedianBenchmarkTtlMs);
+                size += 2 + Google.Protobuf.CodedOutputStream.ComputeUInt64Size(MedianBenchmarkTtlMs);
             }
             if (_unknownFields != null)
             {
@@ -735,12 +735,12 @@ namespace Dravira.Seltano.AR.Protobuf
                 MedianBenchmarkTtlMs = other.MedianBenchmarkTtlMs;
             }
             // Unknown fields from both messages are combined, not replaced.
-            _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+            _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-        public void MergeFrom(Dravira.Protobuf.CodedInputStream input)
+        public void MergeFrom(Google.Protobuf.CodedInputStream input)
         {
             // Reading merges into the current values, it does not replace them. Parse into a new
             // instance (for example through Parser) to get a message holding only what was read.
@@ -748,7 +748,7 @@ namespace Dravira.Seltano.AR.Protobuf
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-        void Dravira.Protobuf.IBufferMessage.InternalMergeFrom(ref Dravira.Protobuf.ParseContext input)
+        void Google.Protobuf.IBufferMessage.InternalMergeFrom(ref Google.Protobuf.ParseContext input)
         {
             uint tag;
             // ReadTag returns 0 at the end of the input, which ends the loop. A field number that
@@ -761,7 +761,7 @@ namespace Dravira.Seltano.AR.Protobuf
                     // with a different wire type, are kept in _unknownFields. WriteTo then writes
                     // them back out, so a round trip keeps them.
                     default:
-                        _unknownFields = Dravira.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                        _unknownFields = Google.Protobuf.UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
                         break;
                     case 8: {
                         TimestampMs = input.ReadUInt64();

@@ -1,9 +1,9 @@
 #pragma warning disable 1591, 0612, 3021, 8981
 #region Designer generated code
 
-using pb = global::Dravira.Protobuf;
+using pb = global::Google.Protobuf;
 using pbc = global::System.Collections.Generic;
-using pbr = global::Dravira.Protobuf.Reflection;
+using pbr = global::Google.Protobuf.Reflection;
 using sc = global::System.Collections;
 using scg = global::System.Collections.Generic;
 namespace Dravira.Seltano.AR.Protobuf {

@@ -1,8 +1,8 @@
 #pragma warning disable 1591, 0612, 3021, 8981
 
-using pb = global::Dravira.Protobuf;
-using pbc = global::Dravira.Protobuf.Collections;
-using pbr = global::Dravira.Protobuf.Reflection;
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
 
 namespace Dravira.Seltano.AR.Protobuf {
 
