@@ -611,10 +611,10 @@ public class ARProjectVisualizationState : ARState
 
     private void OnFileUploadedToCloudStorageSuccess()
     {
-        AddSharedFileToDb2(); // Since the file already exists, it needs to be shown in shared files.
+        AddSharedFileToDb(); // Since the file already exists, it needs to be shown in shared files.
     }
 
-    private void AddSharedFileToDb2()
+    private void AddSharedFileToDb()
     {
         lastSharedFile.AddOrUpdateDb(AddSharedFileToDbSuccessful);
     }

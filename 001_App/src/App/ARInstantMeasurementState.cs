@@ -261,8 +261,7 @@ namespace App
 
             if (touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Moved)
             {
-                bool hit = Physics.Raycast(Camera.main.ScreenPointToRay(touch.position + _measuringScreenPointOffset), out RaycastHit hitInfo, 1000f);
-                if (hit)
+                if (Physics.Raycast(Camera.main.ScreenPointToRay(touch.position + _measuringScreenPointOffset), out RaycastHit hitInfo, 1000f))
                 {
                     // The first surface hit locks the measuring type and creates the points and
                     // tools with its colours; the dropdown is not shown again until a retry.
@@ -356,19 +355,19 @@ namespace App
         private void UpdateMeasuringTapeVisibility()
         {
             _startPoint?.SetActive(_measuringStep >= 1);
-            _endPoint?.SetActive(_measuringStep >= 2);
+            _endPoint?.SetActive(_measuringStep >= MeasuringStepsCount);
 
             // Tools exist only after the first surface hit, so the point toggles above run even
             // when this returns early.
             if (_mainMeasuringTool == null) return;
 
-            _mainMeasuringTool.LineRenderer.enabled = _measuringStep >= 2;
-            _mainMeasuringTool.DistanceGrp.gameObject.SetActive(_measuringStep >= 2 && _measuringType == MeasuringTypes.FreeStyle);
+            _mainMeasuringTool.LineRenderer.enabled = _measuringStep >= MeasuringStepsCount;
+            _mainMeasuringTool.DistanceGrp.gameObject.SetActive(_measuringStep >= MeasuringStepsCount && _measuringType == MeasuringTypes.FreeStyle);
 
             if (_measuringType == MeasuringTypes.FreeStyle) return;
 
-            _additionalMeasuringTool.DistanceGrp.gameObject.SetActive(_measuringStep >= 2);
-            _additionalMeasuringTool.LineRenderer.enabled = _measuringStep >= 2;
+            _additionalMeasuringTool.DistanceGrp.gameObject.SetActive(_measuringStep >= MeasuringStepsCount);
+            _additionalMeasuringTool.LineRenderer.enabled = _measuringStep >= MeasuringStepsCount;
         }
 
         private void HideMeasuringTape()
@@ -644,10 +643,10 @@ namespace App
 
         private void OnFileUploadedToCloudStorageSuccess()
         {
-            AddSharedFileToDb2();
+            AddSharedFileToDb();
         }
 
-        private void AddSharedFileToDb2()
+        private void AddSharedFileToDb()
         {
             _lastSharedFile.AddOrUpdateDb(AddSharedFileToDbSuccessful);
         }

@@ -619,14 +619,13 @@ namespace App
 
         private void UpdateMeasuringTapeVisibility()
         {
-            // The double negation uses Unity's overloaded bool conversion, which is false for
-            // destroyed objects as well as null.
-            if (!!startPoint)
+            // Unity's bool conversion is false for destroyed objects as well as null.
+            if (startPoint)
             {
                 startPoint.SetActive(measuringStep >= 1);
             }
 
-            if (!!endPoint)
+            if (endPoint)
             {
                 endPoint.SetActive(measuringStep >= measuringStepsCount);
             }
@@ -636,7 +635,7 @@ namespace App
                 mainMeasuringTool.LineRenderer.enabled = measuringStep >= measuringStepsCount;
                 // The main distance label appears together with the line, only once both points
                 // exist, and in free style only: the other modes label the projection instead.
-                mainMeasuringTool.DistanceGrp.gameObject.SetActive(measuringStep >= 2 && measuringType == MeasuringTypes.FreeStyle);
+                mainMeasuringTool.DistanceGrp.gameObject.SetActive(measuringStep >= measuringStepsCount && measuringType == MeasuringTypes.FreeStyle);
 
                 // additionalMeasuringTool is non-null whenever mainMeasuringTool is, because both
                 // are assigned in CreateMeasuringTools.
@@ -650,12 +649,12 @@ namespace App
 
         private void HideMeasuringTape()
         {
-            if (!!startPoint)
+            if (startPoint)
             {
                 startPoint.SetActive(false);
             }
 
-            if (!!endPoint)
+            if (endPoint)
             {
                 endPoint.SetActive(false);
             }
