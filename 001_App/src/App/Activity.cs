@@ -53,7 +53,7 @@ namespace App
 				switch (Type)
 				{
 					case ActivityTypes.CALLSCHEDULED:
-						return ScheduledDateTime.AddMinutes(60);
+						return ScheduledDateTime.AddMinutes(Call.ExpireAfterMinutes);
 					default:
 						return IsCompleted ? ScheduledDateTime.AddDays(ExpireAfterDays) : null;
 				}

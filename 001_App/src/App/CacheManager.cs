@@ -42,8 +42,7 @@ namespace App
         public static string GetSafeCachePath(string companyId, string category, string id, string displayFileName, string cacheFolderPath)
         {
             var extension = Path.GetExtension(displayFileName);
-            var fullPath = Path.Combine(cacheFolderPath, Path.Combine(companyId, category, id, id + extension).RemoveWhitespaces());
-            return fullPath;
+            return Path.Combine(cacheFolderPath, Path.Combine(companyId, category, id, id + extension).RemoveWhitespaces());
         }
 
         private static void DeleteDirectory(string path)

@@ -67,7 +67,7 @@ namespace App
         /// </summary>
         public Invitation() { }
 
-        public Invitation(string FirebaseUserID) : base(FirebaseUserID) => Id = FirebaseUserID;
+        public Invitation(string id) : base(id) => Id = id;
 
         public Invitation(string inviterId, string inviterCompanyId, string inviteeEmail, string inviteeFirstName, string inviteeLastName, PhoneNumber inviteePhoneNumber, User.UserTypes inviteeUserType, User.UserRoles inviteeUserRole) 
         {

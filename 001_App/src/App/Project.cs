@@ -145,11 +145,11 @@ namespace App
         }
 
         /// <summary>
-        /// An explicit productIdSelected wins. Otherwise the preferred model is used, but only if
+        /// An explicit selectedModelId wins. Otherwise the preferred model is used, but only if
         /// it is still in Product.Models and has a file name. If neither applies, the visualization
         /// state gets an empty id.
         /// </summary>
-        public void Visualize(AppStateMachine sm, string productIdSelected = null)
+        public void Visualize(AppStateMachine sm, string selectedModelId = null)
         {
             string preferredModelId = PreferredModel != null ? PreferredModel.Id : string.Empty;
             if (!string.IsNullOrWhiteSpace(preferredModelId))
@@ -163,13 +163,13 @@ namespace App
                 }
             }
 
-            if (string.IsNullOrWhiteSpace(productIdSelected))
-                productIdSelected = string.Empty;
+            if (string.IsNullOrWhiteSpace(selectedModelId))
+                selectedModelId = string.Empty;
 
-            string finalProductIdSelected =
-                string.IsNullOrWhiteSpace(productIdSelected) ?
-                preferredModelId : productIdSelected;
-            sm.ChangeState(sm.aRProjectVisualizationState, Id, finalProductIdSelected);
+            string modelIdToSelectFirst =
+                string.IsNullOrWhiteSpace(selectedModelId) ?
+                preferredModelId : selectedModelId;
+            sm.ChangeState(sm.aRProjectVisualizationState, Id, modelIdToSelectFirst);
         }
 
         public void Delete(AppStateMachine _sm)
@@ -433,9 +433,9 @@ namespace App
                     {
                         if (file == null)
                         {
-                            string unableFindDocName = "Could not view quote. File is missing.";
-                            Debug.LogError(unableFindDocName);
-                            stateMachine.Popup_ErrorMessagePopup.Display(unableFindDocName, 3);
+                            string errorMessage = "Could not view quote. File is missing.";
+                            Debug.LogError(errorMessage);
+                            stateMachine.Popup_ErrorMessagePopup.Display(errorMessage, 3);
                             return;
                         }
 
@@ -455,9 +455,9 @@ namespace App
                     {
                         if (file == null)
                         {
-                            string unableFindDocName = "Could not view quote. File is missing.";
-                            Debug.LogError(unableFindDocName);
-                            stateMachine.Popup_ErrorMessagePopup.Display(unableFindDocName, 3);
+                            string errorMessage = "Could not view quote. File is missing.";
+                            Debug.LogError(errorMessage);
+                            stateMachine.Popup_ErrorMessagePopup.Display(errorMessage, 3);
                             return;
                         }
 
