@@ -55,7 +55,7 @@ public class SalespersonHomeState : SalespersonMainState
         _sm.SalespersonActivityListScroller_Scroller_Controller.OnCallDeletedEvent.AddListener(OnCallDeletedEvent);
         _sm.SalespersonViewsHome_Button_CreateNewActivity.onClick.AddListener(OnButtonCreateNewActivityClicked);
         _sm.SalespersonViewsHome_Button_FilterActivities.onClick.AddListener(OnButtonFilterActivitiesClicked);
-        _sm.SalespersonViewsHome_Button_Measure.onClick.AddListener(OnButtonFilterMeasureClicked);
+        _sm.SalespersonViewsHome_Button_Measure.onClick.AddListener(OnButtonMeasureClicked);
         _sm.SalespersonViewsHome_Button_Settings.onClick.AddListener(OnSettingsClicked);
 
         // Without this guard each visit would add another listener, and one incoming request would
@@ -85,7 +85,7 @@ public class SalespersonHomeState : SalespersonMainState
         _sm.SalespersonActivityListScroller_Scroller_Controller.OnCallDeletedEvent.RemoveListener(OnCallDeletedEvent);
         _sm.SalespersonViewsHome_Button_CreateNewActivity.onClick.RemoveListener(OnButtonCreateNewActivityClicked);
         _sm.SalespersonViewsHome_Button_FilterActivities.onClick.RemoveListener(OnButtonFilterActivitiesClicked);
-        _sm.SalespersonViewsHome_Button_Measure.onClick.RemoveListener(OnButtonFilterMeasureClicked);
+        _sm.SalespersonViewsHome_Button_Measure.onClick.RemoveListener(OnButtonMeasureClicked);
         _sm.SalespersonViewsHome_Button_Settings.onClick.RemoveListener(OnSettingsClicked);
     }
 
@@ -130,7 +130,7 @@ public class SalespersonHomeState : SalespersonMainState
         FilterActivitiesStateMachine.Instance.ChangeState(FilterActivitiesStateMachine.Instance.salespersonFilterActivitiesStateON, activityFilter, (FilterActivities_OnFilterApplied)OnFilterActivitiesApplied, (FilterActivities_OnCancel)OnFilterActivitiesCancel);
     }
 
-    private void OnButtonFilterMeasureClicked()
+    private void OnButtonMeasureClicked()
     {
         _sm.ChangeState(_sm.ARInstantMeasurementState);
     }

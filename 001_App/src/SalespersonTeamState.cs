@@ -77,15 +77,15 @@ public class SalespersonTeamState : SalespersonMainState
 
 
         //Project
-        Project projecUser = new Project();
-        UniTaskUtility.AddToList(projecUser.GetAllWithTask<Project>(OnGetAllProjectsSuccess, OnGotFailure, new Dictionary<string, string>()
+        Project project = new Project();
+        UniTaskUtility.AddToList(project.GetAllWithTask<Project>(OnGetAllProjectsSuccess, OnGotFailure, new Dictionary<string, string>()
         {
             { "CompanyId", _sm.AuthManager.User.CompanyId },
         }));
 
 
 
-        UniTaskUtility.WaitAllInParallel(_sm, OnGotAllFilesSuccess).Forget();
+        UniTaskUtility.WaitAllInParallel(_sm, OnGotAllDataSuccess).Forget();
     }
 
     private void OnGotMembersSuccess(List<User> users)
@@ -100,7 +100,7 @@ public class SalespersonTeamState : SalespersonMainState
         _sm.SalespersonViewsTeam_ProjectCounter.text = projects == null ? "0" : projects.Where(p => p.Contributors.Contains(_sm.AuthManager.User.Id)).ToList().Count.ToString();
     }
 
-    private void OnGotAllFilesSuccess()
+    private void OnGotAllDataSuccess()
     {
         AppManager.SetLoadingScreen(false);
     }
