@@ -322,11 +322,11 @@ namespace Desktop
             Display();
         }
 
-        private void OnUserUpdateFailure(string exception)
+        private void OnUserUpdateFailure(string error)
         {
             salesperson.IsArchived = !salesperson.IsArchived;
             AppManager.SetLoadingScreen(false);
-            _sm.Popup_ErrorMessagePopup.Display($"Couldn't update user status: {exception}.", 3f);
+            _sm.Popup_ErrorMessagePopup.Display($"Couldn't update user status: {error}.", 3f);
         }
     }
 }

@@ -49,11 +49,11 @@ namespace Desktop
                 // A null result is stored as-is, which Display renders as an empty email.
                 this._associatedUser = user;
                 Display();
-            }, (s) =>
+            }, (error) =>
             {
                 // A failed lookup shows its error and an empty email, never a user from an
                 // earlier visit.
-                _sm.Popup_ErrorMessagePopup.Display(s, 3f);
+                _sm.Popup_ErrorMessagePopup.Display(error, 3f);
                 this._associatedUser = null;
                 Display();
             }));

@@ -33,7 +33,7 @@ namespace Desktop
             _sm.AdminCompanySettings_BackButton.onClick.AddListener(OnButtonBackClicked);
             _sm.AdminCompanySettings_HomeCTA_Button.onClick.AddListener(OnHomeCTAClicked);
             _sm.AdminCompanySettings_ProjectCTA_Button.onClick.AddListener(OnProjectDefaultCTAClicked);
-            _sm.AdminCompanySettings_AutoLogout_Button.onClick.AddListener(OnLogOutClicked);
+            _sm.AdminCompanySettings_AutoLogout_Button.onClick.AddListener(OnAutoLogoutClicked);
 
             Company company = new(_sm.AuthManager.User.CompanyId);
 
@@ -52,7 +52,7 @@ namespace Desktop
                 // The home CTA label depends only on ShowCalls.
                 _sm.AdminCompanySettings_HomeCTA_Label.text = this._company.ShowCalls ? "Schedule a call" : "Create new project";
                 FulfillProjectCtaLabel();
-                _sm.AdminCompanySettings_AutoLogout_Label.text = FulfillLogOutLabel();
+                _sm.AdminCompanySettings_AutoLogout_Label.text = GetAutoLogoutLabel();
                 AppManager.SetLoadingScreen(false);
             }, OnFailure));
         }
@@ -65,7 +65,7 @@ namespace Desktop
             _sm.AdminCompanySettings_BackButton.onClick.RemoveListener(OnButtonBackClicked);
             _sm.AdminCompanySettings_HomeCTA_Button.onClick.RemoveListener(OnHomeCTAClicked);
             _sm.AdminCompanySettings_ProjectCTA_Button.onClick.RemoveListener(OnProjectDefaultCTAClicked);
-            _sm.AdminCompanySettings_AutoLogout_Button.onClick.RemoveListener(OnLogOutClicked);
+            _sm.AdminCompanySettings_AutoLogout_Button.onClick.RemoveListener(OnAutoLogoutClicked);
         }
 
         public override bool Validate()
@@ -100,7 +100,7 @@ namespace Desktop
             }
         }
 
-        private string FulfillLogOutLabel()
+        private string GetAutoLogoutLabel()
         {
             // Values not in the switch show an empty label.
             return this._company.AutoLogoutTime switch
@@ -126,7 +126,7 @@ namespace Desktop
         {
             this._sm.ChangeState(_sm.adminProjectOverviewCTASettings);
         }
-        private void OnLogOutClicked()
+        private void OnAutoLogoutClicked()
         {
             this._sm.ChangeState(_sm.adminAutoLogoutSettingsState);
         }

@@ -224,7 +224,7 @@ namespace Desktop
                 {
                     foreach (var signer in sharedFile.Signers)
                     {
-                        if (signer.Key.Equals(_sm.AuthManager.User.Email) && signer.Value.Equals("Pending"))
+                        if (signer.Key.Equals(_sm.AuthManager.User.Email) && signer.Value.Equals(SharedFile.SignerPending))
                         {
                             _hasFileToSign = true;
                             break;
@@ -455,10 +455,10 @@ namespace Desktop
                 || _project.Status != ProjectStatus.QuoteRequested)
                 return;
 
-            var appButtonPosX = -335;
-            var callButtonPosX = -525;
-            _sm.ProjectOverviewCallViaAppButtonRect.anchoredPosition = _sm.ProjectOverviewCallViaAppButtonRect.anchoredPosition.WithX(callButtonPosX);
-            _sm.ProjectOverviewGroupChatButtonRect.anchoredPosition = _sm.ProjectOverviewGroupChatButtonRect.anchoredPosition.WithX(appButtonPosX);
+            var groupChatButtonPosX = -335;
+            var callViaAppButtonPosX = -525;
+            _sm.ProjectOverviewCallViaAppButtonRect.anchoredPosition = _sm.ProjectOverviewCallViaAppButtonRect.anchoredPosition.WithX(callViaAppButtonPosX);
+            _sm.ProjectOverviewGroupChatButtonRect.anchoredPosition = _sm.ProjectOverviewGroupChatButtonRect.anchoredPosition.WithX(groupChatButtonPosX);
             
             _sm.ProjectActionButton.gameObject.SetActive(true);
             _sm.ProjectOverviewActionLabel.text = _project.ProjectCta.ToSalesProjectLabel();
@@ -467,10 +467,10 @@ namespace Desktop
         private void HideActionButton()
         {
             _sm.ProjectActionButton.gameObject.SetActive(false);
-            var appButtonPosX = -102;
-            var callButtonPosX = -292;
-            _sm.ProjectOverviewCallViaAppButtonRect.anchoredPosition = _sm.ProjectOverviewCallViaAppButtonRect.anchoredPosition.WithX(callButtonPosX);
-            _sm.ProjectOverviewGroupChatButtonRect.anchoredPosition = _sm.ProjectOverviewGroupChatButtonRect.anchoredPosition.WithX(appButtonPosX);
+            var groupChatButtonPosX = -102;
+            var callViaAppButtonPosX = -292;
+            _sm.ProjectOverviewCallViaAppButtonRect.anchoredPosition = _sm.ProjectOverviewCallViaAppButtonRect.anchoredPosition.WithX(callViaAppButtonPosX);
+            _sm.ProjectOverviewGroupChatButtonRect.anchoredPosition = _sm.ProjectOverviewGroupChatButtonRect.anchoredPosition.WithX(groupChatButtonPosX);
         }
         
         private void OnButtonBackClicked()
@@ -563,7 +563,7 @@ namespace Desktop
             _project.AddOrUpdateDb(() =>
             {
                 _sm.Popup_ErrorMessagePopup.Display("<b>This project has been archived.</b>\nIt is currently read-only, and you can't make any changes. Restore the project to regain full access and continue working with it");
-                CompeteRelatedActivity();
+                CompleteRelatedActivity();
             }, OnGetFailure);
         }
 
@@ -588,7 +588,7 @@ namespace Desktop
             UniTaskUtility.WaitAllInParallel(_sm, onRevoke).Forget();
         }
 
-        private void CompeteRelatedActivity()
+        private void CompleteRelatedActivity()
         {
             Activity activity = new Activity();
             _sm.StartCoroutine(activity.GetAllWithTask<Activity>(activities =>
