@@ -346,14 +346,8 @@ namespace Tests
         public void ActivityListShowsTaskCallAndQuoteRows()
         {
             Start();
-            T Prefab<T>() where T : Component
-            {
-                var prefab = (T)Engine.LoadScene(typeof(T))[0];
-                prefab.gameObject.SetActive(false);
-                return prefab;
-            }
             var list = Engine.LoadScene<ActivityScrollerControllerDesktop>(typeof(ActivityScrollerControllerDesktop))[0];
-            list.CellViewPrefabs = new List<CellViewActivityDesktop> { Prefab<CellViewActivityTaskDesktop>(), Prefab<CellViewActivityScheduledCallDesktop>(), Prefab<CellViewActivityActionDesktop>() };
+            list.CellViewPrefabs = new List<CellViewActivityDesktop> { Player.SceneSetup.Prefab<CellViewActivityTaskDesktop>(), Player.SceneSetup.Prefab<CellViewActivityScheduledCallDesktop>(), Player.SceneSetup.Prefab<CellViewActivityActionDesktop>() };
             Run();
             var call = new Call("k1") { ScheduledDateTime = DateTime.UtcNow.AddHours(-2) };
             call.AddOrUpdateDb();

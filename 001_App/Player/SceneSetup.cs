@@ -21,11 +21,11 @@ namespace Player
             Start(dataDirectory);
             var roots = Engine.LoadScene(typeof(AppStateMachine), typeof(CacheManager), typeof(FilterActivitiesStateMachine), typeof(SelectDateStateMachine));
             HideCanvases();
-            SetPopups((AppStateMachine)roots[0]);
             var sm = (AppStateMachine)roots[0];
-            SetSalesperson(sm);
-            PutOnBadge(sm.CustomerViewsMain_Label_MessagesCounter, "CustomerViewsMain_MessagesBadge");
-            PutOnBadge(sm.SalespersonViewsMain_Label_MessagesCounter, "SalespersonViewsMain_Badge_MessagesCounter");
+            SetPopups(sm);
+            SetActivityListPrefabs(sm);
+            PutUnder(sm.CustomerViewsMain_Label_MessagesCounter, "CustomerViewsMain_MessagesBadge");
+            PutUnder(sm.SalespersonViewsMain_Label_MessagesCounter, "SalespersonViewsMain_Badge_MessagesCounter");
             SetAR(sm);
             return sm;
         }
@@ -69,8 +69,8 @@ namespace Player
         private static void SetProjectOverview(DesktopStateMachine sm)
         {
             foreach (var counter in new[] { sm.ProjectOverviewMeasurementsCounter, sm.ProjectOverviewContributorsCounter, sm.ProjectOverviewPhotosCounter, sm.ProjectOverviewFilesCounter })
-                PutOnBadge(counter, counter.name + "Badge");
-            PutOnBadge(sm.ProjectPhotos_FilePicker, "ProjectPhotos_AddPhotoPanel");
+                PutUnder(counter, counter.name + "Badge");
+            PutUnder(sm.ProjectPhotos_FilePicker, "ProjectPhotos_AddPhotoPanel");
             sm.MenuPanel.SetActive(false);
             Group("ProjectOverviewTabs", sm.ProjectOverviewMeasurementToggle, sm.ProjectOverviewContributorsToggle, sm.ProjectOverviewPhotosToggle, sm.ProjectOverviewFilesSharedToggle);
             sm.ProjectOverviewMeasurementToggle.SetIsOnWithoutNotify(true);
@@ -106,7 +106,7 @@ namespace Player
         }
 
         /// <summary>The activity list's cell prefabs in their order (task, scheduled call, quote request).</summary>
-        private static void SetSalesperson(AppStateMachine sm)
+        private static void SetActivityListPrefabs(AppStateMachine sm)
         {
             sm.SalespersonActivityListScroller_Scroller_Controller.CellViewPrefabs = new List<SalespersonActivityListScroller.CellViewActivity>
             {
@@ -117,19 +117,20 @@ namespace Player
         }
 
         /// <summary>A prefab asset: an inactive object whose fields are filled as a scene's are.</summary>
-        private static T Prefab<T>() where T : Component
+        public static T Prefab<T>() where T : Component
         {
             var prefab = (T)Engine.LoadScene(typeof(T))[0];
             prefab.gameObject.SetActive(false);
             return prefab;
         }
 
-        /// <summary>An unread-messages counter sits on its badge, which the menu hides.</summary>
-        private static void PutOnBadge(Component counter, string badgeName)
+        /// <summary>An element sits on a parent of its own: an unread-messages counter on its badge, which the menu
+        /// hides; a picker on its panel.</summary>
+        private static void PutUnder(Component element, string parentName)
         {
-            var badge = new GameObject(badgeName);
-            badge.transform.SetParent(counter.transform.parent, false);
-            counter.transform.SetParent(badge.transform, false);
+            var parent = new GameObject(parentName);
+            parent.transform.SetParent(element.transform.parent, false);
+            element.transform.SetParent(parent.transform, false);
         }
 
         /// <summary>The AR camera is the main camera; the photo preview panel holds the picture; the placed models'
