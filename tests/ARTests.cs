@@ -19,18 +19,10 @@ namespace Tests
             Sm.AuthManager.SetUser(new User("cu") { CompanyId = "c1", AssociatedUserId = "s1", UserType = User.UserTypes.Customer });
         }
 
-        private JObject Firestore => JObject.Parse(File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json")));
-
         /// <summary>A touch at a screen point; the screens aim 150 px above it. Below y = 1320 it meets the floor.</summary>
         private static void Tap(float x, float y)
         {
             Input.Feed(new Vector2(x, y), new Vector2(x, y));
-            Run();
-        }
-
-        private static void Press(Button button)
-        {
-            button.onClick.Invoke();
             Run();
         }
 
@@ -77,12 +69,12 @@ namespace Tests
             var popup = Sm.CustomerViewsMeasurementAR_Popup_InstantMeasure;
             Tap(540, 400);
             Tap(540, 700);
-            Press(popup.Button_Confirm);
+            Click(popup.Button_Confirm);
             Assert.Equal((false, true), (popup.gameObject.activeSelf, Sm.CustomerViewsMeasurementAR_Canvas_MeasuringDropdown.enabled));
             Tap(540, 400);
             Tap(540, 500);
             Assert.Equal("8.67 in.", popup.Text_Subtitle.text);
-            Press(popup.Button_Dismiss);
+            Click(popup.Button_Dismiss);
             Assert.Equal((home, false, ARSessionState.Ready), (Sm.GetCurrentState(), Sm.CustomerViewsMeasurementAR_Canvas_MainPanel.gameObject.activeSelf, ARSession.state));
         }
 
@@ -95,7 +87,7 @@ namespace Tests
             Run();
             var popup = Sm.Popup_ConfirmationPopup_PermissionRequirement;
             Assert.StartsWith("QuaririaAR needs access to your camera", popup.Text_Title.text);
-            Press(popup.Button_Dismiss);
+            Click(popup.Button_Dismiss);
             Assert.Equal(home, Sm.GetCurrentState());
         }
 
@@ -105,19 +97,19 @@ namespace Tests
             Sm.ChangeState(Sm.ARInstantMeasurementState);
             Run();
             var popup = Sm.Popup_Screenshot;
-            Press(Sm.CustomerViewsMeasurementAR_Button_TakeScreenshot);
+            Click(Sm.CustomerViewsMeasurementAR_Button_TakeScreenshot);
             Assert.Equal((true, false), (popup.gameObject.activeSelf, Sm.CustomerViewsMeasurementAR_Canvas_MainPanel.gameObject.activeSelf));
             popup.InputField_FileName.text = "Kitchen";
-            Press(popup.Button_Share);
+            Click(popup.Button_Share);
             var shared = ((JObject)Firestore["SharedFile"]).Properties().Single().Value;
             var file = shared["GenericFile"];
             Assert.Equal(("Kitchen.jpg", "cu", "s1"), ((string)file["FileDisplayName"], (string)shared["OwnerId"], (string)shared["CollaboratorId"]));
             Assert.True(File.Exists(Path.Combine(DataDirectory, "firebase", "storage", "c1", "SharedFiles", (string)file["Id"], (string)file["FileName"])));
             Assert.Equal(("Screenshot saved to your shared files", true, false), (Sm.Popup_SuccessMessagePopup.Text_Title.text, Sm.CustomerViewsMeasurementAR_Canvas_MainPanel.gameObject.activeSelf, AppManager.instance.LoadingScreen.activeSelf));
 
-            Press(Sm.CustomerViewsMeasurementAR_Button_TakeScreenshot);
+            Click(Sm.CustomerViewsMeasurementAR_Button_TakeScreenshot);
             popup.InputField_FileName.text = "Kitchen";
-            Press(popup.Button_Save);
+            Click(popup.Button_Save);
             Assert.Equal((true, false), (File.Exists(Path.Combine(DataDirectory, "exports", "Kitchen.jpg")), AppManager.instance.LoadingScreen.activeSelf));
         }
 
@@ -128,44 +120,44 @@ namespace Tests
             Sm.ChangeState(Sm.ARMeasurementState, "p1");
             Run();
             Assert.Equal("Width", Sm.AR_Popup_MeasurementDescription.Text_Title.text);
-            Press(Sm.AR_Popup_MeasurementDescription.Button_Dismiss);
+            Click(Sm.AR_Popup_MeasurementDescription.Button_Dismiss);
             var measurement = Sm.CustomerViewsMeasurementAR_Popup_Measurement;
             Tap(540, 400);
             Tap(540, 700);
             Assert.Equal(("Width", "31.90 in.", false), (measurement.Text_Title.text, measurement.Text_Subtitle.text, Sm.CustomerViewsMeasurementAR_DistanceGrp_Blue.gameObject.activeSelf));
-            Press(measurement.Button_Dismiss);
+            Click(measurement.Button_Dismiss);
             Tap(540, 400);
             Tap(540, 500);
-            Press(measurement.Button_Confirm);
+            Click(measurement.Button_Confirm);
             Assert.Equal((8.67f, true), ((float)Firestore["Project"]["p1"]["Measurements"][0]["Value"], (bool)Firestore["Project"]["p1"]["Measurements"][0]["IsMeasurementConfirmed"]));
 
             var question = Sm.Popup_ConfirmationPopup_Title;
             var name = Sm.Popup_ConfirmationPopup_TitleInput;
             Assert.Equal("Do you want to add an extra measurement?", question.Text_Title.text);
-            Press(question.Button_Confirm);
+            Click(question.Button_Confirm);
             foreach (var (refused, error) in new[] { ("", "You must enter a name for your measurement"), ("Width", "That measurement's name is already taken") })
             {
                 name.InputField.text = refused;
-                Press(name.Button_Confirm);
+                Click(name.Button_Confirm);
                 Assert.Equal((error, true), (Sm.Popup_ErrorMessagePopup.Text_Title.text, name.gameObject.activeSelf));
             }
             name.InputField.text = "Height";
-            Press(name.Button_Confirm);
+            Click(name.Button_Confirm);
             Tap(540, 400);
             Tap(540, 700);
-            Press(measurement.Button_Confirm);
-            Press(question.Button_Dismiss);
+            Click(measurement.Button_Confirm);
+            Click(question.Button_Dismiss);
 
             Assert.Equal("Do you want to take a photo?", question.Text_Title.text);
-            Press(question.Button_Confirm);
+            Click(question.Button_Confirm);
             Assert.True(Sm.CustomerViewsMeasurementAR_Canvas_Panel_PhotoButton.enabled);
-            Press(Sm.CustomerViewsMeasurementAR_Button_PhotoButton);
+            Click(Sm.CustomerViewsMeasurementAR_Button_PhotoButton);
             var preview = Sm.CustomerViewsMeasurementAR_Popup_ScreenshotPreview;
             var photo = Sm.CustomerViewsMeasurementAR_Canvas_Panel_ScreenshotPreview.GetComponentInChildren<RawImage>().texture;
             Assert.Equal((true, 1080, 1920), (preview.gameObject.activeSelf, photo.width, photo.height));
-            Press(preview.Button_Confirm);
+            Click(preview.Button_Confirm);
             Assert.Equal("Do you want to take a photo?", question.Text_Title.text);
-            Press(question.Button_Dismiss);
+            Click(question.Button_Dismiss);
 
             var project = Firestore["Project"]["p1"];
             Assert.Equal(("Complete", "Width Height", "ProjectPhoto0.png"), ((string)project["Status"], string.Join(" ", project["Measurements"].Select(m => (string)m["Name"])), (string)project["Photos"].Single()["FileDisplayName"]));
@@ -178,16 +170,16 @@ namespace Tests
             SaveProject();
             Sm.ChangeState(Sm.ARMeasurementState, "p1");
             Run();
-            Press(Sm.AR_Popup_MeasurementDescription.Button_Dismiss);
+            Click(Sm.AR_Popup_MeasurementDescription.Button_Dismiss);
             Tap(540, 400);
             Tap(540, 700);
             string saved = File.ReadAllText(FirestoreFile);
             File.WriteAllText(FirestoreFile, "{");
             var measurement = Sm.CustomerViewsMeasurementAR_Popup_Measurement;
-            Press(measurement.Button_Confirm);
+            Click(measurement.Button_Confirm);
             Assert.Equal((true, "Width", false), (measurement.gameObject.activeSelf, measurement.Text_Title.text, Sm.Popup_ConfirmationPopup_Title.gameObject.activeSelf));
             File.WriteAllText(FirestoreFile, saved);
-            Press(measurement.Button_Confirm);
+            Click(measurement.Button_Confirm);
             Assert.Equal((31.9f, true), ((float)Firestore["Project"]["p1"]["Measurements"][0]["Value"], (bool)Firestore["Project"]["p1"]["Measurements"][0]["IsMeasurementConfirmed"]));
         }
 
@@ -200,8 +192,8 @@ namespace Tests
             Run();
             var question = Sm.Popup_ConfirmationPopup_Title;
             Assert.Equal(("Do you want to add an extra measurement?", false), (question.Text_Title.text, Sm.AR_Popup_MeasurementDescription.gameObject.activeSelf));
-            Press(question.Button_Dismiss);
-            Press(question.Button_Dismiss);
+            Click(question.Button_Dismiss);
+            Click(question.Button_Dismiss);
             var measurements = Firestore["Project"]["p1"]["Measurements"];
             Assert.Equal(("Width", 20f), ((string)measurements.Single()["Name"], (float)measurements.Single()["Value"]));
             Assert.Equal(Sm.salespersonProjectOverviewNewState, Sm.GetCurrentState());

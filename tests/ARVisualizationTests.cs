@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using App;
-using Newtonsoft.Json.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -44,12 +43,6 @@ namespace Tests
 
         private static void Tap() => Touch(new[] { new Vector2(540, 400), new Vector2(540, 400) });
 
-        private static void Press(Button button)
-        {
-            button.onClick.Invoke();
-            Run();
-        }
-
         [Fact]
         public void TheDefaultModelFollowsTheAimUntilTappedThenMovesAndTurns()
         {
@@ -71,7 +64,7 @@ namespace Tests
         {
             Tap();
             Tap();
-            Press(Sm.CustomerViewsARProjectVisualization_Button_Unplace);
+            Click(Sm.CustomerViewsARProjectVisualization_Button_Unplace);
             Assert.Equal((true, false, true), (Sm.CustomerViewsARProjectVisualization_GameObject_TapToPlace.activeSelf, Sm.bothUserViewsTakePhoto_Button.gameObject.activeSelf, _strip.ScrollRectComponent.enabled));
             var oak = Selected.ModelObject;
             _strip.scroller.ActiveCellViews[2].GetComponentInChildren<Toggle>().isOn = true;
@@ -86,19 +79,19 @@ namespace Tests
             Tap();
             Tap();
             var popup = Sm.Popup_Screenshot;
-            Press(Sm.bothUserViewsTakePhoto_Button);
+            Click(Sm.bothUserViewsTakePhoto_Button);
             Assert.Equal((true, false, false), (popup.gameObject.activeSelf, Sm.CustomerViewsARProjectVisualization_Canvas.enabled, Sm.CustomerViewsARProjectVisualization_Button_Back.gameObject.activeSelf));
             popup.InputField_FileName.text = "Room";
-            Press(popup.Button_Share);
-            var shared = JObject.Parse(File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json")))["SharedFile"].Single().First;
+            Click(popup.Button_Share);
+            var shared = Firestore["SharedFile"].Single().First;
             Assert.Equal(("Room.jpg", "cu", "Photo saved to your shared files", true), ((string)shared["GenericFile"]["FileDisplayName"], (string)shared["OwnerId"], Sm.Popup_SuccessMessagePopup.Text_Title.text, Sm.CustomerViewsARProjectVisualization_Canvas.enabled));
 
-            Press(Sm.bothUserViewsTakePhoto_Button);
+            Click(Sm.bothUserViewsTakePhoto_Button);
             popup.InputField_FileName.text = "Room";
-            Press(popup.Button_Save);
+            Click(popup.Button_Save);
             Assert.True(File.Exists(Path.Combine(DataDirectory, "exports", "Room.jpg")));
-            Press(Sm.bothUserViewsTakePhoto_Button);
-            Press(popup.Button_Close);
+            Click(Sm.bothUserViewsTakePhoto_Button);
+            Click(popup.Button_Close);
             Assert.Equal((true, true), (Sm.CustomerViewsARProjectVisualization_Canvas.enabled, Sm.CustomerViewsARProjectVisualization_Button_Back.gameObject.activeSelf));
         }
 
@@ -126,7 +119,7 @@ namespace Tests
             Assert.Equal(2, models.Length);
             Tap();
             Tap();
-            Press(Sm.CustomerViewsARProjectVisualization_Button_Back);
+            Click(Sm.CustomerViewsARProjectVisualization_Button_Back);
             Assert.Equal((_home, false, false), (Sm.GetCurrentState(), File.Exists(model), Sm.CustomerViewsARProjectVisualization_Canvas.enabled));
             Assert.All(models, m => Assert.False(m));
             Sm.ChangeState(Sm.aRProjectVisualizationState, "p1", "m0");
@@ -134,7 +127,7 @@ namespace Tests
             Assert.Equal(("m0", 3), (Selected.ProductModel.Id, _strip.GetComponentsInChildren<Toggle>().Count(t => t.gameObject.activeInHierarchy)));
             Sm.Back();
 
-            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), "{");
+            File.WriteAllText(FirestoreFile, "{");
             Sm.ChangeState(Sm.aRProjectVisualizationState, "p1", "");
             Run();
             Assert.Equal(_home, Sm.GetCurrentState());

@@ -51,7 +51,7 @@ namespace Tests
             Assert.False(AppManager.instance.LoadingScreen.activeSelf);
         }
 
-        private JToken Invitation => JObject.Parse(File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json")))["Invitation"]["i1"];
+        private JToken Invitation => Firestore["Invitation"]["i1"];
 
         private void AssertWelcomedHome()
         {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using App;
-using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -60,7 +59,7 @@ namespace Tests
 
             var activity = All<Activity>((a, ok) => a.GetAllWithTask<Activity>(ok, Assert.Fail, new Dictionary<string, string> { { "SalespersonId", "s1" }, { "Type", "CALLSCHEDULED" } })).Single();
             Assert.Equal((ActivityTypes.CALLSCHEDULED, at, DateTimeKind.Utc), (activity.Type, activity.ScheduledDateTime, activity.ScheduledDateTime.Kind));
-            var stored = JObject.Parse(File.ReadAllText(FirestoreFile));
+            var stored = Firestore;
             Assert.Equal("CALLSCHEDULED", (string)stored["Activity"][activity.Id]["Type"]);
             Assert.Equal("None", (string)stored["Product"]["p1"]["VisualizationOption"]);
         }

@@ -20,7 +20,7 @@ namespace Tests
             Sm.AuthManager.SetUser(new User("cu") { FirstName = "Ann", Email = "cu@x.y", CompanyId = "c1", AssociatedUserId = "s1" });
         }
 
-        private JObject Firestore => File.Exists(Path.Combine(DataDirectory, "firebase", "firestore.json")) ? JObject.Parse(File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"))) : new JObject();
+        private JObject Firestore => File.Exists(FirestoreFile) ? JObject.Parse(File.ReadAllText(FirestoreFile)) : new JObject();
 
         private static MockWebView Web => (MockWebView)Engine.AllObjects.Select(o => o.GetComponent<CanvasWebViewPrefab>()).First(w => w != null).WebView;
 

@@ -4,8 +4,6 @@ using System.IO;
 using System.Linq;
 using App;
 using EnhancedUI.EnhancedScroller;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
 using ActivityRows = SalespersonActivityListScroller;
@@ -51,16 +49,13 @@ namespace Tests
                 },
                 Message = new Dictionary<string, object> { ["m1"] = new { ReceiverId = "s1", Viewers = new string[0] } }
             };
-            Directory.CreateDirectory(Path.Combine(DataDirectory, "firebase"));
-            File.WriteAllText(Path.Combine(DataDirectory, "firebase", "firestore.json"), JsonConvert.SerializeObject(data));
+            Write("firebase/firestore.json", data);
             LoadMobile();
             Sm.ResetHomeStates();
             Sm.AuthManager.SetUser(new User("s1") { FirstName = "Sam", CompanyId = "c1" });
             Sm.ChangeState(Sm.salespersonHomeState);
             Run();
         }
-
-        private JObject Firestore => JObject.Parse(File.ReadAllText(Path.Combine(DataDirectory, "firebase", "firestore.json")));
 
         private string Count => Sm.SalespersonViewsHome_Text_ActivityCount.text;
 
