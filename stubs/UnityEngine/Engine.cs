@@ -196,7 +196,7 @@ namespace UnityEngine
                 case null: return true;
                 case WaitForSeconds _: return Time.time >= co.resumeAt;
                 case WaitForEndOfFrame _: return endOfFrame;
-                case IEnumerator custom when custom is CustomYieldInstruction c: return !c.keepWaiting;
+                case CustomYieldInstruction c: return !c.keepWaiting;
                 case Coroutine inner: return inner.done;
                 case AsyncOperation op: return op.isDone;
                 case System.Threading.Tasks.Task task: return task.IsCompleted;
