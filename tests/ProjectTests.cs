@@ -20,8 +20,6 @@ namespace Tests
             Sm.AuthManager.SetUser(new User("cu") { FirstName = "Ann", Email = "cu@x.y", CompanyId = "c1", AssociatedUserId = "s1" });
         }
 
-        private JObject Firestore => File.Exists(FirestoreFile) ? JObject.Parse(File.ReadAllText(FirestoreFile)) : new JObject();
-
         private static MockWebView Web => (MockWebView)Engine.AllObjects.Select(o => o.GetComponent<CanvasWebViewPrefab>()).First(w => w != null).WebView;
 
         /// <summary>The BoldSign document d1, with the pending signers s@x.y and cu@x.y, and its file if given.</summary>

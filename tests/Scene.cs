@@ -37,7 +37,8 @@ namespace Tests
         /// <summary>The Firestore stand-in's data file.</summary>
         protected string FirestoreFile => Path.Combine(DataDirectory, "firebase", "firestore.json");
 
-        protected JToken Firestore => JObject.Parse(File.ReadAllText(FirestoreFile));
+        /// <summary>The stored documents; none before the first write.</summary>
+        protected JObject Firestore => File.Exists(FirestoreFile) ? JObject.Parse(File.ReadAllText(FirestoreFile)) : new JObject();
 
         protected static void Click(Button button)
         {
